@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+using Android.Content;
+using Android.Text;
+using Android.Text.Style;
+using Android.Widget;
+using Android.Views;
+
+using Bellanex.Client.AndroidClient.Spannables;
+using Bellanex.Interfaces;
+
+namespace Bellanex.Client.AndroidClient.Utilities {
+	public static class SpanHelpers {
+		/// <summary>
+		/// Returns null when the text has no mention spans, so callers can tell plain text from
+		/// text with mentions.
+		/// </summary>
+		public static MessagePlainTextWithAt GetMessage(TextView view, long sessionId) {
+			var text = new SpannableStringBuilder(view.TextFormatted);
+			var spans = text.GetSpans(0, text.Length(), Java.Lang.Class.FromType(typeof(ClickableUserSpan))).Cast<ClickableUserSpan>().ToList();
+			if (spans == null || spans.Count == 0) {
+				return null;
+			}
+			var message = new MessagePlainTextWithAt { Uids = new List<MentionAtLocation>() };
+			// Spans are handled left to right, and each start is read after the earlier mentions
+			// were deleted. Position is therefore an offset into the final PlainText. Example:
+			// "@Ann hi @Bob" gives Ann at 0 and Bob at 3 in "hi ".
+			foreach (var span in spans.OrderBy(x => text.GetSpanStart(x))) {
+				var start = text.GetSpanStart(span);
+				var end = text.GetSpanEnd(span);
+
+				message.Uids.Add(new MentionAtLocation {
+					Position = start,
+					DispName = Main.Client.GetUserDisplayName(span.UserId, sessionId, true),
+					UidType = UidType.User,
+					Uid = span.UserId,
+				});
+
+				// GetSpannable inserts one space after each mention, so that one space is removed
+				// here too, keeping the round trip stable.
+				if (end < text.Length() && text.CharAt(end) == ' ') {
+					text.Delete(start, end + 1);   // Remove trailing space, too
+				} else {
+					text.Delete(start, end);
+				}
+			}
+			message.PlainText = text.ToString();
+			return message;
+		}
+
+		public static Java.Lang.ICharSequence GetSpannable(MessagePlainTextWithAt message, long sessionId, out int count) {
+			count = 0;
+			var builder = new SpannableStringBuilder(message.PlainText);
+			// Inserting from the highest Position down keeps the lower offsets valid. Inserting at
+			// 3 before 0 leaves offset 0 unaffected.
+			foreach (var x in message.Uids.OrderByDescending(x => x.Position)) {
+				// The display name is always prefixed with '@'. count ends up equal to the number
+				// of mentions inserted.
+				var displayName = new SpannableString($"@{Main.Client.GetUserDisplayName(x.Uid, sessionId, false)}");
+				displayName.SetSpan(new ClickableUserSpan(x.Uid), 0, displayName.Length(), SpanTypes.ExclusiveExclusive);
+				builder.Insert(x.Position, displayName);
+				builder.Insert(x.Position + displayName.Length(), " ");
+				count += 1;
+			}
+			return builder;
+		}
+
+		public static Java.Lang.ICharSequence CreateAlertPickerSpan(Context context, DateTime dateTime, out ClickableDateTimeSpan clickable) {
+			var sc = new SpannableStringBuilder();
+			sc.Append(context.GetString(Resource.String.AlertWhen));
+			// The invariant culture fixes the output to a form like "03/07 14:05" whatever the
+			// device locale.
+			var dt = new SpannableString(dateTime.ToString("MM'/'dd HH':'mm", CultureInfo.InvariantCulture));
+			clickable = new ClickableDateTimeSpan();
+			dt.SetSpan(clickable, 0, dt.Length(), SpanTypes.ExclusiveExclusive);
+			sc.Append(dt);
+			sc.Append(context.GetString(Resource.String.AlertWhen2));
+			return sc;
+		}
+
+		public static Java.Lang.ICharSequence CreateMutePickerSpan(Context context, TimeSpan start, TimeSpan end, out ClickableDateTimeSpan clickableStart, out ClickableDateTimeSpan clickableEnd) {
+			var sc = new SpannableStringBuilder();
+			sc.Append(context.GetString(Resource.String.Mute));
+			// The separator is a full-width ideographic space, not an ASCII one.
+			sc.Append("　");
+			var ddl = new SpannableString(start.ToString("hh':'mm", CultureInfo.InvariantCulture));
+			clickableStart = new ClickableDateTimeSpan();
+			ddl.SetSpan(clickableStart, 0, ddl.Length(), SpanTypes.ExclusiveExclusive);
+			sc.Append(ddl);
+			sc.Append(context.GetString(Resource.String.MuteMay));
+			// Both 0 and one full day mean end of day. TimeSpan "hh" prints only the hours
+			// component, so one day would otherwise show as "00:00".
+			var ddl2 = new SpannableString((end == TimeSpan.Zero || end == TimeSpan.FromDays(1)) ? "24:00" : end.ToString("hh':'mm", CultureInfo.InvariantCulture));
+			clickableEnd = new ClickableDateTimeSpan();
+			ddl2.SetSpan(clickableEnd, 0, ddl2.Length(), SpanTypes.ExclusiveExclusive);
+			sc.Append(ddl2);
+			return sc;
+		}
+	}
+}
