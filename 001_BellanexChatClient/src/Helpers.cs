@@ -21,9 +21,9 @@ namespace Bellanex.ChatClient
         /// Person with voucher 0 gives Friend, otherwise Group. Group with voucher 0 gives
         /// Anonymous, and a School voucher gives Teacher. Every other combination throws.
         /// </summary>
-        public static APIRelationshipVia RelationshipFromSessionType(UidType sessionType, long voucher = 0, UidType voucherType = UidType.Person)
+        public static APIRelationshipVia RelationshipFromSessionType(UidType sessionType, long voucher = 0, UidType voucherType = UidType.User)
         {
-            if (sessionType == UidType.Person)
+            if (sessionType == UidType.User)
             {
                 if (voucher == 0)
                 {
@@ -34,7 +34,7 @@ namespace Bellanex.ChatClient
                     return APIRelationshipVia.Group;
                 }
             }
-            else if (sessionType == UidType.Group)
+            else if (sessionType == UidType.GroupChat)
             {
                 if (voucher == 0)
                 {
@@ -58,7 +58,7 @@ namespace Bellanex.ChatClient
             return new APICreateGroupChatItem
             {
                 Uid = 0,
-                UidType = (int)UidType.Person,
+                UidType = (int)UidType.User,
                 Relationship = APIRelationshipVia.GroupPerson,
                 RelationshipVia = -1,
                 RelationshipViaStr = mobileNumber,
@@ -71,7 +71,7 @@ namespace Bellanex.ChatClient
             return new APICreateGroupChatItem
             {
                 Uid = userId,
-                UidType = (int)UidType.Person,
+                UidType = (int)UidType.User,
                 Relationship = APIRelationshipVia.Teacher,
                 RelationshipVia = schoolId,
                 RelationshipViaStr = string.Empty,
@@ -84,7 +84,7 @@ namespace Bellanex.ChatClient
             return new APICreateGroupChatItem
             {
                 Uid = contact.Uid,
-                UidType = (int)UidType.Person,
+                UidType = (int)UidType.User,
                 Relationship = APIRelationshipVia.Friend,
                 RelationshipVia = -1,
                 RelationshipViaStr = string.Empty,

@@ -161,6 +161,14 @@ namespace Bellanex.ChatClient.VM
 	public class HomePageItem
 	{
 		/// <summary>
+		/// Types 0 and 1 are chat rows (UidType.User, UidType.GroupChat); these are folder rows.
+		/// </summary>
+		public enum ItemType
+		{
+			Group = 2,
+			System = 3,
+		}
+		/// <summary>
 		/// Type and TypedID together are unique, giving one home-page entry per typed id.
 		/// </summary>
 		[Indexed(Name = "HomePage_Index", Unique = true, Order = 1)]

@@ -48,7 +48,7 @@ namespace Binding
 				// The lookup uses the ID icon_container, not the property name; renaming the
 				// property leaves the lookup unchanged, but renaming the ID in the layout breaks
 				// it.
-				return FindView(global::Resource.Id.icon_container, ref __IconContainer);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.IconContainer, ref __IconContainer);
 			}
 		}
 	
@@ -57,7 +57,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatImageView Icon {
 			get {
-				return FindView(global::Resource.Id.icon, ref __Icon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.icon, ref __Icon);
 			}
 		}
 	
@@ -68,7 +68,7 @@ namespace Binding
 			get {
 				// Typed as the framework ProgressBar, so the view at progressBar must be that
 				// class or a subclass for the cast to succeed.
-				return FindView(global::Resource.Id.progressBar, ref __ProgressBar);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ProgressBar, ref __ProgressBar);
 			}
 		}
 	
@@ -77,7 +77,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView ProgressText {
 			get {
-				return FindView(global::Resource.Id.progressText, ref __ProgressText);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ProgressText, ref __ProgressText);
 			}
 		}
 	}

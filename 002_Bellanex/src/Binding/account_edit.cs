@@ -55,7 +55,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PasswordHint {
 			get {
-				return FindView(global::Resource.Id.password_hint, ref __PasswordHint);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PasswordHint, ref __PasswordHint);
 			}
 		}
 	
@@ -64,7 +64,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Design.Widget.TextInputLayout OriginalPassword {
 			get {
-				return FindView(global::Resource.Id.originalPassword, ref __OriginalPassword);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.OriginalPassword, ref __OriginalPassword);
 			}
 		}
 	
@@ -73,7 +73,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Design.Widget.TextInputLayout NewPassword {
 			get {
-				return FindView(global::Resource.Id.newPassword, ref __NewPassword);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.NewPassword, ref __NewPassword);
 			}
 		}
 	
@@ -84,7 +84,7 @@ namespace Binding
 			get {
 				// newPasswordRepeat is a separate view from newPassword; nothing in this binding
 				// links or compares the two.
-				return FindView(global::Resource.Id.newPasswordRepeat, ref __NewPasswordRepeat);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.NewPasswordRepeat, ref __NewPasswordRepeat);
 			}
 		}
 	
@@ -93,7 +93,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Design.Button.MaterialButton SaveButton {
 			get {
-				return FindView(global::Resource.Id.saveButton, ref __SaveButton);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.SaveButton, ref __SaveButton);
 			}
 		}
 	}

@@ -50,7 +50,7 @@ namespace Binding
 			get {
 				// Property names are PascalCase and IDs are camelCase, as in schoolProfileName.
 				// Lookups use the ID, so only a change to the layout ID needs a change here.
-				return FindView(global::Resource.Id.schoolProfileName, ref __SchoolProfileName);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.SchoolProfileName, ref __SchoolProfileName);
 			}
 		}
 	
@@ -59,7 +59,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatCheckBox SchoolProfileRestrictTeachers {
 			get {
-				return FindView(global::Resource.Id.schoolProfileRestrictTeachers, ref __SchoolProfileRestrictTeachers);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.SchoolProfileRestrictTeachers, ref __SchoolProfileRestrictTeachers);
 			}
 		}
 	
@@ -68,7 +68,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView SchoolProfileRestrictTeachersHint {
 			get {
-				return FindView(global::Resource.Id.schoolProfileRestrictTeachersHint, ref __SchoolProfileRestrictTeachersHint);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.SchoolProfileRestrictTeachersHint, ref __SchoolProfileRestrictTeachersHint);
 			}
 		}
 	
@@ -79,7 +79,7 @@ namespace Binding
 			get {
 				// This save button is an AppCompatButton, while account_edit types its save button
 				// as MaterialButton; the two take different types.
-				return FindView(global::Resource.Id.schoolProfileSave, ref __SchoolProfileSave);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.SchoolProfileSave, ref __SchoolProfileSave);
 			}
 		}
 	}

@@ -3,7 +3,7 @@ namespace Binding
 	using System.CodeDom.Compiler;
 	using Xamarin.Android.Design;
 	using Android.Runtime;
-	using RENVILIN.Client.Android;
+	using Bellanex.Client.AndroidClient;
 
 	/// <summary>
 	/// Typed view lookups for one folder row layout. Each property resolves its view once by

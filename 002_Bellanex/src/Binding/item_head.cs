@@ -41,10 +41,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatImageView ProfileIcon {
 			get {
-				// Resource.Id.profile_icon must exist in the generated resource class or this does
-				// not compile. Property and ID differ in case and underscores, so only the ID has
-				// to match the layout.
-				return FindView(global::Resource.Id.profile_icon, ref __ProfileIcon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ProfileIcon, ref __ProfileIcon);
 			}
 		}
 	
@@ -53,7 +50,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView ProfileName {
 			get {
-				return FindView(global::Resource.Id.profile_name, ref __ProfileName);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ProfileName, ref __ProfileName);
 			}
 		}
 	}

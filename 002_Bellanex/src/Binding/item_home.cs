@@ -3,7 +3,7 @@ namespace Binding
 	using System.CodeDom.Compiler;
 	using Xamarin.Android.Design;
 	using Android.Runtime;
-	using RENVILIN.Client.Android;
+	using Bellanex.Client.AndroidClient;
 
 	/// <summary>
 	/// Same five ids and types as item_folder. A change to either layout has to be mirrored here or

@@ -40,7 +40,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.LinearLayout popLayoutId {
 			get {
-				return FindView(global::Resource.Id.popLayoutId, ref __popLayoutId);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.popLayoutId, ref __popLayoutId);
 			}
 		}
 	
@@ -51,7 +51,7 @@ namespace Binding
 			get {
 				// This getter only locates the WebView. It applies no settings and loads no
 				// content.
-				return FindView(global::Resource.Id.wvPopwin, ref __wvPopwin);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.wvPopwin, ref __wvPopwin);
 			}
 		}
 	}

@@ -56,7 +56,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.LinearLayout actionbarLayoutId {
 			get {
-				return FindView(global::Resource.Id.actionbarLayoutId, ref __actionbarLayoutId);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.actionbarLayoutId, ref __actionbarLayoutId);
 			}
 		}
 	
@@ -65,7 +65,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.RelativeLayout rlRichpushTitleBar {
 			get {
-				return FindView(global::Resource.Id.rlRichpushTitleBar, ref __rlRichpushTitleBar);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.rlRichpushTitleBar, ref __rlRichpushTitleBar);
 			}
 		}
 	
@@ -75,7 +75,7 @@ namespace Binding
 		public global::Android.Widget.ImageButton imgRichpushBtnBack {
 			get {
 				// The back button is only located here; this binding attaches no click handler.
-				return FindView(global::Resource.Id.imgRichpushBtnBack, ref __imgRichpushBtnBack);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.imgRichpushBtnBack, ref __imgRichpushBtnBack);
 			}
 		}
 	
@@ -84,7 +84,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.ImageView imgView {
 			get {
-				return FindView(global::Resource.Id.imgView, ref __imgView);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.imgView, ref __imgView);
 			}
 		}
 	
@@ -93,7 +93,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView tvRichpushTitle {
 			get {
-				return FindView(global::Resource.Id.tvRichpushTitle, ref __tvRichpushTitle);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.tvRichpushTitle, ref __tvRichpushTitle);
 			}
 		}
 	
@@ -102,7 +102,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.ProgressBar pushPrograssBar {
 			get {
-				return FindView(global::Resource.Id.pushPrograssBar, ref __pushPrograssBar);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.pushPrograssBar, ref __pushPrograssBar);
 			}
 		}
 	
@@ -113,7 +113,7 @@ namespace Binding
 			get {
 				// fullWebView and wvPopwin in jpush_popwin_layout have separate bindings with
 				// separate cached fields.
-				return FindView(global::Resource.Id.fullWebView, ref __fullWebView);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.fullWebView, ref __fullWebView);
 			}
 		}
 	}

@@ -3,7 +3,7 @@ namespace Binding
 	using System.CodeDom.Compiler;
 	using Xamarin.Android.Design;
 	using Android.Runtime;
-	using RENVILIN.Client.Android;
+	using Bellanex.Client.AndroidClient;
 
 	/// <summary>
 	/// Lookups for the profile page. ProfileNickname shares its id with user_profile, so both

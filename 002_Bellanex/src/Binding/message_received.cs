@@ -3,7 +3,7 @@ namespace Binding
 	using System.CodeDom.Compiler;
 	using Xamarin.Android.Design;
 	using Android.Runtime;
-	using RENVILIN.Client.Android;
+	using Bellanex.Client.AndroidClient;
 
 	/// <summary>
 	/// Lookups for a received text message row. The message_content id also names an image view in

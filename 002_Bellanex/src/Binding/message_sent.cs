@@ -3,7 +3,7 @@ namespace Binding
 	using System.CodeDom.Compiler;
 	using Xamarin.Android.Design;
 	using Android.Runtime;
-	using RENVILIN.Client.Android;
+	using Bellanex.Client.AndroidClient;
 
 	/// <summary>
 	/// Sent text row: the received fields plus a status progress bar and a resend image, both

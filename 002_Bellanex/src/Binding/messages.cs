@@ -53,7 +53,7 @@ namespace Binding
 			get {
 				// SwipeRefreshLayout comes from the V4 support package and RecyclerView from V7.
 				// Both must be referenced, or this binding does not compile.
-				return FindView(global::Resource.Id.ReloadableRefresher, ref __ReloadableRefresher);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ReloadableRefresher, ref __ReloadableRefresher);
 			}
 		}
 	
@@ -64,7 +64,7 @@ namespace Binding
 			get {
 				// Each getter fetches its own view by ID; the refresher and the list are not
 				// related to each other through this binding.
-				return FindView(global::Resource.Id.ReloadableTable, ref __ReloadableTable);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ReloadableTable, ref __ReloadableTable);
 			}
 		}
 	
@@ -73,7 +73,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.RelativeLayout empty_list {
 			get {
-				return FindView(global::Resource.Id.empty_list, ref __empty_list);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.empty_list, ref __empty_list);
 			}
 		}
 	
@@ -82,7 +82,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView EmptyText {
 			get {
-				return FindView(global::Resource.Id.EmptyText, ref __EmptyText);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.EmptyText, ref __EmptyText);
 			}
 		}
 	
@@ -91,7 +91,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Design.Widget.FloatingActionButton ScrollDownButton {
 			get {
-				return FindView(global::Resource.Id.ScrollDownButton, ref __ScrollDownButton);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.ScrollDownButton, ref __ScrollDownButton);
 			}
 		}
 	}

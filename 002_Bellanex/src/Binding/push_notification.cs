@@ -76,7 +76,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.RelativeLayout push_root_view {
 			get {
-				return FindView(global::Resource.Id.push_root_view, ref __push_root_view);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_root_view, ref __push_root_view);
 			}
 		}
 	
@@ -86,7 +86,7 @@ namespace Binding
 		public global::Android.Widget.ImageView push_notification_bg {
 			get {
 				// The background image is separate from both style containers.
-				return FindView(global::Resource.Id.push_notification_bg, ref __push_notification_bg);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_bg, ref __push_notification_bg);
 			}
 		}
 	
@@ -98,7 +98,7 @@ namespace Binding
 				// The children of this container are looked up directly by their own IDs, not
 				// through this property, so hiding the container does not change what the child
 				// getters return.
-				return FindView(global::Resource.Id.push_notification_style_default, ref __push_notification_style_default);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_default, ref __push_notification_style_default);
 			}
 		}
 	
@@ -107,7 +107,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.LinearLayout push_notification_layout_lefttop {
 			get {
-				return FindView(global::Resource.Id.push_notification_layout_lefttop, ref __push_notification_layout_lefttop);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_layout_lefttop, ref __push_notification_layout_lefttop);
 			}
 		}
 	
@@ -116,7 +116,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.ImageView push_notification_small_icon {
 			get {
-				return FindView(global::Resource.Id.push_notification_small_icon, ref __push_notification_small_icon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_small_icon, ref __push_notification_small_icon);
 			}
 		}
 	
@@ -125,7 +125,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_title {
 			get {
-				return FindView(global::Resource.Id.push_notification_title, ref __push_notification_title);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_title, ref __push_notification_title);
 			}
 		}
 	
@@ -134,7 +134,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_dot {
 			get {
-				return FindView(global::Resource.Id.push_notification_dot, ref __push_notification_dot);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_dot, ref __push_notification_dot);
 			}
 		}
 	
@@ -143,7 +143,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_date {
 			get {
-				return FindView(global::Resource.Id.push_notification_date, ref __push_notification_date);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_date, ref __push_notification_date);
 			}
 		}
 	
@@ -152,7 +152,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.ImageView push_notification_big_icon {
 			get {
-				return FindView(global::Resource.Id.push_notification_big_icon, ref __push_notification_big_icon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_big_icon, ref __push_notification_big_icon);
 			}
 		}
 	
@@ -161,7 +161,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_sub_title {
 			get {
-				return FindView(global::Resource.Id.push_notification_sub_title, ref __push_notification_sub_title);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_sub_title, ref __push_notification_sub_title);
 			}
 		}
 	
@@ -170,7 +170,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_content {
 			get {
-				return FindView(global::Resource.Id.push_notification_content, ref __push_notification_content);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_content, ref __push_notification_content);
 			}
 		}
 	
@@ -181,7 +181,7 @@ namespace Binding
 			get {
 				// content and content_one_line are two separate TextViews in the same style; this
 				// binding does not choose which one is shown.
-				return FindView(global::Resource.Id.push_notification_content_one_line, ref __push_notification_content_one_line);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_content_one_line, ref __push_notification_content_one_line);
 			}
 		}
 	
@@ -190,7 +190,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.RelativeLayout push_notification_style_1 {
 			get {
-				return FindView(global::Resource.Id.push_notification_style_1, ref __push_notification_style_1);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_1, ref __push_notification_style_1);
 			}
 		}
 	
@@ -201,7 +201,7 @@ namespace Binding
 			get {
 				// Style 1 IDs carry the style_1 prefix. The lookup for push_notification_big_icon
 				// never returns this view, and this lookup never returns that one.
-				return FindView(global::Resource.Id.push_notification_style_1_big_icon, ref __push_notification_style_1_big_icon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_1_big_icon, ref __push_notification_style_1_big_icon);
 			}
 		}
 	
@@ -210,7 +210,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_style_1_date {
 			get {
-				return FindView(global::Resource.Id.push_notification_style_1_date, ref __push_notification_style_1_date);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_1_date, ref __push_notification_style_1_date);
 			}
 		}
 	
@@ -219,7 +219,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Widget.TextView push_notification_style_1_title {
 			get {
-				return FindView(global::Resource.Id.push_notification_style_1_title, ref __push_notification_style_1_title);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_1_title, ref __push_notification_style_1_title);
 			}
 		}
 	
@@ -230,7 +230,7 @@ namespace Binding
 			get {
 				// Every getter here maps to its own ID, so adding a third style means new fields,
 				// properties and IDs, not reuse of these.
-				return FindView(global::Resource.Id.push_notification_style_1_content, ref __push_notification_style_1_content);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.push_notification_style_1_content, ref __push_notification_style_1_content);
 			}
 		}
 	}

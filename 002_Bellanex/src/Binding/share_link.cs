@@ -56,7 +56,7 @@ namespace Binding
 			get {
 				// Background is the ID of a ConstraintLayout in this layout. The property is
 				// declared on the binding, not on a View.
-				return FindView(global::Resource.Id.Background, ref __Background);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.Background, ref __Background);
 			}
 		}
 	
@@ -68,7 +68,7 @@ namespace Binding
 				// The preview views reuse the IDs and types of the website_sent and
 				// website_received rows, so code that fills a preview from one binding's views can
 				// be given this one's.
-				return FindView(global::Resource.Id.PreviewIcon, ref __PreviewIcon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewIcon, ref __PreviewIcon);
 			}
 		}
 	
@@ -77,7 +77,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PreviewTitle {
 			get {
-				return FindView(global::Resource.Id.PreviewTitle, ref __PreviewTitle);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewTitle, ref __PreviewTitle);
 			}
 		}
 	
@@ -86,7 +86,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PreviewSummary {
 			get {
-				return FindView(global::Resource.Id.PreviewSummary, ref __PreviewSummary);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewSummary, ref __PreviewSummary);
 			}
 		}
 	
@@ -95,7 +95,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Views.View Separator {
 			get {
-				return FindView(global::Resource.Id.Separator, ref __Separator);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.Separator, ref __Separator);
 			}
 		}
 	
@@ -104,7 +104,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V4.View.ViewPager RecipientsPager {
 			get {
-				return FindView(global::Resource.Id.RecipientsPager, ref __RecipientsPager);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.RecipientsPager, ref __RecipientsPager);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Design.Widget.BottomNavigationView RecipientsNavigation {
 			get {
-				return FindView(global::Resource.Id.RecipientsNavigation, ref __RecipientsNavigation);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.RecipientsNavigation, ref __RecipientsNavigation);
 			}
 		}
 	}

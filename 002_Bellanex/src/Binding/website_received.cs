@@ -53,7 +53,7 @@ namespace Binding
 			get {
 				// Each instance has its own fields, so bindings created for different rows do not
 				// share cached views.
-				return FindView(global::Resource.Id.message, ref __message);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message, ref __message);
 			}
 		}
 	
@@ -62,7 +62,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView message_nickname {
 			get {
-				return FindView(global::Resource.Id.message_nickname, ref __message_nickname);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_nickname, ref __message_nickname);
 			}
 		}
 	
@@ -71,7 +71,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatImageView message_profile {
 			get {
-				return FindView(global::Resource.Id.message_profile, ref __message_profile);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_profile, ref __message_profile);
 			}
 		}
 	
@@ -80,7 +80,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Constraints.ConstraintLayout message_content {
 			get {
-				return FindView(global::Resource.Id.message_content, ref __message_content);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_content, ref __message_content);
 			}
 		}
 	
@@ -92,7 +92,7 @@ namespace Binding
 				// PreviewIcon, PreviewTitle and PreviewSummary use the same IDs as website_sent
 				// and share_link. A change to one of these IDs in the layout must be matched in
 				// every binding that names it.
-				return FindView(global::Resource.Id.PreviewIcon, ref __PreviewIcon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewIcon, ref __PreviewIcon);
 			}
 		}
 	
@@ -101,7 +101,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PreviewTitle {
 			get {
-				return FindView(global::Resource.Id.PreviewTitle, ref __PreviewTitle);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewTitle, ref __PreviewTitle);
 			}
 		}
 	
@@ -112,7 +112,7 @@ namespace Binding
 			get {
 				// All three bindings declare AppCompatTextView for PreviewSummary; changing the
 				// type in one layout alone breaks the cast only for that binding.
-				return FindView(global::Resource.Id.PreviewSummary, ref __PreviewSummary);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewSummary, ref __PreviewSummary);
 			}
 		}
 	}

@@ -63,7 +63,7 @@ namespace Binding
 			get {
 				// message and message_content are two different ConstraintLayouts with separate
 				// IDs and separate cached fields.
-				return FindView(global::Resource.Id.message, ref __message);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message, ref __message);
 			}
 		}
 	
@@ -72,7 +72,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView message_nickname {
 			get {
-				return FindView(global::Resource.Id.message_nickname, ref __message_nickname);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_nickname, ref __message_nickname);
 			}
 		}
 	
@@ -81,7 +81,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatImageView message_profile {
 			get {
-				return FindView(global::Resource.Id.message_profile, ref __message_profile);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_profile, ref __message_profile);
 			}
 		}
 	
@@ -90,7 +90,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.Constraints.ConstraintLayout message_content {
 			get {
-				return FindView(global::Resource.Id.message_content, ref __message_content);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_content, ref __message_content);
 			}
 		}
 	
@@ -99,7 +99,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatImageView PreviewIcon {
 			get {
-				return FindView(global::Resource.Id.PreviewIcon, ref __PreviewIcon);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewIcon, ref __PreviewIcon);
 			}
 		}
 	
@@ -108,7 +108,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PreviewTitle {
 			get {
-				return FindView(global::Resource.Id.PreviewTitle, ref __PreviewTitle);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewTitle, ref __PreviewTitle);
 			}
 		}
 	
@@ -117,7 +117,7 @@ namespace Binding
 		/// </summary>
 		public global::Android.Support.V7.Widget.AppCompatTextView PreviewSummary {
 			get {
-				return FindView(global::Resource.Id.PreviewSummary, ref __PreviewSummary);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.PreviewSummary, ref __PreviewSummary);
 			}
 		}
 	
@@ -128,7 +128,7 @@ namespace Binding
 			get {
 				// If the view at message_status is not a MaterialProgressBar or a subclass, the
 				// cast fails and the not-found handler is called.
-				return FindView(global::Resource.Id.message_status, ref __message_status);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_status, ref __message_status);
 			}
 		}
 	
@@ -139,7 +139,7 @@ namespace Binding
 			get {
 				// message_resend is typed as an image view, not a button; this binding attaches no
 				// click behaviour to it.
-				return FindView(global::Resource.Id.message_resend, ref __message_resend);
+				return FindView(global::Bellanex.Client.AndroidClient.Resource.Id.message_resend, ref __message_resend);
 			}
 		}
 	}

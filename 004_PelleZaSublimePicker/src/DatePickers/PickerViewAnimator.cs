@@ -8,7 +8,7 @@ using Android.Views.Animations;
 using Android.Widget;
 using Android.Content.Res;
 using Java.Interop;
-using PelleZa.SublimePicker.Utils;
+using PelleZa.SublimePicker.Utilities;
 
 namespace PelleZa.SublimePicker.DatePickers
 {

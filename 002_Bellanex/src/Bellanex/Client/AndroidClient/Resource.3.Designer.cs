@@ -3,7 +3,7 @@
 namespace Bellanex.Client.AndroidClient {
     public partial class Resource {
         
-        public class Drawable {
+        public partial class Drawable {
             
             // aapt resource value: 0x7f020000
             public const int abc_ab_share_pack_mtrl_alpha = 2130837504;

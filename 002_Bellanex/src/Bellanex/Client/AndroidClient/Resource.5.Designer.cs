@@ -101,7 +101,7 @@ namespace Bellanex.Client.AndroidClient {
             }
         }
         
-        public class Layout {
+        public partial class Layout {
             
             // aapt resource value: 0x7f040000
             public const int abc_action_bar_title_item = 2130968576;
@@ -723,7 +723,7 @@ namespace Bellanex.Client.AndroidClient {
             }
         }
         
-        public class Menu {
+        public partial class Menu {
             
             // aapt resource value: 0x7f120000
             public const int add_attachments = 2131886080;
@@ -796,7 +796,7 @@ namespace Bellanex.Client.AndroidClient {
             }
         }
         
-        public class Mipmap {
+        public partial class Mipmap {
             
             // aapt resource value: 0x7f030000
             public const int error_picture = 2130903040;

@@ -228,7 +228,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 			RestoreDraft();
 			// Puts the caret at the end of the restored draft.
 			ReplyBar.ReplyEditor.SetSelection(ReplyBar.ReplyEditor.TextFormatted.Length());
-            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new Messages()).Commit();
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.ChatMessages, new Messages()).Commit();
 		}
 
 		protected override void OnDestroy()
@@ -259,7 +259,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 			// Keeps the old value, so NamesVisibilityChanged fires only when the group's ShowName
 			// setting actually changed.
 			var visibilityUpdate = ShowSender;
-			if (SessionType == UidType.Group)
+			if (SessionType == UidType.GroupChat)
 			{
 				var group = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
 				if (group != null)
@@ -432,20 +432,20 @@ namespace Bellanex.Client.AndroidClient.Activities
 		private void OnActionButtonClicked(object sender, EventArgs e)
 		{
 			var popup = new Android.Support.V7.Widget.PopupMenu(this, ReplyBar.ReplyAttachment);
-			popup.MenuInflater.Inflate(Resource.Menu.chat_action_popup, popup.Menu);
+			popup.MenuInflater.Inflate(Resource.Menu.add_attachments, popup.Menu);
 			// Announcing is offered only when no announcement exists yet and the id is above
 			// 99999.
-			if (SessionId <= 99999 || Announcement != null) popup.Menu.FindItem(Resource.Id.action_announce).SetVisible(false);
+			if (SessionId <= 99999 || Announcement != null) popup.Menu.FindItem(Resource.Id.AttachmentAnnounce).SetVisible(false);
 			popup.Menu.FindItem(Resource.Id.action_clear_history).SetVisible(false);
 
 			popup.MenuItemClick += (o, args) =>
 			{
 				switch (args.Item.ItemId)
 				{
-					case Resource.Id.action_camera:
-						StartActivityForResult(new Intent(this, typeof(ScratchPad)).PutExtra("Mode", (int)ScratchPad.Functions.Camera), CameraCallback);
+					case Resource.Id.AttachmentCamera:
+						StartActivityForResult(new Intent(this, typeof(ScratchPad)).PutExtra("Mode", ScratchPad.ShootMode), CameraCallback);
 						break;
-					case Resource.Id.action_media:
+					case Resource.Id.AttachmentGallery:
 						if (OSHelpers.IsSystemVersionAtLeast(23) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
 						{
 							UIHelpers.ShowStorageAccessWarning(this);
@@ -455,10 +455,10 @@ namespace Bellanex.Client.AndroidClient.Activities
 							UIHelpers.ShowMediaPicker(this, MediaPickerCallback, true);
 						}
 						break;
-					case Resource.Id.action_announce:
+					case Resource.Id.AttachmentAnnounce:
 						ShowAnnouncementEditor(this, EventArgs.Empty);
 						break;
-					case Resource.Id.action_file:
+					case Resource.Id.AttachmentFiles:
 						if (OSHelpers.IsSystemVersionAtLeast(23) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
 						{
 							UIHelpers.ShowStorageAccessWarning(this);
@@ -468,7 +468,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 							UIHelpers.ShowFilePicker(this, FilePickerCallback, ".*");
 						}
 						break;
-					case Resource.Id.action_rich_text:
+					case Resource.Id.AttachmentRichText:
 						StartActivityForResult(new Intent(this, typeof(TextEditor)).PutExtra("Source", ReplyBar.ReplyEditor.Text), RichTextEditorCallback);
 						break;
 				}
@@ -568,7 +568,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                                     SupportActionBar.Title = GetString(Resource.String.unknown_user);
 								}
 								break;
-							case UidType.Group:
+							case UidType.GroupChat:
 								var groupSession = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
 								if (groupSession != null)
 								{
@@ -610,7 +610,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 				{
 					// CommitNow puts the fragment in place before the options menu is rebuilt
 					// below.
-					SupportFragmentManager.BeginTransaction().SetTransition(Android.Support.V4.App.FragmentTransaction.TransitFragmentClose).Replace(Resource.Id.announcement_frame, fragment).CommitNow();
+					SupportFragmentManager.BeginTransaction().SetTransition(Android.Support.V4.App.FragmentTransaction.TransitFragmentClose).Replace(Resource.Id.ChatAnnouncement, fragment).CommitNow();
 					SupportActionBar.Title = Announcement.Title;
 				});
 			}
@@ -622,7 +622,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 				fragment.OnCollapse += ToggleAnnouncementBoard;
 				RunOnUiThread(() =>
 				{
-					SupportFragmentManager.BeginTransaction().SetTransition(Android.Support.V4.App.FragmentTransaction.TransitFragmentOpen).Replace(Resource.Id.announcement_frame, fragment).CommitNow();
+					SupportFragmentManager.BeginTransaction().SetTransition(Android.Support.V4.App.FragmentTransaction.TransitFragmentOpen).Replace(Resource.Id.ChatAnnouncement, fragment).CommitNow();
 					SupportActionBar.Title = GetString(Resource.String.app_name);
 				});
 			}
@@ -706,30 +706,30 @@ namespace Bellanex.Client.AndroidClient.Activities
 
 		public override bool OnCreateOptionsMenu(IMenu menu)
 		{
-			MenuInflater.Inflate(Resource.Menu.chat_menu, menu);
-			if (SessionType == UidType.Group)
+			MenuInflater.Inflate(Resource.Menu.session, menu);
+			if (SessionType == UidType.GroupChat)
 			{
 				var mute = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
 				if (mute == null || mute.Status != ChatGroupStatus.Normal)
 				{
-					menu.FindItem(Resource.Id.action_info).SetVisible(false);
-					menu.FindItem(Resource.Id.action_shortcut).SetVisible(false);
+					menu.FindItem(Resource.Id.SessionInfo).SetVisible(false);
+					menu.FindItem(Resource.Id.SessionPin).SetVisible(false);
 				}
 			}
 			if (Announcement == null)
 			{
-				menu.FindItem(Resource.Id.action_board).SetVisible(false);
+				menu.FindItem(Resource.Id.SessionExpand).SetVisible(false);
 			}
 			else
 			{
 				// While an announcement exists the info action is hidden, and the board action
 				// shows only while the board is collapsed (Expand 0).
-				menu.FindItem(Resource.Id.action_info).SetVisible(false);
-				if (Announcement.Expand == 1) menu.FindItem(Resource.Id.action_board).SetVisible(false);
+				menu.FindItem(Resource.Id.SessionInfo).SetVisible(false);
+				if (Announcement.Expand == 1) menu.FindItem(Resource.Id.SessionExpand).SetVisible(false);
 			}
 			// Pinned shortcuts are only requested on API 26 and up, matching the check in
 			// OnOptionsItemSelected.
-			if (!OSHelpers.IsSystemVersionAtLeast(26)) menu.FindItem(Resource.Id.action_shortcut).SetVisible(false);
+			if (!OSHelpers.IsSystemVersionAtLeast(26)) menu.FindItem(Resource.Id.SessionPin).SetVisible(false);
 			return true;
 		}
 
@@ -737,25 +737,25 @@ namespace Bellanex.Client.AndroidClient.Activities
 		{
 			switch (item.ItemId)
 			{
-				case Resource.Id.action_info:
+				case Resource.Id.SessionInfo:
 					switch (SessionType)
 					{
 						case UidType.User:
 							StartActivityForResult(new Intent(this, typeof(UserInfo)).PutExtra(ExtraSessionId, SessionId).PutExtra("CurrentSession", true), ClearHistoryCallback);
 							break;
-						case UidType.Group:
+						case UidType.GroupChat:
 							StartActivityForResult(new Intent(this, typeof(GroupInfo)).PutExtra(ExtraSessionId, SessionId), ClearHistoryCallback);
 							break;
 					}
 					return true;
-				case Resource.Id.action_board:
+				case Resource.Id.SessionExpand:
 					// Expand is changed locally and persisted before the toggle, because the
 					// toggle reads Expand to pick the fragment.
 					Announcement.Expand = 1;
 					Main.Client.ToggleAnnouncementVisibility(Announcement.ZhihuiID, true);
 					ToggleAnnouncementBoard(this, EventArgs.Empty);
 					return true;
-				case Resource.Id.action_shortcut:
+				case Resource.Id.SessionPin:
 					if (OSHelpers.IsSystemVersionAtLeast(26))
 					{
 						var manager = GetSystemService("shortcut") as ShortcutManager;
@@ -993,7 +993,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 				{
 					var (name, ext) = FileHelpers.GetFileNameExtension(path);
 					var bundle = new MessageFileBundle { Files = new List<UserFile> { new UserFile { Url = path, Name = name, Ext = ext } } };
-					var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(bundle), SessionId, SessionType, CompositedMessageType.File);
+					var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(bundle), SessionId, SessionType, CompositedMessageType.FileBundle);
 					MessageAdded?.Invoke(this, message);
 					Main.Client.PostMessageAsync(message, SessionVoucher == -1 ? 0 : SessionVoucher);
 				}
@@ -1049,7 +1049,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 					// copy limited to DownsampledSize.
 					if (!useOriginal) media.MediaUrl = await ImageHelpers.ImageToJPEG55(ApplicationContext, path, DownsampledSize);
 
-					var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(media), SessionId, SessionType, CompositedMessageType.Image);
+					var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(media), SessionId, SessionType, CompositedMessageType.Images);
 					MessageAdded?.Invoke(this, message);
 					Main.Client.PostMessageAsync(message, SessionVoucher == -1 ? 0 : SessionVoucher);
 				}
@@ -1091,7 +1091,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 				};
 
 				var bundle = new MessageMediaBundle { Media = new List<Media> { media } };
-				var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(bundle), SessionId, SessionType, CompositedMessageType.MultiMedia);
+				var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(bundle), SessionId, SessionType, CompositedMessageType.ImageBundle);
 				MessageAdded?.Invoke(this, message);
 				// The thumbnail path goes as a JSON list in the extra argument, separate from the
 				// message body.

@@ -77,7 +77,7 @@ namespace Bellanex.Client.AndroidClient.Activities
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_basic);
-            UIHelpers.EnableNavigableActionBar(SupportActionBar);
+            UIHelpers.EnableNavigableActionBar(SupportActionBar, Resource.String.app_name);
             SentrySdk.AddBreadcrumb("Announcement Editor activity created.");
 
             // Only Pilot and Group sessions fill the recipient list here; any other type,

@@ -122,7 +122,7 @@ namespace Bellanex.Client.AndroidClient.Activities
             base.OnCreate(savedInstanceState);
 
             SetContentView(Resource.Layout.group_info);
-            UIHelpers.EnableNavigableActionBar(SupportActionBar, Resource.Id.group_page_toolbar);
+            UIHelpers.EnableNavigableActionBar(SupportActionBar, Resource.String.group_info);
 
             Sentry.SentrySdk.AddBreadcrumb("Group Profile activity created.");
 
@@ -136,7 +136,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
             // A disbanded group has nothing to manage, so the screen closes straight away with a
             // notice.
-            if (group.Status == ChatGroupStatus.Disbanded)
+            if (group.Status == ChatGroupStatus.Dispersed)
             {
                 Toast.MakeText(this, Resource.String.disbanded_group_placeholder_text, ToastLength.Long).Show();
                 Finish();
@@ -336,8 +336,8 @@ namespace Bellanex.Client.AndroidClient.Activities
         private void ChangeInGroupNickname()
         {
             var user = Main.Client.GetGroupMemberInfo(group.GID, Main.Client.Uid);
-            var nicknameEditor = LayoutInflater.Inflate(Resource.Layout.dialog_edittext, null);
-            var editor = nicknameEditor.FindViewById<AppCompatEditText>(Resource.Id.original_name_editor);
+            var nicknameEditor = LayoutInflater.Inflate(Resource.Layout.alert_edit, null);
+            var editor = nicknameEditor.FindViewById<AppCompatEditText>(Resource.Id.Editor);
 
             // The hint shows the user's display name, which is what appears when no nickname is
             // set.
@@ -396,7 +396,7 @@ namespace Bellanex.Client.AndroidClient.Activities
         {
             try
             {
-                Main.Client.MuteSession(group.GID, UidType.Group, isEnabled);
+                Main.Client.MuteSession(group.GID, UidType.GroupChat, isEnabled);
                 return true;
             }
             catch (ChatClient.ChatClientException exception) { RunOnUiThread(() => { Snackbar.Make(GroupExtrasList, exception.Message, Snackbar.LengthLong).Show(); }); }
@@ -433,7 +433,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                 {
                     // Deletes only the local session, and runs on the UI thread inside the dialog
                     // callback.
-                    Main.Client.DeleteLocalSession(group.GID, (byte)Bellanex.Interfaces.UidType.Group);
+                    Main.Client.DeleteLocalSession(group.GID, (byte)Bellanex.Interfaces.UidType.GroupChat);
 
                     RunOnUiThread(() =>
                     {
@@ -450,7 +450,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
-            MenuInflater.Inflate(Resource.Menu.group_info, menu);
+            MenuInflater.Inflate(Resource.Menu.session_options, menu);
             return true;
         }
 
@@ -461,7 +461,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                 // https://stackoverflow.com/questions/35402379/how-to-handle-back-button-in-toolbar-android
                 case Android.Resource.Id.Home: OnBackPressed(); return true;
 
-                case Resource.Id.group_qrcode:
+                case Resource.Id.ShowGroupBarcode:
                     var loading = Snackbar.Make(GroupExtrasList, Resource.String.generating_qrcode_please_wait, Snackbar.LengthIndefinite);
                     loading.Show();
                     // The QR-code link is fetched off the UI thread while an indefinite snackbar

@@ -130,8 +130,8 @@ namespace Bellanex.Client.AndroidClient.Activities
         public void EnterScannerMode()
         {
             SupportActionBar.SetTitle(Resource.String.scan);
-            View view = LayoutInflater.Inflate(Resource.Layout.barcode_overlay, null);
-            FlashSwitch = view.FindViewById<FloatingActionButton>(Resource.Id.flashToggle);
+            View view = LayoutInflater.Inflate(Resource.Layout.barcode_scanner, null);
+            FlashSwitch = view.FindViewById<FloatingActionButton>(Resource.Id.Flashlight);
             FlashSwitch.Click += OnFlashlightToggled;
 
             scanner = new MobileBarcodeScanner()
@@ -247,7 +247,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                         });
                         break;
 
-                    case UidType.Group:
+                    case UidType.GroupChat:
                         var group = Main.Client.BarcodeLinkToGroupInfo(decoded.Item2);
 
                         RunOnUiThread(() =>

@@ -36,7 +36,7 @@ namespace Bellanex.Client.AndroidClient.Callbacks
                 {
                     // Only unread messages from others are marked; all other items are skipped.
                     if (!(adapter.GetItem(i) is AbstractMessageItem item
-                        && item.Status == MessageStatus.NotReadByMeFromOthers)) continue;
+                        && item.Status == MessageStatus.Unread)) continue;
                     try
                     {
                         Main.Client.MessageRead(item.ServerId);

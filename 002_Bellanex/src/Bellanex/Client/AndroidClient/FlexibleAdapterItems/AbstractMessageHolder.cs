@@ -18,8 +18,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
         public AnnouncementMessageHolder(View view, FlexibleAdapter adapter) : base(view, adapter)
         {
-            MessageTitle = view.FindViewById<AppCompatTextView>(Resource.Id.announcementTitle);
-            MessageBody = view.FindViewById<AppCompatTextView>(Resource.Id.announcementBody);
+            MessageTitle = view.FindViewById<AppCompatTextView>(Resource.Id.message_announcement_title);
+            MessageBody = view.FindViewById<AppCompatTextView>(Resource.Id.message_announcement_body);
 
             MessageTitle.SetOnClickListener(this);
             MessageTitle.SetOnLongClickListener(this);
@@ -30,8 +30,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         //Used to make a sticky header
         public AnnouncementMessageHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
         {
-            MessageTitle = view.FindViewById<AppCompatTextView>(Resource.Id.announcementTitle);
-            MessageBody = view.FindViewById<AppCompatTextView>(Resource.Id.announcementBody);
+            MessageTitle = view.FindViewById<AppCompatTextView>(Resource.Id.message_announcement_title);
+            MessageBody = view.FindViewById<AppCompatTextView>(Resource.Id.message_announcement_body);
 
             MessageTitle.SetOnClickListener(this);
             MessageTitle.SetOnLongClickListener(this);
@@ -68,10 +68,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
         protected AbstractMessageHolder(View view, FlexibleAdapter adapter) : base(view, adapter)
         {
-            this.Icon = view.FindViewById<AppCompatImageView>(Resource.Id.messageIcon);
-            this.Nickname = view.FindViewById<AppCompatTextView>(Resource.Id.messageNickname);
-            this.Status = view.FindViewById<Android.Widget.ProgressBar>(Resource.Id.messageStatus);
-            this.ResendButton = view.FindViewById<AppCompatImageView>(Resource.Id.messageResendBtn);
+            this.Icon = view.FindViewById<AppCompatImageView>(Resource.Id.message_profile);
+            this.Nickname = view.FindViewById<AppCompatTextView>(Resource.Id.message_nickname);
+            this.Status = view.FindViewById<Android.Widget.ProgressBar>(Resource.Id.message_status);
+            this.ResendButton = view.FindViewById<AppCompatImageView>(Resource.Id.message_resend);
 
             // Click listeners on the row itself are cleared, so only the avatar and the resend
             // button react.
@@ -88,10 +88,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         //Used to make a sticky header
         protected AbstractMessageHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
         {
-            this.Icon = view.FindViewById<AppCompatImageView>(Resource.Id.messageIcon);
-            this.Nickname = view.FindViewById<AppCompatTextView>(Resource.Id.messageNickname);
-            this.Status = view.FindViewById<Android.Widget.ProgressBar>(Resource.Id.messageStatus);
-            this.ResendButton = view.FindViewById<AppCompatImageView>(Resource.Id.messageResendBtn);
+            this.Icon = view.FindViewById<AppCompatImageView>(Resource.Id.message_profile);
+            this.Nickname = view.FindViewById<AppCompatTextView>(Resource.Id.message_nickname);
+            this.Status = view.FindViewById<Android.Widget.ProgressBar>(Resource.Id.message_status);
+            this.ResendButton = view.FindViewById<AppCompatImageView>(Resource.Id.message_resend);
 
             view.SetOnClickListener(null);
             view.SetOnLongClickListener(null);

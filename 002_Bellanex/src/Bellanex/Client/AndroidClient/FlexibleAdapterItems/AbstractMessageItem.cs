@@ -89,13 +89,13 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             if (ShowSender)
             {
                 //Show icon and nickname
-                if (SessionType == UidType.Group)
+                if (SessionType == UidType.GroupChat)
                 {
                     UIHelpers.SetProfileInfo(this.SenderId, this.SessionId, h.Icon, h.Nickname);
                 }
                 else
                 {
-                    UIHelpers.SetProfileInfo(this.SenderId, UidType.Uman, h.Icon, h.Nickname);
+                    UIHelpers.SetProfileInfo(this.SenderId, UidType.User, h.Icon, h.Nickname);
                 }
 
                 h.Nickname.Visibility = ViewStates.Visible;
@@ -104,7 +104,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             {
                 // When the sender is hidden the avatar is still set, but no nickname view is
                 // given.
-                UIHelpers.SetProfileInfo(this.SenderId, UidType.Uman, h.Icon, null);
+                UIHelpers.SetProfileInfo(this.SenderId, UidType.User, h.Icon, null);
                 h.Nickname.Visibility = ViewStates.Gone;
             }
         }

@@ -46,7 +46,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             h.MessageTitle.Text = this.Announcement.Title;
             // Announcements that need confirmation show placeholder text until the current user
             // has answered Yes.
-            h.MessageBody.Text = (this.Announcement.RequiresConfirmation && Main.Client.GetSelfResponse(Announcement.ZhihuiID) != ResponseType.Yes) ? h.MessageBody.Context.GetString(Resource.String.t2) : this.Announcement.Content;
+            h.MessageBody.Text = (this.Announcement.RequiresConfirmation && Main.Client.GetSelfResponse(Announcement.ZhihuiID) != ResponseType.Received) ? h.MessageBody.Context.GetString(Resource.String.t2) : this.Announcement.Content;
 
             if (string.IsNullOrEmpty(h.MessageTitle.Text))
             {

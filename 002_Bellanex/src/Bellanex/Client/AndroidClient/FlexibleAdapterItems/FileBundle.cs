@@ -9,7 +9,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         {
         }
 
-        public override int LayoutRes => Resource.Layout.FileBundleReceived;
+        public override int LayoutRes => Resource.Layout.files_received;
     }
 
     public class FileBundleSent : FileBundleMessage
@@ -18,7 +18,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         {
         }
 
-        public override int LayoutRes => Resource.Layout.FileBundleSent;
+        public override int LayoutRes => Resource.Layout.files_sent;
 
         public void UpdateProgress(int percentage, FragmentActivity activity)
         {

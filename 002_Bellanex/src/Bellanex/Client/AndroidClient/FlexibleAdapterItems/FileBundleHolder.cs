@@ -24,8 +24,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public FileBundleHolder(View view, FlexibleAdapter adapter) : base(view, adapter)
         {
-            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.img_message_bubble);
-            this.FileName = view.FindViewById<AppCompatTextView>(Resource.Id.Txt_FileName);
+            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.FileIcon);
+            this.FileName = view.FindViewById<AppCompatTextView>(Resource.Id.FileName);
             this.UploadIndicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress_upload_indicator);
 
             this.MessageBubble.SetOnClickListener(this);
@@ -37,8 +37,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public FileBundleHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
         {
-            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.img_message_bubble);
-            this.FileName = view.FindViewById<AppCompatTextView>(Resource.Id.Txt_FileName);
+            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.FileIcon);
+            this.FileName = view.FindViewById<AppCompatTextView>(Resource.Id.FileName);
             this.UploadIndicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress_upload_indicator);
 
             this.MessageBubble.SetOnClickListener(this);

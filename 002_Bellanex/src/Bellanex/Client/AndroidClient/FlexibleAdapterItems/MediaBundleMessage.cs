@@ -53,7 +53,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Swipeable = false;
         }
 
-        public override int LayoutRes => Resource.Layout.item_received_media;
+        public override int LayoutRes => Resource.Layout.picture_received;
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, IList<Java.Lang.Object> payloads)
         {
@@ -81,10 +81,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             cset.Clone(h.LayoutRoot);
             // Landscape media gets a wider guideline, 0.7, than portrait or square media at 0.5.
             // The sent layout uses 0.3 instead, so the mirrored bubble gets the same width.
-            cset.SetGuidelinePercent(Resource.Id.guideline, WHRatio > 1.0f ? 0.7f : 0.5f);
+            cset.SetGuidelinePercent(Resource.Id.message_guideline, WHRatio > 1.0f ? 0.7f : 0.5f);
             // For example, a ratio of 1.777 formats as "1.78:1" for the constraint dimension
             // ratio.
-            cset.SetDimensionRatio(Resource.Id.messageMedia, string.Format("{0:F2}:1", WHRatio));
+            cset.SetDimensionRatio(Resource.Id.message_content, string.Format("{0:F2}:1", WHRatio));
             cset.ApplyTo(h.LayoutRoot);
         }
     }
@@ -103,7 +103,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Swipeable = false;
         }
 
-        public override int LayoutRes => Resource.Layout.item_sent_media;
+        public override int LayoutRes => Resource.Layout.picture_sent;
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, IList<Java.Lang.Object> payloads)
         {
@@ -129,18 +129,18 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
             var cset = new ConstraintSet();
             cset.Clone(h.LayoutRoot);
-            cset.SetDimensionRatio(Resource.Id.messageMedia, string.Format("{0:F2}:1", this.WHRatio));
-            cset.SetGuidelinePercent(Resource.Id.guideline, WHRatio > 1.0f ? 0.3f : 0.5f);
+            cset.SetDimensionRatio(Resource.Id.message_content, string.Format("{0:F2}:1", this.WHRatio));
+            cset.SetGuidelinePercent(Resource.Id.message_guideline, WHRatio > 1.0f ? 0.3f : 0.5f);
             cset.ApplyTo(h.LayoutRoot);
 
             switch (this.Status)
             {
-                case MessageStatus.Sending:
+                case Interfaces.MessageStatus.Sending:
                     h.Status.Visibility = ViewStates.Visible;
                     h.ResendButton.Visibility = ViewStates.Gone;
                     break;
 
-                case MessageStatus.Failed:
+                case Interfaces.MessageStatus.Failed:
                     h.Status.Visibility = ViewStates.Invisible;
                     h.ResendButton.Visibility = ViewStates.Visible;
                     break;

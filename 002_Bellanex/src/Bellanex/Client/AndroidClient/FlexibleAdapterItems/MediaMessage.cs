@@ -84,10 +84,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public MediaMessageHolder(View view, FlexibleAdapter adapter)
             : base(view, adapter)
         {
-            LayoutRoot = view.FindViewById<ConstraintLayout>(Resource.Id.layout_root);
-            MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.message_body);
+            LayoutRoot = view.FindViewById<ConstraintLayout>(Resource.Id.message);
+            MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.message_content);
             Indicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress);
-            PlayButton = view.FindViewById<AppCompatImageView>(Resource.Id.play_button);
+            PlayButton = view.FindViewById<AppCompatImageView>(Resource.Id.video_play);
             // The bubble gets the clicks so that taps on the image reach the holder's handlers.
             MessageBubble.SetOnClickListener(this);
             MessageBubble.SetOnLongClickListener(this);
@@ -96,10 +96,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public MediaMessageHolder(View view, FlexibleAdapter adapter, bool stickyHeader)
             : base(view, adapter, stickyHeader)
         {
-            LayoutRoot = view.FindViewById<ConstraintLayout>(Resource.Id.layout_root);
-            MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.message_body);
+            LayoutRoot = view.FindViewById<ConstraintLayout>(Resource.Id.message);
+            MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.message_content);
             Indicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress);
-            PlayButton = view.FindViewById<AppCompatImageView>(Resource.Id.play_button);
+            PlayButton = view.FindViewById<AppCompatImageView>(Resource.Id.video_play);
             MessageBubble.SetOnClickListener(this);
             MessageBubble.SetOnLongClickListener(this);
         }
@@ -124,7 +124,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         */
     public sealed class MediaMessageReceived : MediaMessage
     {
-        public override int LayoutRes => Resource.Layout.item_message_media_received;
+        public override int LayoutRes => Resource.Layout.picture_received;
 
         private MediaMessageHolder views;
 
@@ -168,9 +168,9 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             var set = new ConstraintSet();
             set.Clone(holder.LayoutRoot);
             // Formatted as "W:H" with two decimals, e.g. 1.33 gives "1.33:1".
-            set.SetDimensionRatio(Resource.Id.message_body, string.Format("{0:F2}:1", Ratio));
+            set.SetDimensionRatio(Resource.Id.message_content, string.Format("{0:F2}:1", Ratio));
             // On received items, wide media move the guideline to 70%, otherwise it stays at 50%.
-            set.SetGuidelinePercent(Resource.Id.new_line_vice_percent, Ratio > 1 ? 0.7f : 0.5f);
+            set.SetGuidelinePercent(Resource.Id.message_guideline, Ratio > 1 ? 0.7f : 0.5f);
             set.ApplyTo(holder.LayoutRoot);
         }
 
@@ -189,7 +189,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
      */
     public sealed class MediaMessageSent : MediaMessage
     {
-        public override int LayoutRes => Resource.Layout.item_message_media_sent;
+        public override int LayoutRes => Resource.Layout.picture_sent;
 
         private MediaMessageHolder views;
 
@@ -210,9 +210,9 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             views = holder;
             var set = new ConstraintSet();
             set.Clone(holder.LayoutRoot);
-            set.SetDimensionRatio(Resource.Id.message_body, string.Format("{0:F2}:1", Ratio));
+            set.SetDimensionRatio(Resource.Id.message_content, string.Format("{0:F2}:1", Ratio));
             // Sent items mirror this: wide media put the guideline at 30%, otherwise 50%.
-            set.SetGuidelinePercent(Resource.Id.new_line_vice_percent, Ratio > 1 ? 0.3f : 0.5f);
+            set.SetGuidelinePercent(Resource.Id.message_guideline, Ratio > 1 ? 0.3f : 0.5f);
             set.ApplyTo(holder.LayoutRoot);
             holder.PlayButton.Visibility = ViewStates.Gone;
             var SearchStorageTipDrawable = UIHelpers.TintVectorDrawable(views.MessageBubble.Context, Resource.Drawable.ic_asstudio_image_search_24, Resource.Color.text_color_primary);

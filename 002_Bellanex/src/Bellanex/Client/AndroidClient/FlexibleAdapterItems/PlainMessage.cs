@@ -49,7 +49,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public PlainMessageHolder(View view, FlexibleAdapter adapter)
             : base(view, adapter)
         {
-            Message = view.FindViewById<EmojiTextView>(Resource.Id.message_body);
+            Message = view.FindViewById<EmojiTextView>(Resource.Id.message_content);
             // LinkMovementMethod makes link spans in the body tappable.
             Message.MovementMethod = LinkMovementMethod.Instance;
             Message.SetOnClickListener(this);
@@ -59,7 +59,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public PlainMessageHolder(View view, FlexibleAdapter adapter, bool stickyHeader)
             : base(view, adapter, stickyHeader)
         {
-            Message = view.FindViewById<EmojiTextView>(Resource.Id.message_body);
+            Message = view.FindViewById<EmojiTextView>(Resource.Id.message_content);
             Message.MovementMethod = LinkMovementMethod.Instance;
             Message.SetOnClickListener(this);
             Message.SetOnLongClickListener(this);
@@ -87,7 +87,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
      */
     public sealed class PlainMessageReceived : PlainMessage
     {
-        public override int LayoutRes => Resource.Layout.item_message_plain_received;
+        public override int LayoutRes => Resource.Layout.message_received;
 
         public PlainMessageReceived(SQLiteChatMessage message, bool showSender)
             : base(message, showSender)
@@ -131,7 +131,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
      */
     public sealed class PlainMessageSent : PlainMessage
     {
-        public override int LayoutRes => Resource.Layout.item_message_plain_sent;
+        public override int LayoutRes => Resource.Layout.message_sent;
 
         public PlainMessageSent(SQLiteChatMessage message)
             : base(message, false)

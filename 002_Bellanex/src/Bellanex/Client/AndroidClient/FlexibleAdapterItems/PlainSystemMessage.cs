@@ -40,7 +40,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Swipeable = false;
         }
 
-        public override int LayoutRes => Resource.Layout.item_message_plain_system;
+        public override int LayoutRes => Resource.Layout.message_system;
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, System.Collections.Generic.IList<Java.Lang.Object> payloads)
         {

@@ -22,7 +22,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Body = message.Content;
             // Only mention content is marked. Every other message keeps the enum's default Type
             // and binds no spannable here.
-            if (message.CompositedContent == (int)CompositedContent.AT)
+            if (message.CompositedContent == (int)CompositedMessageType.PlainTextWithAt)
             {
                 Type = RichMessageType.Mention;
             }
@@ -37,7 +37,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Swipeable = false;
         }
 
-        public override int LayoutRes => Resource.Layout.item_received_message;
+        public override int LayoutRes => Resource.Layout.message_received;
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, IList<Java.Lang.Object> payloads)
         {
@@ -80,7 +80,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             Swipeable = false;
         }
 
-        public override int LayoutRes => Resource.Layout.item_sent_message;
+        public override int LayoutRes => Resource.Layout.message_sent;
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, IList<Java.Lang.Object> payloads)
         {

@@ -27,8 +27,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public VoicemailHolder(View view, FlexibleAdapter adapter) : base(view, adapter)
         {
-            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.img_message_bubble);
-            this.AudioLength = view.FindViewById<AppCompatTextView>(Resource.Id.Txt_AudioLength);
+            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.AudioIcon);
+            this.AudioLength = view.FindViewById<AppCompatTextView>(Resource.Id.AudioSize);
             this.UploadIndicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress_upload_indicator);
 
             this.MessageBubble.SetOnClickListener(this);
@@ -37,8 +37,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
         public VoicemailHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
         {
-            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.img_message_bubble);
-            this.AudioLength = view.FindViewById<AppCompatTextView>(Resource.Id.Txt_AudioLength);
+            this.MessageBubble = view.FindViewById<AppCompatImageView>(Resource.Id.AudioIcon);
+            this.AudioLength = view.FindViewById<AppCompatTextView>(Resource.Id.AudioSize);
             this.UploadIndicator = view.FindViewById<MaterialProgressBar>(Resource.Id.progress_upload_indicator);
 
             this.MessageBubble.SetOnClickListener(this);
@@ -110,11 +110,11 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             if (holder.Status == null)
                 return;
 
-            // Deleted shows the status view; Failed shows the resend button instead; every other
+            // Sending shows the status view; Failed shows the resend button instead; every other
             // status hides both.
             switch (this.Status)
             {
-                case MessageStatus.Deleted:
+                case MessageStatus.Sending:
                     holder.Status.Visibility = ViewStates.Visible;
                     holder.ResendButton.Visibility = ViewStates.Gone;
                     break;

@@ -9,7 +9,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public VoicemailReceived(Bellanex.ChatClient.VM.SQLiteChatMessage message, bool showSender)
             : base(message, showSender) { }
 
-        public override int LayoutRes => Resource.Layout.chat_item_received_voice;
+        public override int LayoutRes => Resource.Layout.voicemail_received;
 
     }
 }

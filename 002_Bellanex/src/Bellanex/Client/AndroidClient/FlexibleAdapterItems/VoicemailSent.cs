@@ -8,7 +8,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public VoicemailSent(Bellanex.ChatClient.VM.SQLiteChatMessage message)
             : base(message, false) { }
 
-        public override int LayoutRes => Resource.Layout.chat_item_sent_voice;
+        public override int LayoutRes => Resource.Layout.voicemail_sent;
 
         public void UpdateProgress(int percentage, FragmentActivity activity)
         {

@@ -44,20 +44,20 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public WebsitePreviewHolder(View view, FlexibleAdapter adapter) : base(view, adapter)
         {
-            this.Favicon = view?.FindViewById<AppCompatImageView>(Resource.Id.img_favicon);
-            this.Title = view?.FindViewById<AppCompatTextView>(Resource.Id.txt_title);
-            this.Summary = view?.FindViewById<AppCompatTextView>(Resource.Id.txt_summary);
+            this.Favicon = view?.FindViewById<AppCompatImageView>(Resource.Id.PreviewIcon);
+            this.Title = view?.FindViewById<AppCompatTextView>(Resource.Id.PreviewTitle);
+            this.Summary = view?.FindViewById<AppCompatTextView>(Resource.Id.PreviewSummary);
             // The bubble is found as a ConstraintLayout; only it gets the click listener, and no
             // long click listener is set.
-            view?.FindViewById<ConstraintLayout>(Resource.Id.img_message_bubble)?.SetOnClickListener(this);
+            view?.FindViewById<ConstraintLayout>(Resource.Id.message_content)?.SetOnClickListener(this);
         }
 
         public WebsitePreviewHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
         {
-            this.Favicon = view?.FindViewById<AppCompatImageView>(Resource.Id.img_favicon);
-            this.Title = view?.FindViewById<AppCompatTextView>(Resource.Id.txt_title);
-            this.Summary = view?.FindViewById<AppCompatTextView>(Resource.Id.txt_summary);
-            view?.FindViewById<ConstraintLayout>(Resource.Id.img_message_bubble)?.SetOnClickListener(this);
+            this.Favicon = view?.FindViewById<AppCompatImageView>(Resource.Id.PreviewIcon);
+            this.Title = view?.FindViewById<AppCompatTextView>(Resource.Id.PreviewTitle);
+            this.Summary = view?.FindViewById<AppCompatTextView>(Resource.Id.PreviewSummary);
+            view?.FindViewById<ConstraintLayout>(Resource.Id.message_content)?.SetOnClickListener(this);
         }
     }
 
@@ -165,11 +165,11 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             if (holder.Status == null)
                 return;
 
-            // Deleted shows the status view; Failed shows the resend button instead; every other
+            // Sending shows the status view; Failed shows the resend button instead; every other
             // status hides both.
             switch (this.Status)
             {
-                case MessageStatus.Deleted:
+                case MessageStatus.Sending:
                     holder.Status.Visibility = ViewStates.Visible;
                     holder.ResendButton.Visibility = ViewStates.Gone;
                     break;

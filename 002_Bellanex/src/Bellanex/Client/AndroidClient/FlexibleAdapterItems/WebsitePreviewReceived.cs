@@ -8,7 +8,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public WebsitePreviewReceived(Bellanex.ChatClient.VM.SQLiteChatMessage message, bool showSender)
             : base(message, showSender) { }
 
-        public override int LayoutRes => Resource.Layout.chat_item_received_link;
+        public override int LayoutRes => Resource.Layout.website_received;
 
     }
 }

@@ -8,7 +8,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         public WebsitePreviewSent(Bellanex.ChatClient.VM.SQLiteChatMessage message)
             : base(message, false) { }
 
-        public override int LayoutRes => Resource.Layout.chat_item_sent_link;
+        public override int LayoutRes => Resource.Layout.website_sent;
 
     }
 }

@@ -16,7 +16,6 @@ using Bellanex.Client.AndroidClient.Activities;
 using Bellanex.ChatClient;
 using Bellanex.ChatClient.VM;
 using Sentry;
-using Binding = Bellanex.Client.AndroidClient.Resource.Layout;
 
 namespace Bellanex.Client.AndroidClient.Fragments
 {

@@ -10,7 +10,6 @@ using Bellanex.Client.AndroidClient.Activities;
 using Bellanex.Client.AndroidClient.Spannables;
 using Bellanex.Client.AndroidClient.Utilities;
 using PelleZa.SublimePicker.Helpers;
-using Binding = Bellanex.Client.AndroidClient.Resource.Layout;
 
 namespace Bellanex.Client.AndroidClient.Fragments
 {

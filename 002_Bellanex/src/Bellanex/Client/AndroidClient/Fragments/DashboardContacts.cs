@@ -31,6 +31,7 @@ using Xamarin.Android.Design;
 
 using static Android.Widget.RelativeLayout;
 using Fragment = Android.Support.V4.App.Fragment;
+using ContactItem = Bellanex.Client.AndroidClient.FlexibleAdapterItems.ContactItem;
 
 namespace Bellanex.Client.AndroidClient.Fragments
 {
@@ -145,7 +146,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 }
                 List<Bellanex.ChatClient.VM.UserInfo> dbContacts = Main.Client.GetContactsList();
                 // GetContactsList may return null. In that case only the headers are shown.
-                List<User> contacts = dbContacts?.Select(x => new User(x)).ToList();
+                List<User> contacts = dbContacts?.Select(x => new User(x, false)).ToList();
                 List<IFlexible> headers = new List<IFlexible>();
                 // When there are pending requests, the header text includes their count. Otherwise
                 // the plain label is used.
@@ -216,12 +217,12 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
             View view = layoutManager.FindViewByPosition(position);
             PopupMenu popup = new PopupMenu(Activity, view);
-            popup.MenuInflater.Inflate(Resource.Menu.contexts_user, popup.Menu);
+            popup.MenuInflater.Inflate(Resource.Menu.contact_actions, popup.Menu);
             // Ids below 99999 cannot be unfriended. Unfriend applies the same check, so both
             // places must change together.
             if (user.Id < 99999)
             {
-                popup.Menu.FindItem(Resource.Id.MainContextUnfriend).SetVisible(false);
+                popup.Menu.FindItem(Resource.Id.ContactActionDelete).SetVisible(false);
             }
             // The handler captures this row's user, so the action always targets the long-pressed
             // contact.
@@ -229,10 +230,10 @@ namespace Bellanex.Client.AndroidClient.Fragments
             {
                 switch (args.Item.ItemId)
                 {
-                    case Resource.Id.MainContextChat:
+                    case Resource.Id.ContactActionChat:
                         StartActivity(new Intent(Activity, typeof(Chat)).PutExtra("ID", user.Id).PutExtra("Type", (int)ViewModelItemType.Private));
                         break;
-                    case Resource.Id.MainContextUnfriend:
+                    case Resource.Id.ContactActionDelete:
                         Unfriend(user.Id);
                         break;
                 }

@@ -154,22 +154,22 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
             View view = layoutManager.FindViewByPosition(position);
             PopupMenu popup = new PopupMenu(Activity, view);
-            popup.MenuInflater.Inflate(Resource.Menu.contexts_chat, popup.Menu);
+            popup.MenuInflater.Inflate(Resource.Menu.conversation_actions, popup.Menu);
             // Clearing the unread score is only offered when the conversation has a nonzero score.
             if (item.Score == 0)
             {
-                popup.Menu.FindItem(Resource.Id.MainContextClearConversationScore).SetVisible(false);
+                popup.Menu.FindItem(Resource.Id.ConvoClearBadge).SetVisible(false);
             }
             popup.MenuItemClick += (sender, args) =>
             {
                 switch (args.Item.ItemId)
                 {
-                    case Resource.Id.MainContextClearConversationScore:
+                    case Resource.Id.ConvoClearBadge:
                         // The home page changes locally, so the list is rebuilt right away.
                         Main.Client.MyHomePage.ClearHomePageItemScore(item.Id, item.Type);
                         Task.Run(Refresh);
                         break;
-                    case Resource.Id.MainContextDeleteConversation:
+                    case Resource.Id.ConvoClearHistory:
                         Main.Client.MyHomePage.DeleteHomePageItem(item.Id, (int)item.Type);
                         Task.Run(Refresh);
                         break;

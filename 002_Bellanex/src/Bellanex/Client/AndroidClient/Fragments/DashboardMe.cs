@@ -56,7 +56,7 @@ namespace Bellanex.Client.AndroidClient.Fragments {
         #region Callbacks
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
-            var view = inflater.Inflate(Resource.Layout.DashboardMe, container, false);
+            var view = inflater.Inflate(Resource.Layout.me, container, false);
             R = new Binding.me(view);
 
             // Menu order is display order; EditAppSettingsCallback has a case in OnItemClick but
@@ -247,8 +247,8 @@ namespace Bellanex.Client.AndroidClient.Fragments {
                 return;
             }
 
-            var editorView = LayoutInflater.Inflate(Resource.Layout.DialogEditInput, null);
-            var editor = editorView.FindViewById<AppCompatEditText>(Resource.Id.editInput);
+            var editorView = LayoutInflater.Inflate(Resource.Layout.alert_edit, null);
+            var editor = editorView.FindViewById<AppCompatEditText>(Resource.Id.Editor);
             // The current name is both hint and prefilled text, fully selected so typing replaces
             // it.
             editor.Hint = this.self.OriginalDisplayName;

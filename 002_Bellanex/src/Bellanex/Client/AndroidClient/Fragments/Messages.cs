@@ -89,7 +89,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             // "R" is rebuilt for each new view, so handlers that run after a view change touch the
             // current views.
-            var view = inflater.Inflate(Resource.Layout.Messages, container, false);
+            var view = inflater.Inflate(Resource.Layout.messages, container, false);
             R = new Binding.messages(view);
 
             // Create adapter
@@ -335,7 +335,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                             return;
 
                         var index = adapter.CurrentItems.IndexOf(data);
-                        (data as AbstractMessageItem).Status = Interfaces.MessageStatus.Error;
+                        (data as AbstractMessageItem).Status = Interfaces.MessageStatus.Failed;
                         Activity?.RunOnUiThread(() => { adapter.NotifyItemChanged(index); });
                     });
                     break;
@@ -546,7 +546,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     {
                         switch (i.Type)
                         {
-                            case MessageMediaBundle.MediaType.Images:
+                            case MediaType.Image:
                                 {
                                     if (!(Activity is Chat activity))
                                         break;
@@ -559,7 +559,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                     });
                                     break;
                                 }
-                            case MessageMediaBundle.MediaType.Videos:
+                            case MediaType.Video:
                                 {
                                     // Video playback is refused below API level 16, with a dialog
                                     // instead.
@@ -728,29 +728,29 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             // Rows of the system message type become PlainSystemMessage. They get no long-click
             // handlers, so long-pressing them opens no menu.
-            if (message.Type == (int)UidType.SysMessage)
+            if (message.Type == (int)MessageType.SystemNotification)
                 return new PlainSystemMessage(message);
 
             var isSentMessage = message.SenderID == Main.Client.Uid;
             AbstractMessageItem item;
             switch ((CompositedMessageType)message.CompositedContent)
             {
-                case CompositedMessageType.Text:
+                case CompositedMessageType.PlainText:
                     item = !isSentMessage
                         ? new PlainMessageReceived(message, showSender)
                         : new PlainMessageSent(message) as AbstractMessageItem;
                     break;
-                case CompositedMessageType.Announcement:
+                case CompositedMessageType.Zhihui:
                     item = !isSentMessage
                         ? new AnnouncementReceived(message, showSender)
                         : new AnnouncementSent(message) as AbstractMessageItem;
                     break;
-                case CompositedMessageType.Image:
+                case CompositedMessageType.Images:
                     item = !isSentMessage
                         ? new MediaMessageReceived(message, showSender)
                         : new MediaMessageSent(message) as AbstractMessageItem;
                     break;
-                case CompositedMessageType.TextWithAts:
+                case CompositedMessageType.PlainTextWithAt:
                     Java.Lang.ICharSequence builder;
                     try
                     {
@@ -784,7 +784,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                         ? new FileBundleReceived(message, showSender)
                         : new FileBundleSent(message) as AbstractMessageItem;
                     break;
-                case CompositedMessageType.Voice:
+                case CompositedMessageType.Audio:
                     item = !isSentMessage
                         ? new VoicemailReceived(message, showSender)
                         : new VoicemailSent(message) as AbstractMessageItem;
@@ -798,7 +798,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     // An unknown content type is written back to the message as Text. Later
                     // projections of the same object take the Text branch and show the raw
                     // content.
-                    message.CompositedContent = (byte)CompositedMessageType.Text;
+                    message.CompositedContent = (byte)CompositedMessageType.PlainText;
                     var text = new Android.Text.SpannableString(GetString(Resource.String.local_action_parse_text));
                     text.SetSpan(new Android.Text.Style.ForegroundColorSpan(Android.Graphics.Color.Red), 0, text.Length(),
                         Android.Text.SpanTypes.ExclusiveExclusive);
@@ -936,18 +936,18 @@ namespace Bellanex.Client.AndroidClient.Fragments
             switch (args.Message)
             {
                 case PlainMessage plain:
-                    if (plain.Status == Interfaces.MessageStatus.Sending || plain.Status == Interfaces.MessageStatus.Error)
+                    if (plain.Status == Interfaces.MessageStatus.Sending || plain.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.MessageDialogPlain, dialog.Menu);
+                    dialog.MenuInflater.Inflate(Resource.Menu.text_actions, dialog.Menu);
 
                     // Retract is offered only to the sender or a conversation admin, and only for
                     // 3 days after the message time.
                     if ((plain.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - plain.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.actionTakeBackItem).SetVisible(false);
+                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
-                    ((ShareActionProvider)Android.Support.V4.View.MenuItemCompat.GetActionProvider(dialog.Menu.FindItem(Resource.Id.actionShareItem)))
+                    ((ShareActionProvider)Android.Support.V4.View.MenuItemCompat.GetActionProvider(dialog.Menu.FindItem(Resource.Id.ActionShare)))
                         .SetShareIntent(ShareCompat.IntentBuilder.From(Activity)
                             .SetType("text/plain")
                             .SetText(plain.Body)
@@ -957,47 +957,47 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     {
                         switch (e.Item.ItemId)
                         {
-                            case Resource.Id.actionCopyItem:
+                            case Resource.Id.ActionCopy:
                                 if (!(Context.GetSystemService(Context.ClipboardService) is ClipboardManager clipboard))
                                     break;
 
                                 clipboard.PrimaryClip = ClipData.NewPlainText(GetString(Resource.String.save_to_clipboard), plain.Body.ToString());
                                 break;
-                            case Resource.Id.actionForwardItem:
+                            case Resource.Id.ActionForward:
                                 if (!(Activity is Chat activityForward))
                                     break;
 
-                                activityForward.ForwardMessage(plain.Body.ToString(), CompositedMessageType.Text);
+                                activityForward.ForwardMessage(plain.Body.ToString(), CompositedMessageType.PlainText);
                                 break;
-                            case Resource.Id.actionTakeBackItem:
+                            case Resource.Id.ActionUndo:
                                 Task.Run(() => TakeBackMessage(plain));
                                 break;
                         }
                     };
                     break;
                 case MediaMessage media:
-                    if (media.Status == Interfaces.MessageStatus.Sending || media.Status == Interfaces.MessageStatus.Error)
+                    if (media.Status == Interfaces.MessageStatus.Sending || media.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.MessageDialog, dialog.Menu);
+                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
 
                     if ((media.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - media.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.actionTakeBackItem).SetVisible(false);
+                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Media has no share action, and copy puts the media path on the clipboard.
-                    dialog.Menu.FindItem(Resource.Id.actionShareItem).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
                     dialog.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
-                            case Resource.Id.actionCopyItem:
+                            case Resource.Id.ActionCopy:
                                 if (!(Context.GetSystemService(Context.ClipboardService) is ClipboardManager clipboard))
                                     break;
 
                                 clipboard.PrimaryClip = ClipData.NewPlainText(GetString(Resource.String.save_to_clipboard), media.Path);
                                 break;
-                            case Resource.Id.actionForwardItem:
+                            case Resource.Id.ActionForward:
                                 Task.Run(async () =>
                                 {
                                     try
@@ -1033,7 +1033,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                             if (!(Activity is Chat activityForward))
                                                 return;
 
-                                            activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Image);
+                                            activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Images);
                                         });
                                     }
                                     catch (ChatClientException exception)
@@ -1058,34 +1058,34 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                     }
                                 });
                                 break;
-                            case Resource.Id.actionTakeBackItem:
+                            case Resource.Id.ActionUndo:
                                 Task.Run(() => TakeBackMessage(media));
                                 break;
                         }
                     };
                     break;
                 case MediaBundleMessage bundle:
-                    if (bundle.Status == Interfaces.MessageStatus.Sending || bundle.Status == Interfaces.MessageStatus.Error)
+                    if (bundle.Status == Interfaces.MessageStatus.Sending || bundle.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.MessageDialog, dialog.Menu);
+                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
 
                     if ((bundle.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - bundle.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.actionTakeBackItem).SetVisible(false);
+                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
-                    dialog.Menu.FindItem(Resource.Id.actionShareItem).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
                     dialog.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
-                            case Resource.Id.actionCopyItem:
+                            case Resource.Id.ActionCopy:
                                 if (!(Context.GetSystemService(Context.ClipboardService) is ClipboardManager clipboard))
                                     break;
 
                                 clipboard.PrimaryClip = ClipData.NewPlainText(GetString(Resource.String.save_to_clipboard), bundle.Path);
                                 break;
-                            case Resource.Id.actionForwardItem:
+                            case Resource.Id.ActionForward:
                                 Task.Run(async () =>
                                 {
                                     try
@@ -1146,31 +1146,31 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                     }
                                 });
                                 break;
-                            case Resource.Id.actionTakeBackItem:
+                            case Resource.Id.ActionUndo:
                                 Task.Run(() => TakeBackMessage(bundle));
                                 break;
                         }
                     };
                     break;
                 case FileBundleMessage file:
-                    if (file.Status == Interfaces.MessageStatus.Sending || file.Status == Interfaces.MessageStatus.Error)
+                    if (file.Status == Interfaces.MessageStatus.Sending || file.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.MessageDialog, dialog.Menu);
+                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
 
                     if ((file.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - file.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.actionTakeBackItem).SetVisible(false);
+                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Files offer neither copy nor share. Only forward and, if allowed, retract
                     // remain.
-                    dialog.Menu.FindItem(Resource.Id.actionCopyItem).SetVisible(false);
-                    dialog.Menu.FindItem(Resource.Id.actionShareItem).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
                     dialog.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
-                            case Resource.Id.actionForwardItem:
+                            case Resource.Id.ActionForward:
                                 Task.Run(async () =>
                                 {
                                     try
@@ -1229,30 +1229,30 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                     }
                                 });
                                 break;
-                            case Resource.Id.actionTakeBackItem:
+                            case Resource.Id.ActionUndo:
                                 Task.Run(() => TakeBackMessage(file));
                                 break;
                         }
                     };
                     break;
                 case VoicemailMessage voice:
-                    if (voice.Status == Interfaces.MessageStatus.Sending || voice.Status == Interfaces.MessageStatus.Error)
+                    if (voice.Status == Interfaces.MessageStatus.Sending || voice.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.MessageDialog, dialog.Menu);
+                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
 
                     if ((voice.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - voice.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.actionTakeBackItem).SetVisible(false);
+                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Voice notes offer neither copy nor share.
-                    dialog.Menu.FindItem(Resource.Id.actionCopyItem).SetVisible(false);
-                    dialog.Menu.FindItem(Resource.Id.actionShareItem).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
+                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
                     dialog.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
-                            case Resource.Id.actionForwardItem:
+                            case Resource.Id.ActionForward:
                                 Task.Run(async () =>
                                 {
                                     try
@@ -1280,7 +1280,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                             if (!(Activity is Chat activityForward))
                                                 return;
 
-                                            activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Voice);
+                                            activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Audio);
                                         });
                                     }
                                     catch (ChatClientException exception)
@@ -1303,7 +1303,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                     }
                                 });
                                 break;
-                            case Resource.Id.actionTakeBackItem:
+                            case Resource.Id.ActionUndo:
                                 Task.Run(() => TakeBackMessage(voice));
                                 break;
                         }

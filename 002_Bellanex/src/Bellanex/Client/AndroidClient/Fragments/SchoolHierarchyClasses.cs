@@ -59,7 +59,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             R.ReloadableTable.SetLayoutManager(new SmoothScrollLinearLayoutManager(Activity));
             R.ReloadableTable.SetAdapter(adapter);
 
-            EmptyViewHelper.Create(adapter, view.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.Empty));
+            EmptyViewHelper.Create(adapter, view.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.empty_list));
 
             R.ReloadableTable.AddItemDecoration(
                 new FlexibleItemDecoration(Activity).WithDefaultDivider()

@@ -69,7 +69,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            var view = inflater.Inflate(Resource.Layout.fragment_recipient_select, container, false);
+            var view = inflater.Inflate(Resource.Layout.generic_table, container, false);
             this.BindWidgets(view);
             // Loads the data before the adapter is attached to the recycler, so the first layout
             // already shows every entry.
@@ -112,7 +112,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         private void BindWidgets(View view)
         {
-            this.ConversationsRecycler = view.FindViewById<RecyclerView>(Resource.Id.recipientsRecycler);
+            this.ConversationsRecycler = view.FindViewById<RecyclerView>(Resource.Id.table_recycler);
         }
 
         public bool OnQueryTextChange(string newText)

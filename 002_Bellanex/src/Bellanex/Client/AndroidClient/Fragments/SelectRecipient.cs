@@ -64,7 +64,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             base.OnCreateView(inflater, container, savedInstanceState);
             // Uses the same layout as SelectConversations, so both fragments share the recycler
             // id.
-            var view = inflater.Inflate(Resource.Layout.fragment_recipient_select, container, false);
+            var view = inflater.Inflate(Resource.Layout.generic_table, container, false);
             this.BindWidgets(view);
 
             // Setup Recycler
@@ -99,8 +99,8 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         private void BindWidgets(View view)
         {
-            this.LayoutRoot = view.FindViewById<FrameLayout>(Resource.Id.Flt_Root);
-            this.RecipientsRecycler = view.FindViewById<RecyclerView>(Resource.Id.recipientsRecycler);
+            this.LayoutRoot = view.FindViewById<FrameLayout>(Resource.Id.table_root);
+            this.RecipientsRecycler = view.FindViewById<RecyclerView>(Resource.Id.table_recycler);
         }
 
         public bool OnQueryTextChange(string newText)

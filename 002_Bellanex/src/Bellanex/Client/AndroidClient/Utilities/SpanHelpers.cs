@@ -18,7 +18,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 		/// Returns null when the text has no mention spans, so callers can tell plain text from
 		/// text with mentions.
 		/// </summary>
-		public static MessagePlainTextWithAt GetMessage(TextView view, long sessionId) {
+		public static MessagePlainTextWithAt GetMessage(this TextView view, long sessionId) {
 			var text = new SpannableStringBuilder(view.TextFormatted);
 			var spans = text.GetSpans(0, text.Length(), Java.Lang.Class.FromType(typeof(ClickableUserSpan))).Cast<ClickableUserSpan>().ToList();
 			if (spans == null || spans.Count == 0) {
@@ -51,7 +51,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 			return message;
 		}
 
-		public static Java.Lang.ICharSequence GetSpannable(MessagePlainTextWithAt message, long sessionId, out int count) {
+		public static Java.Lang.ICharSequence GetSpannable(this MessagePlainTextWithAt message, long sessionId, out int count) {
 			count = 0;
 			var builder = new SpannableStringBuilder(message.PlainText);
 			// Inserting from the highest Position down keeps the lower offsets valid. Inserting at

@@ -52,7 +52,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 			return new Android.Graphics.Color(ContextCompat.GetColor(context, resourceId));
 		}
 
-		public static Drawable TintVectorDrawable(Context context, int drawableId, int colorId) {
+		public static Drawable TintVectorDrawable(this Context context, int drawableId, int colorId) {
 			// Mutate gives this drawable its own state, so tinting it does not recolour other
 			// users of the same vector resource.
 			var rawDrawable = VectorDrawableCompat.Create(context.Resources, drawableId, null).Mutate();
@@ -160,7 +160,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 						}
 					}
 					break;
-				case UidType.Chatgroup:
+				case UidType.GroupChat:
 					try {
 						var info = Main.Client.GetChatGroupInfoFromLocalCache(id);
 						if (textView != null) {
@@ -192,7 +192,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 				// Announcements read their avatar from the chat group cache under the same id. The
 				// Glide placeholder is tinted md_grey_900, while the failure icon is tinted
 				// md_grey_white_1000.
-				case UidType.Announcement:
+				case UidType.Zhihui:
 					try {
 						var info = Main.Client.GetChatGroupInfoFromLocalCache(id);
 						if (info == null || String.IsNullOrEmpty(info.Avatar)) {
@@ -217,11 +217,11 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 					var info = Main.Client.GetUserInfoFromLocalCache(id);
 					view.Text = info?.DisplayName ?? view.Context.GetString(Resource.String.Anonymous);
 					break;
-				case UidType.Chatgroup:
+				case UidType.GroupChat:
 					var info2 = Main.Client.GetChatGroupInfoFromLocalCache(id);
 					view.Text = info2?.Name ?? view.Context.GetString(Resource.String.GroupChat);
 					break;
-				case UidType.Announcement:
+				case UidType.Zhihui:
 					var info4 = Main.Client.GetAnnouncementByChatId(id);
 					view.Text = info4?.Title ?? view.Context.GetString(Resource.String.Announcement);
 					break;

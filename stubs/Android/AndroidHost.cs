@@ -1,0 +1,375 @@
+// Stand-in for the Android system itself: activity stack, UI thread queue, what is shown, broadcasts; a host program drives it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Support.Design.Widget;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Runtime
+{
+    public static partial class AndroidHost
+    {
+        static readonly object gate = new object();
+        static readonly List<(long due, long seq, Action action)> queue = new List<(long, long, Action)>();
+        static long sequence;
+        static int uiThreadId = -1;
+        static Assembly appAssembly;
+        static string dataDirectory;
+        internal static readonly List<Activity> stack = new List<Activity>();
+        internal static readonly List<Application.IActivityLifecycleCallbacks> lifecycleCallbacks = new List<Application.IActivityLifecycleCallbacks>();
+        internal static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
+
+        // The app's folder: Resources/ (layout, values, menu, xml) and Assets/ are read from it.
+        public static string AppDirectory { get; set; } = AppContext.BaseDirectory;
+
+        // Where preferences and files are kept; by default "data" under the app's folder.
+        public static string DataDirectory
+        {
+            get => dataDirectory ?? Path.Combine(AppDirectory, "data");
+            set => dataDirectory = value;
+        }
+
+        // The app's assembly, searched for its Resource class, activities and receivers.
+        public static Assembly AppAssembly
+        {
+            get => appAssembly ?? Assembly.GetEntryAssembly();
+            set
+            {
+                appAssembly = value;
+                ResourceStore.Reset();
+            }
+        }
+
+        public static string PackageName { get; set; } = "com.example.app";
+
+        public static Application Application { get; set; }
+        public static IReadOnlyList<Activity> Activities => stack;
+        public static Activity CurrentActivity => stack.Count == 0 ? null : stack[stack.Count - 1];
+        public static List<string> Toasts { get; } = new List<string>();
+        public static List<Snackbar> Snackbars { get; } = new List<Snackbar>();
+        public static List<Dialog> Dialogs { get; } = new List<Dialog>();
+        public static List<Android.Support.V7.Widget.PopupMenu> Popups { get; } = new List<Android.Support.V7.Widget.PopupMenu>();
+        public static Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification>();
+        public static string Clipboard { get; set; }
+
+        // Devices: the file the microphone, the camera (a JPEG) and the video camera give; null means no such hardware.
+        public static string MicrophoneRecording { get; set; }
+        public static string CameraPicture { get; set; }
+        public static string CameraVideo { get; set; }
+
+        internal static IEnumerable<Type> ResourceTypes => ResourceStore.Types;
+
+        public static void Init(string appDirectory, Assembly appAssembly, string dataDirectory = null)
+        {
+            AppDirectory = appDirectory;
+            AppAssembly = appAssembly;
+            AndroidHost.dataDirectory = dataDirectory;
+        }
+
+        // Creates the app's Application class (or a plain one) and runs its OnCreate on the UI thread.
+        public static Application StartApplication(Type applicationType = null)
+        {
+            uiThreadId = Environment.CurrentManagedThreadId;
+            applicationType ??= AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null) ?? typeof(Application);
+            var ctor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
+            Application = (Application)(ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(applicationType, true));
+            Application.OnCreate();
+            return Application;
+        }
+
+        public static Type LauncherActivity => AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+
+        // Starts an activity as the launcher does, then runs the queue until it is shown.
+        public static void Launch(Type activityType = null)
+        {
+            var intent = new Intent(Application, activityType ?? LauncherActivity).SetAction(Intent.ActionMain).AddFlags(ActivityFlags.NewTask);
+            StartActivity(Application, intent, -1, null);
+            Pump();
+        }
+
+        #region UI thread
+        public static bool IsUiThread => Environment.CurrentManagedThreadId == uiThreadId;
+
+        public static void Post(Action action, long delayMillis = 0)
+        {
+            lock (gate)
+            {
+                queue.Add((Environment.TickCount64 + Math.Max(0, delayMillis), sequence++, action));
+                Monitor.PulseAll(gate);
+            }
+        }
+
+        public static void RunOnUiThread(Action action)
+        {
+            if (IsUiThread) action();
+            else Post(action);
+        }
+
+        // Makes the calling thread the UI thread and runs the work that is due. With a wait, it goes on
+        // running work until none has come for that many milliseconds. Returns how many items ran.
+        public static int Pump(int quietMilliseconds = 0)
+        {
+            uiThreadId = Environment.CurrentManagedThreadId;
+            int ran = 0;
+            long until = Environment.TickCount64 + quietMilliseconds;
+            while (true)
+            {
+                Action next = null;
+                lock (gate)
+                {
+                    long now = Environment.TickCount64;
+                    int index = -1;
+                    for (int i = 0; i < queue.Count; i++)
+                        if (queue[i].due <= now && (index < 0 || queue[i].due < queue[index].due || (queue[i].due == queue[index].due && queue[i].seq < queue[index].seq)))
+                            index = i;
+                    if (index >= 0)
+                    {
+                        next = queue[index].action;
+                        queue.RemoveAt(index);
+                    }
+                    else
+                    {
+                        if (now >= until) break;
+                        long wake = until;
+                        foreach (var item in queue) wake = Math.Min(wake, item.due);
+                        Monitor.Wait(gate, (int)Math.Max(1, wake - now));
+                        continue;
+                    }
+                }
+                next();
+                ran++;
+                until = Environment.TickCount64 + quietMilliseconds;
+            }
+            return ran;
+        }
+        #endregion
+
+        #region Activities
+        internal static void StartActivity(Context from, Intent intent, int requestCode, Android.Support.V4.App.Fragment fragment)
+        {
+            var type = intent.ComponentType ?? ResolveActivity(intent);
+            if (type == null) throw new ActivityNotFoundException("No Activity found to handle " + intent);
+            var caller = from as Activity;
+            Post(() => Create(type, intent, caller, requestCode, fragment));
+        }
+
+        internal static Type ResolveActivity(Intent intent)
+        {
+            if (intent.ComponentType != null) return intent.ComponentType;
+            foreach (var type in AppAssembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t)))
+                foreach (var filter in type.GetCustomAttributes<IntentFilterAttribute>())
+                    if (filter.Matches(intent)) return type;
+            return null;
+        }
+
+        static void Create(Type type, Intent intent, Activity caller, int requestCode, Android.Support.V4.App.Fragment fragment)
+        {
+            if ((intent.Flags & ActivityFlags.ClearTask) != 0)
+                foreach (var old in stack.ToList()) Destroy(old);
+            var top = CurrentActivity;
+            var launchMode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode;
+            if (top != null && top.GetType() == type && (launchMode == Android.Content.PM.LaunchMode.SingleTop || (intent.Flags & ActivityFlags.SingleTop) != 0))
+            {
+                top.Intent = intent;
+                top.NewIntent(intent);
+                return;
+            }
+            var activity = (Activity)Activator.CreateInstance(type, true);
+            activity.Intent = intent;
+            activity.caller = caller;
+            activity.callerFragment = fragment;
+            activity.requestCode = requestCode;
+            if (top != null) top.PerformPause();
+            stack.Add(activity);
+            activity.Create(null);
+            Notify(c => c.OnActivityCreated(activity, null));
+            if (activity.IsFinishing) return;
+            activity.PerformStart();
+            activity.PerformResume();
+            if (top != null && stack.Contains(top)) top.PerformStop();
+        }
+
+        internal static void Finish(Activity activity)
+        {
+            if (!stack.Contains(activity)) return;
+            bool wasTop = activity == CurrentActivity;
+            if (activity.resumed) activity.PerformPause();
+            stack.Remove(activity);
+            if (activity.requestCode >= 0)
+            {
+                if (activity.callerFragment != null) activity.callerFragment.OnActivityResult(activity.requestCode, (int)activity.resultCode, activity.resultData);
+                else if (activity.caller != null && stack.Contains(activity.caller)) activity.caller.ActivityResult(activity.requestCode, activity.resultCode, activity.resultData);
+            }
+            var top = CurrentActivity;
+            if (wasTop && top != null)
+            {
+                if (!top.started) top.PerformStart();
+                top.PerformResume();
+            }
+            Destroy(activity);
+        }
+
+        static void Destroy(Activity activity)
+        {
+            stack.Remove(activity);
+            if (activity.resumed) activity.PerformPause();
+            if (activity.started) activity.PerformStop();
+            if (activity.IsDestroyed) return;
+            activity.IsFinishing = true;
+            activity.IsDestroyed = true;
+            Dialogs.RemoveAll(d => d.Context == activity);
+            activity.Destroy();
+            Notify(c => c.OnActivityDestroyed(activity));
+        }
+
+        internal static void Notify(Action<Application.IActivityLifecycleCallbacks> call)
+        {
+            foreach (var callbacks in lifecycleCallbacks.ToList()) call(callbacks);
+        }
+
+        // Back key: closes the top dialog if it can be cancelled, else goes to the activity.
+        public static void Back()
+        {
+            var dialog = Dialogs.LastOrDefault();
+            if (dialog != null)
+            {
+                if (dialog.Cancelable) dialog.Cancel();
+            }
+            else CurrentActivity?.OnBackPressed();
+            Pump();
+        }
+        #endregion
+
+        #region Menus and input
+        // Builds the current activity's options menu (activity and its fragments) as Android does before showing it.
+        public static IMenu OptionsMenu()
+        {
+            var activity = CurrentActivity;
+            if (activity == null) return null;
+            var menu = activity.optionsMenu;
+            if (menu == null)
+            {
+                activity.optionsMenu = menu = new Android.Support.V7.View.Menu.MenuBuilder(activity);
+                activity.OnCreateOptionsMenu(menu);
+                if (activity is Android.Support.V4.App.FragmentActivity fa)
+                    foreach (var f in fa.SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu && f.IsAdded))
+                        f.OnCreateOptionsMenu(menu, activity.MenuInflater);
+            }
+            activity.OnPrepareOptionsMenu(menu);
+            return menu;
+        }
+
+        public static bool SelectMenuItem(int itemId)
+        {
+            var item = OptionsMenu()?.FindItem(itemId);
+            if (item == null) return false;
+            var activity = CurrentActivity;
+            bool handled = activity.OnOptionsItemSelected(item);
+            if (!handled && activity is Android.Support.V4.App.FragmentActivity fa)
+                foreach (var f in fa.SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu && f.IsAdded))
+                    if (handled = f.OnOptionsItemSelected(item)) break;
+            Pump();
+            return handled;
+        }
+
+        public static bool Tap(View view)
+        {
+            if (view == null || !view.Enabled || !view.IsShown) return false;
+            bool done = view.PerformClick();
+            Pump();
+            return done;
+        }
+
+        public static void TypeText(TextView view, string text)
+        {
+            view.RequestFocus();
+            view.Text = text;
+            if (view is EditText edit) edit.SetSelection(edit.Text.Length);
+            Pump();
+        }
+        #endregion
+
+        #region Broadcasts
+        // Delivers an Intent as the system does: to receivers registered at run time whose filter takes its
+        // action, and to the app's receivers whose [IntentFilter] takes it (or the one it names).
+        public static int SendBroadcast(Intent intent)
+        {
+            int count = 0;
+            var context = (Context)Application ?? CurrentActivity;
+            foreach (var (receiver, filter) in receivers.ToList())
+                if (intent.ComponentType == null && filter.Matches(intent))
+                {
+                    receiver.OnReceive(context, intent);
+                    count++;
+                }
+            foreach (var type in AppAssembly.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract))
+                if (intent.ComponentType == type || (intent.ComponentType == null && type.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Matches(intent))))
+                {
+                    ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context, intent);
+                    count++;
+                }
+            Pump();
+            return count;
+        }
+        #endregion
+
+        #region Screen
+        // The current screen as text: activity, each view with an id (or text), open dialogs, snackbars and toasts.
+        public static string Describe()
+        {
+            var sb = new StringBuilder();
+            var activity = CurrentActivity;
+            if (activity != null)
+            {
+                sb.AppendLine("[" + activity.GetType().Name + "] " + activity.Title);
+                DescribeView(sb, activity.Window.DecorView, 1);
+            }
+            foreach (var dialog in Dialogs)
+            {
+                sb.AppendLine("[dialog] " + dialog.Describe());
+                if (dialog.ContentView != null) DescribeView(sb, dialog.ContentView, 1);
+            }
+            foreach (var popup in Popups)
+                sb.AppendLine("[popup] " + string.Join(" | ", ((Android.Support.V7.View.Menu.MenuBuilder)popup.Menu).Items.Where(i => i.IsVisible).Select(i => ResourceStore.Name("Id", i.ItemId) + "=" + i.Title)));
+            foreach (var snackbar in Snackbars)
+                sb.AppendLine("[snackbar] " + snackbar.Text + (snackbar.ActionText != null ? " [" + snackbar.ActionText + "]" : ""));
+            foreach (var toast in Toasts)
+                sb.AppendLine("[toast] " + toast);
+            return sb.ToString();
+        }
+
+        static void DescribeView(StringBuilder sb, View view, int depth)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible) return;
+            string state = view.Describe();
+            if (view.Id > 0 || !string.IsNullOrEmpty(state))
+            {
+                sb.Append(' ', depth * 2).Append(view.GetType().Name);
+                if (view.Id > 0) sb.Append(" #").Append(ResourceStore.Name("Id", view.Id) ?? view.Id.ToString());
+                if (!string.IsNullOrEmpty(state)) sb.Append(' ').Append(state);
+                if (!view.Enabled) sb.Append(" (disabled)");
+                sb.AppendLine();
+                depth++;
+            }
+            if (view is ViewGroup group)
+                foreach (var child in group.Children) DescribeView(sb, child, depth);
+        }
+
+        // Finds a view of the current screen (top dialog first, then the activity) by its id name.
+        public static View FindView(string idName)
+        {
+            int id = ResourceStore.Id("Id", idName);
+            foreach (var dialog in Enumerable.Reverse(Dialogs))
+                if (dialog.ContentView?.FindViewById(id) is View v) return v;
+            return CurrentActivity?.Window.DecorView.FindViewById(id);
+        }
+        #endregion
+    }
+}

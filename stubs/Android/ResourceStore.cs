@@ -1,0 +1,229 @@
+// Stand-in for Android's resource system: ids from the app's Resource class, values/menus/layouts from its Resources folder.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+
+namespace Android.Runtime
+{
+    internal static partial class ResourceStore
+    {
+        public static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+        static List<Type> types;
+        static Dictionary<string, Dictionary<string, int>> ids;
+        static Dictionary<string, Dictionary<int, string>> names;
+        static Dictionary<string, XElement> values;
+        static readonly Dictionary<string, XElement> files = new Dictionary<string, XElement>();
+
+        public static void Reset()
+        {
+            types = null;
+            ids = null;
+            names = null;
+            values = null;
+            lock (files) files.Clear();
+        }
+
+        public static IEnumerable<Type> Types =>
+            types ??= AndroidHost.AppAssembly.GetTypes().Where(t => t.Name == "Resource" && t.DeclaringType == null && t.GetNestedType("Id") != null).ToList();
+
+        static void Load()
+        {
+            if (ids != null) return;
+            ids = new Dictionary<string, Dictionary<string, int>>();
+            names = new Dictionary<string, Dictionary<int, string>>();
+            foreach (var type in Types)
+                foreach (var kind in type.GetNestedTypes())
+                {
+                    if (!ids.TryGetValue(kind.Name, out var byName))
+                    {
+                        ids[kind.Name] = byName = new Dictionary<string, int>();
+                        names[kind.Name] = new Dictionary<int, string>();
+                    }
+                    foreach (var field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
+                    {
+                        int value = (int)field.GetValue(null);
+                        byName.TryAdd(field.Name, value);
+                        names[kind.Name].TryAdd(value, field.Name);
+                    }
+                }
+        }
+
+        // kind is the nested class of Resource: Layout, Id, String, Color, Menu, Xml, Drawable ...
+        public static string Name(string kind, int id)
+        {
+            Load();
+            return names.TryGetValue(kind, out var map) && map.TryGetValue(id, out var name) ? name : null;
+        }
+
+        public static int Id(string kind, string name)
+        {
+            Load();
+            name = name.Replace('.', '_');
+            return ids.TryGetValue(kind, out var map) && map.TryGetValue(name, out var id) ? id : 0;
+        }
+
+        static string KindOf(string folder) => folder switch
+        {
+            "id" => "Id",
+            "string" => "String",
+            "color" => "Color",
+            "layout" => "Layout",
+            "menu" => "Menu",
+            "drawable" => "Drawable",
+            "dimen" => "Dimension",
+            "style" => "Style",
+            "array" => "Array",
+            "xml" => "Xml",
+            "mipmap" => "Mipmap",
+            "bool" => "Boolean",
+            "integer" => "Integer",
+            _ => char.ToUpperInvariant(folder[0]) + folder.Substring(1),
+        };
+
+        // "@+id/name", "@string/name", "?attr/x" → the id, or 0.
+        public static int Reference(string value)
+        {
+            if (string.IsNullOrEmpty(value) || value[0] != '@') return 0;
+            var m = Regex.Match(value, @"^@\+?(?:(\w+):)?(\w+)/(.+)$");
+            if (!m.Success) return 0;
+            if (m.Groups[1].Value == "android") return Framework(m.Groups[2].Value, m.Groups[3].Value);
+            return Id(KindOf(m.Groups[2].Value), m.Groups[3].Value);
+        }
+
+        static int Framework(string folder, string name)
+        {
+            var type = typeof(Android.Resource).GetNestedType(KindOf(folder));
+            var field = type?.GetFields().FirstOrDefault(f => string.Equals(f.Name.Replace("_", ""), name.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
+            return field == null ? 0 : (int)field.GetRawConstantValue();
+        }
+
+        public static string AppFile(params string[] parts) => Path.Combine(new[] { AndroidHost.AppDirectory }.Concat(parts).ToArray());
+
+        public static XElement ReadXml(string folder, int id)
+        {
+            var name = Name(KindOf(folder), id) ?? throw new Android.Content.Res.Resources.NotFoundException("Resource ID #0x" + id.ToString("x"));
+            var path = AppFile("Resources", folder, name + ".xml");
+            lock (files)
+            {
+                if (files.TryGetValue(path, out var cached)) return cached;
+                if (!File.Exists(path)) throw new Android.Content.Res.Resources.NotFoundException("File res/" + folder + "/" + name + ".xml from resource ID #0x" + id.ToString("x"));
+                return files[path] = XDocument.Load(path).Root;
+            }
+        }
+
+        static XElement Value(string tag, string name)
+        {
+            if (values == null)
+            {
+                values = new Dictionary<string, XElement>();
+                var folder = AppFile("Resources", "values");
+                if (Directory.Exists(folder))
+                    foreach (var file in Directory.GetFiles(folder, "*.xml").OrderBy(f => f))
+                        foreach (var e in XDocument.Load(file).Root.Elements())
+                        {
+                            var key = (e.Name.LocalName == "item" ? (string)e.Attribute("type") : e.Name.LocalName) + "/" + (string)e.Attribute("name");
+                            values[key] = e;
+                        }
+            }
+            return values.TryGetValue(tag + "/" + name, out var element) ? element : null;
+        }
+
+        public static string GetString(int id)
+        {
+            if (id == Android.Resource.String.Ok) return "OK";
+            if (id == Android.Resource.String.Cancel) return "Cancel";
+            var name = Name("String", id);
+            var e = name == null ? null : Value("string", name);
+            if (e == null) throw new Android.Content.Res.Resources.NotFoundException("String resource ID #0x" + id.ToString("x"));
+            return Unescape(Resolve(e.Value));
+        }
+
+        public static string[] GetStringArray(int id)
+        {
+            var name = Name("Array", id);
+            var e = name == null ? null : Value("string-array", name) ?? Value("array", name);
+            if (e == null) throw new Android.Content.Res.Resources.NotFoundException("Array resource ID #0x" + id.ToString("x"));
+            return e.Elements("item").Select(i => Unescape(Resolve(i.Value))).ToArray();
+        }
+
+        public static int GetColor(int id)
+        {
+            if (id == Android.Resource.Color.HoloGreenLight) return unchecked((int)0xff99cc00);
+            var name = Name("Color", id);
+            var e = name == null ? null : Value("color", name);
+            if (e == null) throw new Android.Content.Res.Resources.NotFoundException("Color resource ID #0x" + id.ToString("x"));
+            return ParseColor(Resolve(e.Value.Trim()));
+        }
+
+        // Follows "@string/x" and "@color/x" references to the value they name.
+        public static string Resolve(string value)
+        {
+            for (int i = 0; i < 10 && value != null && value.StartsWith("@"); i++)
+            {
+                var m = Regex.Match(value, @"^@(\w+)/(.+)$");
+                if (!m.Success) break;
+                var e = Value(m.Groups[1].Value, m.Groups[2].Value);
+                if (e == null) break;
+                value = e.Value.Trim();
+            }
+            return value;
+        }
+
+        public static string Text(string value)
+        {
+            if (value == null) return null;
+            var resolved = Resolve(value);
+            return resolved == value && value.StartsWith("@") ? value : Unescape(resolved);
+        }
+
+        public static int ParseColor(string value)
+        {
+            var hex = value.TrimStart('#');
+            if (hex.Length == 3 || hex.Length == 4) hex = string.Concat(hex.Select(c => new string(c, 2)));
+            if (hex.Length == 6) hex = "ff" + hex;
+            return unchecked((int)uint.Parse(hex, NumberStyles.HexNumber));
+        }
+
+        static string Unescape(string s)
+        {
+            s = s.Trim();
+            if (s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"') s = s.Substring(1, s.Length - 2);
+            return s.Replace("\\n", "\n").Replace("\\t", "\t").Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\@", "@").Replace("\\?", "?").Replace("\\\\", "\\");
+        }
+
+        // Java's String.format for the forms resource strings use: %s %d %f %x %%, %n, with "n$" positions.
+        public static string Format(string format, object[] args)
+        {
+            int next = 0;
+            return Regex.Replace(format, @"%(?:(\d+)\$)?([-#+ 0,(]*)(\d+)?(?:\.(\d+))?([sSdfxXcn%])", m =>
+            {
+                char conv = m.Groups[5].Value[0];
+                if (conv == '%') return "%";
+                if (conv == 'n') return "\n";
+                int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
+                string arg = index < args.Length ? args[index]?.ToString() : null;
+                string text = conv switch
+                {
+                    'd' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString(m.Groups[2].Value.Contains(',') ? "N0" : "D", CultureInfo.InvariantCulture),
+                    'f' => Convert.ToDouble(arg, CultureInfo.InvariantCulture).ToString("F" + (m.Groups[4].Success ? m.Groups[4].Value : "6"), CultureInfo.InvariantCulture),
+                    'x' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString("x"),
+                    'X' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString("X"),
+                    'S' => (arg ?? "null").ToUpperInvariant(),
+                    _ => arg ?? "null",
+                };
+                if (m.Groups[3].Success)
+                {
+                    int width = int.Parse(m.Groups[3].Value);
+                    text = m.Groups[2].Value.Contains('-') ? text.PadRight(width) : text.PadLeft(width, m.Groups[2].Value.Contains('0') ? '0' : ' ');
+                }
+                return text;
+            });
+        }
+    }
+}

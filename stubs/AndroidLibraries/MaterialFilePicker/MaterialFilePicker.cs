@@ -1,0 +1,49 @@
+// Stand-in for Material File Picker (com.nbsp.materialfilepicker binding): starts its picker screen for a result.
+using Android.App;
+using Android.Content;
+using Android.Support.V7.App;
+using Java.Util.Regex;
+
+namespace NBSP.MaterialFilePicker
+{
+    public class MaterialFilePicker : Java.Lang.Object
+    {
+        Activity activity;
+        Android.Support.V4.App.Fragment fragment;
+        int requestCode;
+
+        public MaterialFilePicker WithActivity(Activity activity)
+        {
+            this.activity = activity;
+            return this;
+        }
+
+        public MaterialFilePicker WithSupportFragment(Android.Support.V4.App.Fragment fragment)
+        {
+            this.fragment = fragment;
+            return this;
+        }
+
+        public MaterialFilePicker WithRequestCode(int requestCode)
+        {
+            this.requestCode = requestCode;
+            return this;
+        }
+
+        public MaterialFilePicker WithFilter(Pattern pattern) => this;
+        public MaterialFilePicker WithRootPath(string rootPath) => this;
+        public MaterialFilePicker WithHiddenFiles(bool show) => this;
+        public MaterialFilePicker WithCloseMenu(bool closeable) => this;
+
+        public void Start()
+        {
+            if (fragment != null) fragment.StartActivityForResult(new Intent(fragment.Activity, typeof(FilePickerActivity)), requestCode);
+            else activity.StartActivityForResult(new Intent(activity, typeof(FilePickerActivity)), requestCode);
+        }
+    }
+
+    // The picker's screen; with no file browser here it picks nothing, and Back cancels it.
+    public class FilePickerActivity : AppCompatActivity
+    {
+    }
+}
