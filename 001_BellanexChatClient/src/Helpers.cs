@@ -14,8 +14,8 @@ namespace Bellanex.ChatClient
     public static class Helpers
     {
 
-        public static readonly string UserFileStorage = "https://api.chatservice.example/api/file/";
-        public static readonly string UserMediaFileStorage = "https://api.chatservice.example/api/media/";
+        public static string UserFileStorage = "https://api.chatservice.example/api/file/";
+        public static string UserMediaFileStorage = "https://api.chatservice.example/api/media/";
 
         /// <summary>
         /// Person with voucher 0 gives Friend, otherwise Group. Group with voucher 0 gives

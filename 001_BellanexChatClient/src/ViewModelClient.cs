@@ -46,6 +46,8 @@ namespace Bellanex.ChatClient
 			this.platform = platform;
 			config = ClientConfig.LoadFromString(platform.GetClientConfig());
 			api = new ApiConnection(config.GetNotLoggedInAPIServer());
+			Helpers.UserFileStorage = api.Server + "/api/file/";
+			Helpers.UserMediaFileStorage = api.Server + "/api/media/";
 			var root = platform.GetRootFolder();
 			loginPath = Path.Combine(root, "Login.json");
 			db = new SQLiteConnection(Path.Combine(root, "Bellanex.db"), SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create | SQLiteOpenFlags.FullMutex);
@@ -69,7 +71,7 @@ namespace Bellanex.ChatClient
 				login = JsonConvert.DeserializeObject<LoginInfo>(File.ReadAllText(loginPath));
 				Uid = login?.Uid ?? 0;
 			}
-			//TEMP GlobalConfig.GetConfiguration().VMClient = this;
+			GlobalConfig.GetConfiguration().VMClient = this;
 		}
 
 		#region Account

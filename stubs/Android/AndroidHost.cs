@@ -24,7 +24,6 @@ namespace Android.Runtime
         static string dataDirectory;
         internal static readonly List<Activity> stack = new List<Activity>();
         internal static readonly List<Application.IActivityLifecycleCallbacks> lifecycleCallbacks = new List<Application.IActivityLifecycleCallbacks>();
-        internal static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
 
         // The app's folder: Resources/ (layout, values, menu, xml) and Assets/ are read from it.
         public static string AppDirectory { get; set; } = AppContext.BaseDirectory;
@@ -49,6 +48,8 @@ namespace Android.Runtime
 
         public static string PackageName { get; set; } = "com.example.app";
 
+        internal static IEnumerable<Type> AppTypes => LayoutReader.Types(AppAssembly);
+
         public static Application Application { get; set; }
         public static IReadOnlyList<Activity> Activities => stack;
         public static Activity CurrentActivity => stack.Count == 0 ? null : stack[stack.Count - 1];
@@ -64,8 +65,6 @@ namespace Android.Runtime
         public static string CameraPicture { get; set; }
         public static string CameraVideo { get; set; }
 
-        internal static IEnumerable<Type> ResourceTypes => ResourceStore.Types;
-
         public static void Init(string appDirectory, Assembly appAssembly, string dataDirectory = null)
         {
             AppDirectory = appDirectory;
@@ -77,21 +76,20 @@ namespace Android.Runtime
         public static Application StartApplication(Type applicationType = null)
         {
             uiThreadId = Environment.CurrentManagedThreadId;
-            applicationType ??= AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null) ?? typeof(Application);
+            applicationType ??= AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null) ?? typeof(Application);
             var ctor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
             Application = (Application)(ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(applicationType, true));
             Application.OnCreate();
             return Application;
         }
 
-        public static Type LauncherActivity => AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+        public static Type LauncherActivity => AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 
-        // Starts an activity as the launcher does, then runs the queue until it is shown.
+        // Starts an activity as the launcher does (it runs when the queue is pumped).
         public static void Launch(Type activityType = null)
         {
             var intent = new Intent(Application, activityType ?? LauncherActivity).SetAction(Intent.ActionMain).AddFlags(ActivityFlags.NewTask);
             StartActivity(Application, intent, -1, null);
-            Pump();
         }
 
         #region UI thread
@@ -119,7 +117,7 @@ namespace Android.Runtime
             uiThreadId = Environment.CurrentManagedThreadId;
             int ran = 0;
             long until = Environment.TickCount64 + quietMilliseconds;
-            while (true)
+            while (!quit)
             {
                 Action next = null;
                 lock (gate)
@@ -149,6 +147,26 @@ namespace Android.Runtime
             }
             return ran;
         }
+
+        static volatile bool quit;
+
+        // Runs the UI thread's queue on the calling thread until Quit is called (from any thread, or from
+        // work on the queue). A host can read its input on another thread and Post each command.
+        public static void Loop()
+        {
+            quit = false;
+            Pump(int.MaxValue);
+            quit = false;
+        }
+
+        public static void Quit()
+        {
+            lock (gate)
+            {
+                quit = true;
+                Monitor.PulseAll(gate);
+            }
+        }
         #endregion
 
         #region Activities
@@ -163,7 +181,7 @@ namespace Android.Runtime
         internal static Type ResolveActivity(Intent intent)
         {
             if (intent.ComponentType != null) return intent.ComponentType;
-            foreach (var type in AppAssembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t)))
+            foreach (var type in AppTypes.Where(t => typeof(Activity).IsAssignableFrom(t)))
                 foreach (var filter in type.GetCustomAttributes<IntentFilterAttribute>())
                     if (filter.Matches(intent)) return type;
             return null;
@@ -173,12 +191,16 @@ namespace Android.Runtime
         {
             if ((intent.Flags & ActivityFlags.ClearTask) != 0)
                 foreach (var old in stack.ToList()) Destroy(old);
+            var launchMode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode ?? Android.Content.PM.LaunchMode.Multiple;
+            var existing = stack.LastOrDefault(a => a.GetType() == type);
+            if (existing != null && (launchMode == Android.Content.PM.LaunchMode.SingleTask || launchMode == Android.Content.PM.LaunchMode.SingleInstance))
+                foreach (var above in stack.Skip(stack.IndexOf(existing) + 1).Reverse().ToList()) Destroy(above);
             var top = CurrentActivity;
-            var launchMode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode;
-            if (top != null && top.GetType() == type && (launchMode == Android.Content.PM.LaunchMode.SingleTop || (intent.Flags & ActivityFlags.SingleTop) != 0))
+            if (top != null && top.GetType() == type && (launchMode != Android.Content.PM.LaunchMode.Multiple || (intent.Flags & ActivityFlags.SingleTop) != 0))
             {
-                top.Intent = intent;
                 top.NewIntent(intent);
+                if (!top.started) top.PerformStart();
+                top.PerformResume();
                 return;
             }
             var activity = (Activity)Activator.CreateInstance(type, true);
@@ -204,7 +226,10 @@ namespace Android.Runtime
             stack.Remove(activity);
             if (activity.requestCode >= 0)
             {
-                if (activity.callerFragment != null) activity.callerFragment.OnActivityResult(activity.requestCode, (int)activity.resultCode, activity.resultData);
+                if (activity.callerFragment != null)
+                {
+                    if (activity.callerFragment.IsAdded) activity.callerFragment.OnActivityResult(activity.requestCode, (int)activity.resultCode, activity.resultData);
+                }
                 else if (activity.caller != null && stack.Contains(activity.caller)) activity.caller.ActivityResult(activity.requestCode, activity.resultCode, activity.resultData);
             }
             var top = CurrentActivity;
@@ -234,21 +259,21 @@ namespace Android.Runtime
             foreach (var callbacks in lifecycleCallbacks.ToList()) call(callbacks);
         }
 
-        // Back key: closes the top dialog if it can be cancelled, else goes to the activity.
+        // Back key: closes the top popup, or the top dialog if it can be cancelled, else goes to the activity.
         public static void Back()
         {
             var dialog = Dialogs.LastOrDefault();
-            if (dialog != null)
+            if (Popups.Count > 0) Popups[Popups.Count - 1].Dismiss();
+            else if (dialog != null)
             {
                 if (dialog.Cancelable) dialog.Cancel();
             }
             else CurrentActivity?.OnBackPressed();
-            Pump();
         }
         #endregion
 
         #region Menus and input
-        // Builds the current activity's options menu (activity and its fragments) as Android does before showing it.
+        // The current activity's options menu, built (once, until invalidated) and prepared as Android does before showing it.
         public static IMenu OptionsMenu()
         {
             var activity = CurrentActivity;
@@ -258,9 +283,6 @@ namespace Android.Runtime
             {
                 activity.optionsMenu = menu = new Android.Support.V7.View.Menu.MenuBuilder(activity);
                 activity.OnCreateOptionsMenu(menu);
-                if (activity is Android.Support.V4.App.FragmentActivity fa)
-                    foreach (var f in fa.SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu && f.IsAdded))
-                        f.OnCreateOptionsMenu(menu, activity.MenuInflater);
             }
             activity.OnPrepareOptionsMenu(menu);
             return menu;
@@ -270,12 +292,7 @@ namespace Android.Runtime
         {
             var item = OptionsMenu()?.FindItem(itemId);
             if (item == null) return false;
-            var activity = CurrentActivity;
-            bool handled = activity.OnOptionsItemSelected(item);
-            if (!handled && activity is Android.Support.V4.App.FragmentActivity fa)
-                foreach (var f in fa.SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu && f.IsAdded))
-                    if (handled = f.OnOptionsItemSelected(item)) break;
-            Pump();
+            bool handled = CurrentActivity.OnOptionsItemSelected(item);
             return handled;
         }
 
@@ -283,8 +300,23 @@ namespace Android.Runtime
         {
             if (view == null || !view.Enabled || !view.IsShown) return false;
             bool done = view.PerformClick();
-            Pump();
             return done;
+        }
+
+        public static bool LongPress(View view)
+        {
+            if (view == null || !view.Enabled || !view.IsShown) return false;
+            bool done = view.PerformLongClick();
+            return done;
+        }
+
+        // Taps the index-th link (clickable span) of a text view.
+        public static bool TapLink(TextView view, int index = 0)
+        {
+            var links = view.Links;
+            if (index < 0 || index >= links.Length) return false;
+            links[index].OnClick(view);
+            return true;
         }
 
         public static void TypeText(TextView view, string text)
@@ -292,30 +324,44 @@ namespace Android.Runtime
             view.RequestFocus();
             view.Text = text;
             if (view is EditText edit) edit.SetSelection(edit.Text.Length);
-            Pump();
+        }
+        #endregion
+
+        #region Notifications
+        // The user taps a notification: its content Intent is sent; with auto-cancel it goes away.
+        public static bool OpenNotification(int id)
+        {
+            Notification n;
+            lock (Notifications)
+                if (!Notifications.TryGetValue(id, out n)) return false;
+            if (n.AutoCancel) lock (Notifications) Notifications.Remove(id);
+            n.ContentIntent?.Send();
+            return true;
+        }
+
+        // The user swipes a notification away: its delete Intent is sent.
+        public static bool DismissNotification(int id)
+        {
+            Notification n;
+            lock (Notifications)
+                if (!Notifications.Remove(id, out n)) return false;
+            n.DeleteIntent?.Send();
+            return true;
         }
         #endregion
 
         #region Broadcasts
-        // Delivers an Intent as the system does: to receivers registered at run time whose filter takes its
-        // action, and to the app's receivers whose [IntentFilter] takes it (or the one it names).
+        // Delivers an Intent as the system does: to the app's receivers whose [IntentFilter] takes it (or the one it names).
         public static int SendBroadcast(Intent intent)
         {
             int count = 0;
             var context = (Context)Application ?? CurrentActivity;
-            foreach (var (receiver, filter) in receivers.ToList())
-                if (intent.ComponentType == null && filter.Matches(intent))
-                {
-                    receiver.OnReceive(context, intent);
-                    count++;
-                }
-            foreach (var type in AppAssembly.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract))
+            foreach (var type in AppTypes.Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract))
                 if (intent.ComponentType == type || (intent.ComponentType == null && type.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Matches(intent))))
                 {
                     ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context, intent);
                     count++;
                 }
-            Pump();
             return count;
         }
         #endregion
@@ -329,12 +375,12 @@ namespace Android.Runtime
             if (activity != null)
             {
                 sb.AppendLine("[" + activity.GetType().Name + "] " + activity.Title);
-                DescribeView(sb, activity.Window.DecorView, 1);
+                foreach (var view in ((ViewGroup)activity.Window.DecorView).Children) DescribeView(sb, view, 1);
             }
             foreach (var dialog in Dialogs)
             {
                 sb.AppendLine("[dialog] " + dialog.Describe());
-                if (dialog.ContentView != null) DescribeView(sb, dialog.ContentView, 1);
+                foreach (var view in ((ViewGroup)dialog.ContentView).Children) DescribeView(sb, view, 1);
             }
             foreach (var popup in Popups)
                 sb.AppendLine("[popup] " + string.Join(" | ", ((Android.Support.V7.View.Menu.MenuBuilder)popup.Menu).Items.Where(i => i.IsVisible).Select(i => ResourceStore.Name("Id", i.ItemId) + "=" + i.Title)));
@@ -358,18 +404,36 @@ namespace Android.Runtime
                 sb.AppendLine();
                 depth++;
             }
-            if (view is ViewGroup group)
+            if (view is Android.Support.V7.Widget.RecyclerView list)
+                for (int i = 0; i < list.ChildCount; i++)
+                {
+                    sb.Append(' ', depth * 2).Append("item ").Append(i).AppendLine(":");
+                    DescribeView(sb, list.GetChildAt(i), depth + 1);
+                }
+            else if (view is ViewGroup group)
                 foreach (var child in group.Children) DescribeView(sb, child, depth);
         }
 
-        // Finds a view of the current screen (top dialog first, then the activity) by its id name.
-        public static View FindView(string idName)
+        // Finds a shown view of the current screen (top dialog first, then the activity) by its id name, else by its text.
+        public static View FindView(string idOrText)
         {
-            int id = ResourceStore.Id("Id", idName);
-            foreach (var dialog in Enumerable.Reverse(Dialogs))
-                if (dialog.ContentView?.FindViewById(id) is View v) return v;
-            return CurrentActivity?.Window.DecorView.FindViewById(id);
+            int id = ResourceStore.Id("Id", idOrText);
+            var roots = Dialogs.AsEnumerable().Reverse().Select(d => d.ContentView).Concat(new[] { CurrentActivity?.Window.DecorView }).Where(r => r != null);
+            foreach (var root in roots)
+                if (Find(root, v => (id != 0 && v.Id == id) || (v is TextView t && t.Text == idOrText)) is View found) return found;
+            return null;
         }
+
+        static View Find(View view, Func<View, bool> match)
+        {
+            if (view.Visibility != ViewStates.Visible) return null;
+            if (match(view)) return view;
+            if (view is ViewGroup group)
+                foreach (var child in group.Children)
+                    if (Find(child, match) is View found) return found;
+            return null;
+        }
+
         #endregion
     }
 }

@@ -29,7 +29,7 @@ namespace Android.App
         internal IMenu optionsMenu;
         Window window;
 
-        public Activity() { }
+        public Activity() { Title = ResourceStore.Text(GetType().GetCustomAttribute<ActivityAttribute>()?.Label); }
         protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Intent Intent { get; set; }
@@ -231,25 +231,11 @@ namespace Android.App
         public SoftInput WindowSoftInputMode { get; set; }
         public Type ParentActivity { get; set; }
         public bool ExcludeFromRecents { get; set; }
-        public string Icon { get; set; }
-        public string RoundIcon { get; set; }
-        public ConfigChanges ConfigurationChanges { get; set; }
-        public bool NoHistory { get; set; }
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ApplicationAttribute : Attribute
     {
-        public string Label { get; set; }
-        public string Icon { get; set; }
-        public string RoundIcon { get; set; }
-        public string Theme { get; set; }
-        public bool AllowBackup { get; set; }
-        public bool Debuggable { get; set; }
-        public bool LargeHeap { get; set; }
-        public string Name { get; set; }
-        public bool UsesCleartextTraffic { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -296,13 +282,6 @@ namespace Android.App
                 && (DataHost == null || string.Equals(DataHost, uri.Host, StringComparison.OrdinalIgnoreCase))
                 && (DataPathPrefixes == null || DataPathPrefixes.Any(p => (uri.Path ?? "").StartsWith(p)));
         }
-    }
-
-    [Flags]
-    public enum ConfigChanges
-    {
-        Orientation = 0x80,
-        ScreenSize = 0x400,
     }
 
     public enum NotificationImportance
@@ -431,7 +410,7 @@ namespace Android.App
             var parent = activity.GetCustomAttribute<ActivityAttribute>()?.ParentActivity;
             if (parent != null) return parent;
             var name = activity.GetCustomAttributes<MetaDataAttribute>().FirstOrDefault(m => m.Name == "android.support.PARENT_ACTIVITY")?.Value;
-            return name == null ? null : AndroidHost.AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.Name == name);
+            return name == null ? null : AndroidHost.AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.Name == name);
         }
 
         public Intent[] GetIntents() => intents.ToArray();

@@ -112,7 +112,6 @@ namespace Android.Content
         public const string ActionSend = "android.intent.action.SEND";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string ExtraText = "android.intent.extra.TEXT";
         internal readonly Dictionary<string, object> extras = new Dictionary<string, object>();
         readonly List<string> categories = new List<string>();
@@ -185,17 +184,6 @@ namespace Android.Content
         public string ClassName { get; }
     }
 
-    public partial class IntentFilter : Java.Lang.Object
-    {
-        readonly List<string> actions = new List<string>();
-
-        public IntentFilter(string action) { actions.Add(action); }
-
-        public void AddAction(string action) => actions.Add(action);
-
-        internal bool Matches(Intent intent) => actions.Contains(intent.Action);
-    }
-
     public abstract partial class BroadcastReceiver : Java.Lang.Object
     {
         public abstract void OnReceive(Context context, Intent intent);
@@ -249,9 +237,7 @@ namespace Android.Content
         ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor Remove(string key);
         bool Commit();
-        void Apply();
     }
 
     // Preferences kept in <data>/shared_prefs/<name>.xml, in Android's own file form.
@@ -298,9 +284,7 @@ namespace Android.Content
         {
             lock (values)
             {
-                foreach (var (key, value) in changes)
-                    if (value == null) values.Remove(key);
-                    else values[key] = value;
+                foreach (var (key, value) in changes) values[key] = value;
                 var root = new XElement("map", values.Select(kv => kv.Value switch
                 {
                     string s => new XElement("string", new XAttribute("name", kv.Key), s),
@@ -313,7 +297,7 @@ namespace Android.Content
             }
         }
 
-        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        sealed partial class Editor : Java.Lang.Object, ISharedPreferencesEditor
         {
             readonly SharedPreferences owner;
             readonly Dictionary<string, object> changes = new Dictionary<string, object>();
@@ -323,15 +307,12 @@ namespace Android.Content
             public ISharedPreferencesEditor PutBoolean(string key, bool value) { changes[key] = value; return this; }
             public ISharedPreferencesEditor PutInt(string key, int value) { changes[key] = value; return this; }
             public ISharedPreferencesEditor PutString(string key, string value) { changes[key] = value; return this; }
-            public ISharedPreferencesEditor Remove(string key) { changes[key] = null; return this; }
 
             public bool Commit()
             {
                 owner.Save(changes);
                 return true;
             }
-
-            public void Apply() => owner.Save(changes);
         }
     }
 
@@ -470,8 +451,6 @@ namespace Android.Content.PM
 
         public List<ShortcutInfo> PinnedShortcuts { get; } = new List<ShortcutInfo>();
 
-        public bool IsRequestPinShortcutSupported => true;
-
         public bool RequestPinShortcut(ShortcutInfo shortcut, IntentSender resultIntent)
         {
             PinnedShortcuts.Add(shortcut);
@@ -501,7 +480,6 @@ namespace Android.Content.Res
         internal Resources(Context context) { }
 
         public string GetString(int id) => ResourceStore.GetString(id);
-        public string[] GetStringArray(int id) => ResourceStore.GetStringArray(id);
         public Android.Graphics.Color GetColor(int id, Theme theme) => new Android.Graphics.Color(ResourceStore.GetColor(id));
 
         public partial class Theme : Java.Lang.Object

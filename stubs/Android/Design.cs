@@ -105,7 +105,7 @@ namespace Android.Support.Design.Widget
 
         public BottomNavigationView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-            menu = new Android.Support.V7.View.Menu.MenuBuilder(context);
+            menu = new Android.Support.V7.View.Menu.MenuBuilder(context) { Exclusive = true };
         }
 
         public IMenu Menu => menu;

@@ -128,7 +128,7 @@ namespace Android.Runtime
             }
         }
 
-        static IEnumerable<Type> Types(Assembly assembly)
+        internal static IEnumerable<Type> Types(Assembly assembly)
         {
             try { return assembly.GetTypes(); }
             catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }

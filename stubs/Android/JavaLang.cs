@@ -40,7 +40,6 @@ namespace Java.Lang
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new Integer(value);
-        public static implicit operator Object(bool value) => new Boolean(value);
         public static explicit operator string(Object value) => value?.ToString();
     }
 
@@ -80,7 +79,6 @@ namespace Java.Lang
 
         public Integer(int value) { this.value = value; }
 
-        public int IntValue() => value;
         public override string ToString() => value.ToString();
         public override bool Equals(Object obj) => obj is Integer i && i.value == value;
         public override int GetHashCode() => value;
@@ -92,7 +90,6 @@ namespace Java.Lang
 
         public Boolean(bool value) { this.value = value; }
 
-        public bool BooleanValue() => value;
         public override string ToString() => value ? "true" : "false";
         public override bool Equals(Object obj) => obj is Boolean b && b.value == value;
         public override int GetHashCode() => value ? 1 : 0;
@@ -222,6 +219,7 @@ namespace Java.Util
 {
     public abstract partial class Calendar : Java.Lang.Object
     {
+        public long TimeInMillis { get; set; }
     }
 }
 

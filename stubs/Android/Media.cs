@@ -1,5 +1,4 @@
-// Stand-in for Mono.Android's Android.Media and Android.Hardware (devices): MP4 headers are read, playback runs on a clock;
-// the microphone and camera give what AndroidHost.MicrophoneRecording / CameraPicture name, or fail as absent hardware; no codecs exist.
+// Stand-in for Mono.Android's Android.Media and Android.Hardware (devices): MP4 headers read, playback on a clock, host-given mic/camera files, no codecs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,7 +12,7 @@ namespace Android.Media
     // Reads the track list of an MP4/3GP file (moov/trak boxes): handler, sample entry type, size, duration.
     internal static partial class Mp4
     {
-        public sealed class Track
+        public sealed partial class Track
         {
             public string Handler, Codec;
             public int Width, Height;
@@ -513,7 +512,7 @@ namespace Java.Nio
 
     public abstract partial class ByteBuffer : Buffer
     {
-        sealed class HeapByteBuffer : ByteBuffer
+        sealed partial class HeapByteBuffer : ByteBuffer
         {
             public HeapByteBuffer(int capacity) { Array = new byte[capacity]; }
         }
@@ -547,7 +546,7 @@ namespace Android.Views
     // Its surface exists once the view is laid out; callbacks hear of it on the next turn of the UI queue.
     public partial class SurfaceView : View
     {
-        sealed class Holder_ : Java.Lang.Object, ISurfaceHolder
+        sealed partial class Holder_ : Java.Lang.Object, ISurfaceHolder
         {
             public Surface Surface { get; } = new Surface();
 

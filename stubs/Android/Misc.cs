@@ -46,7 +46,7 @@ namespace Android.Net
 {
     public abstract partial class Uri : Java.Lang.Object
     {
-        sealed class StringUri : Uri
+        sealed partial class StringUri : Uri
         {
             public StringUri(string text) : base(text) { }
         }
@@ -74,7 +74,6 @@ namespace Android.Net
         public string Path { get; }
 
         public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
-        public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
 
         public override string ToString() => text;
     }

@@ -19,7 +19,6 @@ namespace Android.OS
     public partial class Build : Java.Lang.Object
     {
         public static string Model => "Host";
-        public static string Manufacturer => "Host";
 
         public partial class VERSION : Java.Lang.Object
         {

@@ -30,7 +30,7 @@ namespace Android.Runtime
         }
 
         public static IEnumerable<Type> Types =>
-            types ??= AndroidHost.AppAssembly.GetTypes().Where(t => t.Name == "Resource" && t.DeclaringType == null && t.GetNestedType("Id") != null).ToList();
+            types ??= AndroidHost.AppTypes.Where(t => t.Name == "Resource" && t.DeclaringType == null && t.GetNestedType("Id") != null).ToList();
 
         static void Load()
         {
@@ -142,14 +142,6 @@ namespace Android.Runtime
             var e = name == null ? null : Value("string", name);
             if (e == null) throw new Android.Content.Res.Resources.NotFoundException("String resource ID #0x" + id.ToString("x"));
             return Unescape(Resolve(e.Value));
-        }
-
-        public static string[] GetStringArray(int id)
-        {
-            var name = Name("Array", id);
-            var e = name == null ? null : Value("string-array", name) ?? Value("array", name);
-            if (e == null) throw new Android.Content.Res.Resources.NotFoundException("Array resource ID #0x" + id.ToString("x"));
-            return e.Elements("item").Select(i => Unescape(Resolve(i.Value))).ToArray();
         }
 
         public static int GetColor(int id)

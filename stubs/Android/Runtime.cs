@@ -50,15 +50,17 @@ namespace Android.Runtime
 
     public static partial class ResourceIdManager
     {
-        static bool updated;
+        static readonly HashSet<System.Reflection.Assembly> updated = new HashSet<System.Reflection.Assembly>();
 
-        // Runs the app's Resource.UpdateIdValues once, as the Android runtime does at start.
+        // Runs the calling app's Resource.UpdateIdValues once, as the Android runtime does at start.
         public static void UpdateIdValues()
         {
-            if (updated) return;
-            updated = true;
-            foreach (var type in AndroidHost.ResourceTypes)
-                type.GetMethod("UpdateIdValues")?.Invoke(null, null);
+            var app = System.Reflection.Assembly.GetCallingAssembly();
+            lock (updated)
+                if (!updated.Add(app)) return;
+            foreach (var type in app.GetTypes())
+                if (type.Name == "Resource" && type.DeclaringType == null)
+                    type.GetMethod("UpdateIdValues")?.Invoke(null, null);
         }
     }
 
@@ -73,7 +75,6 @@ namespace Android.Runtime
 
         public JValue(bool value) { this.value = value ? 1 : 0; }
         public JValue(int value) { this.value = value; }
-        public JValue(long value) { this.value = value; }
         public JValue(IntPtr value) { this.value = (long)value; }
         public JValue(IJavaObject value) { this.value = value == null ? 0 : (long)value.Handle; }
         public JValue(Java.Lang.Object value) { this.value = value == null ? 0 : (long)value.Handle; }

@@ -72,15 +72,10 @@ namespace Android.Support.V4.App
         public Context Context => Activity;
         public FragmentManager FragmentManager { get; internal set; }
         public View View { get; internal set; }
-        public Bundle Arguments { get; set; }
         public string Tag { get; internal set; }
-        public bool HasOptionsMenu { get; private set; }
         public bool IsAdded => Activity != null && state > FragmentManager.None;
-        public bool IsResumed => state == FragmentManager.Resumed;
         public Resources Resources => Activity.Resources;
         public LayoutInflater LayoutInflater => new LayoutInflater(Activity);
-
-        public void SetHasOptionsMenu(bool hasMenu) { HasOptionsMenu = hasMenu; }
 
         public string GetString(int resId) => ResourceStore.GetString(resId);
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => ResourceStore.Format(GetString(resId), formatArgs);
@@ -98,8 +93,6 @@ namespace Android.Support.V4.App
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
-        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
-        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
 
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
@@ -180,8 +173,6 @@ namespace Android.Support.V4.App
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         public Fragment FindFragmentByTag(string tag) => added.LastOrDefault(f => f.Tag == tag);
-
-        public Fragment FindFragmentById(int id) => added.LastOrDefault(f => f.container?.Id == id);
 
         public bool ExecutePendingTransactions()
         {

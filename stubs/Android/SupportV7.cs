@@ -207,6 +207,7 @@ namespace Android.Support.V7.View.Menu
 
         internal Context Context { get; }
         internal Android.Support.V7.Widget.PopupMenu Popup { get; set; }
+        internal bool Exclusive { get; set; }
         public IReadOnlyList<MenuItemImpl> Items => items;
 
         public IMenuItem FindItem(int id)
@@ -258,10 +259,10 @@ namespace Android.Support.V7.View.Menu
             return this;
         }
 
-        // Checking an item of a group unchecks the others of that group.
+        // Checking an item of a group (or of an exclusive menu) unchecks the others.
         public IMenuItem SetChecked(bool @checked)
         {
-            if (@checked && GroupId != 0)
+            if (@checked && (GroupId != 0 || menu.Exclusive))
                 foreach (var other in menu.Items.Where(i => i.GroupId == GroupId)) other.IsChecked = false;
             IsChecked = @checked;
             return this;

@@ -11,7 +11,7 @@ using Java.Lang;
 
 namespace Android.Text
 {
-    internal interface ITextWatcherOwner
+    internal partial interface ITextWatcherOwner
     {
         void Before(ICharSequence s, int start, int count, int after);
         void On(ICharSequence s, int start, int before, int count);
@@ -46,9 +46,9 @@ namespace Android.Text
     }
 
     // Text and its spans; spans move with edits as Android's do (start/end inclusive or exclusive by flags).
-    public abstract partial class SpanText : Java.Lang.Object, ISpannable
+    public abstract partial class SpannableStringInternal : Java.Lang.Object, ISpannable
     {
-        sealed class Span
+        sealed partial class Span
         {
             public Java.Lang.Object What;
             public int Start, End;
@@ -58,7 +58,7 @@ namespace Android.Text
         internal readonly StringBuilder text = new StringBuilder();
         readonly List<Span> spans = new List<Span>();
 
-        protected SpanText(ICharSequence source)
+        protected SpannableStringInternal(ICharSequence source)
         {
             if (source != null) InsertText(0, source);
         }
@@ -114,19 +114,19 @@ namespace Android.Text
                     if (s.End > at || (s.End == at && endInclusive)) s.End += n;
                     if (s.Start > s.End) s.Start = s.End;
                 }
-            if (source is SpanText other && other != this)
+            if (source is SpannableStringInternal other && other != this)
                 foreach (var s in other.spans)
                     spans.Add(new Span { What = s.What, Start = s.Start + at, End = s.End + at, Flags = s.Flags });
         }
     }
 
-    public partial class SpannableString : SpanText
+    public partial class SpannableString : SpannableStringInternal
     {
         public SpannableString(string source) : base(new Java.Lang.String(source)) { }
         public SpannableString(ICharSequence source) : base(source) { }
     }
 
-    public partial class SpannableStringBuilder : SpanText, IEditable
+    public partial class SpannableStringBuilder : SpannableStringInternal, IEditable
     {
         public SpannableStringBuilder() : base(null) { }
         public SpannableStringBuilder(string text) : base(new Java.Lang.String(text)) { }

@@ -211,18 +211,7 @@ namespace Android.Views
 
         public partial class LayoutParams : Java.Lang.Object
         {
-            public const int MatchParent = -1;
-            public const int WrapContent = -2;
-
             public LayoutParams() { }
-            public LayoutParams(int width, int height)
-            {
-                Width = width;
-                Height = height;
-            }
-
-            public int Width { get; set; }
-            public int Height { get; set; }
         }
     }
 
@@ -274,7 +263,7 @@ namespace Android.Views
 
         internal Window(Context context)
         {
-            DecorView = new Android.Widget.FrameLayout(context) { window = this };
+            DecorView = new Android.Widget.FrameLayout(context) { window = this, Id = Android.Resource.Id.Content };
         }
 
         public View DecorView { get; }
@@ -295,7 +284,6 @@ namespace Android.Views
         {
             var decor = (ViewGroup)DecorView;
             decor.RemoveAllViews();
-            view.Id = view.Id == View.NoId ? Android.Resource.Id.Content : view.Id;
             decor.AddView(view);
         }
     }
@@ -316,7 +304,6 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags
     {
-        KeepScreenOn = 0x80,
         TranslucentStatus = 0x4000000,
         DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
     }

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Widget: widgets keep their state and raise their events; nothing is drawn.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -97,9 +98,17 @@ namespace Android.Widget
             Hint = attrs.Text("hint");
         }
 
+        // Links (clickable spans) are shown in brackets.
+        internal Android.Text.Style.ClickableSpan[] Links =>
+            text is ISpanned spanned ? spanned.GetSpans(0, text.Length(), Class.FromType(typeof(Android.Text.Style.ClickableSpan))).Cast<Android.Text.Style.ClickableSpan>().OrderBy(spanned.GetSpanStart).ToArray() : new Android.Text.Style.ClickableSpan[0];
+
         internal override string Describe()
         {
-            var s = "\"" + Text + "\"";
+            var shown = Text;
+            if (text is ISpanned spanned)
+                foreach (var link in Links.Reverse())
+                    shown = shown.Insert(spanned.GetSpanEnd(link), "]").Insert(spanned.GetSpanStart(link), "[");
+            var s = "\"" + shown + "\"";
             if (Text.Length == 0 && Hint != null) s += " hint:\"" + Hint + "\"";
             if (!string.IsNullOrEmpty(Error)) s += " error:\"" + Error + "\"";
             return s;

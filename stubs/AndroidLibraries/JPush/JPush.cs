@@ -1,5 +1,4 @@
 // Stand-in for the JPush SDK (cn.jpush.android binding): registration ids and messages arrive as broadcast Intents.
-using System;
 using Android.Content;
 
 namespace JiGuang.JPush.API

@@ -91,7 +91,7 @@ namespace Bellanex.Tests.Client
         }
     }
 
-    [CollectionDefinition("Chat")]
+    [CollectionDefinition("Chat", DisableParallelization = true)]
     public class ChatCollection : ICollectionFixture<ChatFixture>
     {
     }

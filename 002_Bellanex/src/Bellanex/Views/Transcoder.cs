@@ -7,7 +7,6 @@ using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using Bellanex.Client.AndroidClient;
-using Bellanex.Client.AndroidClient.Activities;
 using Bellanex.Client.AndroidClient.Utilities;
 using Binding;
 using Java.Nio;
@@ -44,7 +43,7 @@ namespace Bellanex.Views
         public override void OnStart()
         {
             base.OnStart();
-            var chat = (Chat)Activity;
+            var chat = (Client.AndroidClient.Activities.Chat)Activity;
             var output = Path.Combine(FileHelpers.GetMediaCacheDir(chat), Path.GetFileNameWithoutExtension(VideoPath) + "-AVC.mp4");
             Task.Run(() =>
             {

@@ -7,7 +7,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using Bellanex.Client.AndroidClient;
-using Bellanex.Client.AndroidClient.Activities;
 using Sentry;
 
 namespace Bellanex.Views
@@ -80,7 +79,7 @@ namespace Bellanex.Views
 
         private void Send()
         {
-            (Activity as Chat)?.SendMessageWithAudio(path, seconds);
+            (Activity as Client.AndroidClient.Activities.Chat)?.SendMessageWithAudio(path, seconds);
             Dismiss();
         }
 

@@ -168,6 +168,9 @@ namespace Bellanex.Client.AndroidClient
 			// aapt resource value: 0x7f0f201c
 			public const int info = 2131697692;
 			
+			// aapt resource value: 0x7f0f2026
+			public const int @lock = 2131697702;
+			
 			// aapt resource value: 0x7f0f201d
 			public const int logout = 2131697693;
 			

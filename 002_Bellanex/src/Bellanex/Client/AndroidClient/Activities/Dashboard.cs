@@ -26,7 +26,7 @@ namespace Bellanex.Client.AndroidClient.Activities
     /// <summary>
     /// Main screen: a pager with the Home, Contacts and Me tabs driven by the bottom navigation.
     /// </summary>
-    [Activity(Name = "com.bellanex.android.DashboardActivity", Label = "@string/app_name", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
+    [Activity(Name = "com.bellanex.android.DashboardActivity", Label = "@string/app_name", ScreenOrientation = ScreenOrientation.Portrait)]
     public class Dashboard : AppCompatActivity
     {
         private const int ContactsPage = 1;

@@ -5,7 +5,6 @@ using Android.Support.Design.Widget;
 using Android.Support.V7.App;
 using Android.Views;
 using Bellanex.Client.AndroidClient.Utilities;
-using Bellanex.ChatClient.Common;
 using Bellanex.ChatClient.VM;
 using Sentry;
 using System;
@@ -118,7 +117,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                     .ConfigureAwait(true);
                 if (result)
                 {
-                    UserInfo userInfo = Main.Client.GetUserInfoFromLocalCache(Main.Client.Uid);
+                    ChatClient.VM.UserInfo userInfo = Main.Client.GetUserInfoFromLocalCache(Main.Client.Uid);
                     // With no cached user info, the stored login is not updated and no reconnect
                     // happens, but the success dialog still shows.
                     if (userInfo != null)

@@ -44,7 +44,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
             // The announcement comes from the Chat activity, so any other host, or one with no
             // announcement, is closed instead of showing an empty board.
-            if (!(Activity is Chat chat))
+            if (!(Activity is Activities.Chat chat))
             {
                 Activity.Finish();
                 return;
@@ -71,7 +71,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             // The blank line goes in only when there is body text, so an empty body does not leave
             // a gap above the sender line.
             if (contentBuilder.Length() > 0)
-                contentBuilder.Append(Environment.NewLine + Environment.NewLine);
+                contentBuilder.Append(System.Environment.NewLine + System.Environment.NewLine);
             var contentSenderLine = new SpannableString(
                 GetString(Resource.String.label_announcement_content_poster_line, senderInfo, timestamp));
             contentSenderLine.SetSpan(
@@ -85,7 +85,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             // ends up above them, separated from the body.
             if (!hasResponded)
             {
-                contentBuilder.Insert(0, Environment.NewLine + Environment.NewLine);
+                contentBuilder.Insert(0, System.Environment.NewLine + System.Environment.NewLine);
                 var contentConfirmHint = new SpannableString(GetString(Resource.String.label_announcement_confirm_hint));
                 contentConfirmHint.SetSpan(new StyleSpan(TypefaceStyle.Bold), 0,
                     contentConfirmHint.Length(), SpanTypes.ExclusiveExclusive);

@@ -173,7 +173,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 {
                     // A cancelled pick or a missing "Start" extra keeps the current time and only
                     // redraws the note.
-                    if (resultCode != (int) Result.Ok || data?.HasExtra("Start") != true)
+                    if (resultCode != (int) Android.App.Result.Ok || data?.HasExtra("Start") != true)
                     {
                         UpdateSMSTime();
                         break;
@@ -198,7 +198,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     
                 case VoiceDateCallback:
                 {
-                    if (resultCode != (int) Result.Ok || data?.HasExtra("Start") != true)
+                    if (resultCode != (int) Android.App.Result.Ok || data?.HasExtra("Start") != true)
                     {
                         UpdateVoiceTime();
                         break;

@@ -231,7 +231,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 switch (args.Item.ItemId)
                 {
                     case Resource.Id.ContactActionChat:
-                        StartActivity(new Intent(Activity, typeof(Chat)).PutExtra("ID", user.Id).PutExtra("Type", (int)ViewModelItemType.Private));
+                        StartActivity(new Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", user.Id).PutExtra("Type", (int)ViewModelItemType.Private));
                         break;
                     case Resource.Id.ContactActionDelete:
                         Unfriend(user.Id);

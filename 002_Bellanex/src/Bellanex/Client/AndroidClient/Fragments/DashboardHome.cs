@@ -134,7 +134,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             {
                 // The item's Type is passed as an int extra, so Chat can tell which kind of
                 // conversation to open.
-                Intent intent = new Intent(Activity, typeof(Chat)).PutExtra("ID", item.Id).PutExtra("Type", (int)item.Type);
+                Intent intent = new Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", item.Id).PutExtra("Type", (int)item.Type);
                 StartActivity(intent);
             }
             else if(adapter.GetItem(position) is HomeFolder folder && (int)folder.Type == (int)HomePageItem.ItemType.System)

@@ -51,7 +51,7 @@ namespace Bellanex.Client.AndroidClient.Fragments {
         /// Null until Reload reads the local cache, or when that read fails; handlers that need it
         /// check for null first.
         /// </summary>
-        private UserInfo self;
+        private ChatClient.VM.UserInfo self;
 
         #region Callbacks
 
@@ -230,7 +230,7 @@ namespace Bellanex.Client.AndroidClient.Fragments {
                 case ViewModelEventType.SelfChanged: {
                         // The new info is stored before Reload, but Reload rereads the cache and
                         // overwrites self, so the cache must already hold the change.
-                        if (arg is UserInfo info) {
+                        if (arg is ChatClient.VM.UserInfo info) {
                             self = info;
                             // Client events may arrive on a background thread, and Reload touches
                             // views.

@@ -131,7 +131,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             base.OnAttach(context);
 
-            var activity = context as Chat;
+            var activity = context as Activities.Chat;
             if (activity == null) return;
 
             Log.Debug("MessagesFragment", "Attached");
@@ -182,7 +182,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             base.OnDetach();
 
-            var activity = Activity as Chat;
+            var activity = Activity as Activities.Chat;
             if (activity != null)
             {
                 activity.MessageAdded -= OnSendingMessageAdded;
@@ -452,7 +452,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                         var info = Main.Client.GetAnnouncementById(i.Announcement.ZhihuiID);
                         Activity?.RunOnUiThread(() =>
                         {
-                            StartActivity(new Intent(Context, typeof(Chat))
+                            StartActivity(new Intent(Context, typeof(Activities.Chat))
                                 .PutExtra("ID", info.ChatId)
                                 .PutExtra("Type", (int) UidType.GroupChat)
                                 .PutExtra("Announcement", JsonConvert.SerializeObject(info)));
@@ -464,14 +464,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     }
                     else if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -486,7 +486,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                     if (view == h.MessageBubble)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         // The viewer gets the tapped view at index 0, paired with a one-item list
@@ -500,14 +500,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     }
                     else if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -522,14 +522,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                     if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -548,7 +548,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                         {
                             case MediaType.Image:
                                 {
-                                    if (!(Activity is Chat activity))
+                                    if (!(Activity is Activities.Chat activity))
                                         break;
 
                                     var views = new SparseArray();
@@ -598,14 +598,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     }
                     else if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -620,14 +620,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                     if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -645,14 +645,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                     if (view == h.ResendButton)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ResendMessage(i.ClientId);
                     }
                     else if (view == h.Icon)
                     {
-                        if (!(Activity is Chat activity))
+                        if (!(Activity is Activities.Chat activity))
                             break;
 
                         activity.ShowUserProfile(i.SenderId);
@@ -964,7 +964,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                 clipboard.PrimaryClip = ClipData.NewPlainText(GetString(Resource.String.save_to_clipboard), plain.Body.ToString());
                                 break;
                             case Resource.Id.ActionForward:
-                                if (!(Activity is Chat activityForward))
+                                if (!(Activity is Activities.Chat activityForward))
                                     break;
 
                                 activityForward.ForwardMessage(plain.Body.ToString(), CompositedMessageType.PlainText);
@@ -1030,7 +1030,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                             // The activity is checked again on the UI thread,
                                             // because the fragment may have been detached while
                                             // the check was running.
-                                            if (!(Activity is Chat activityForward))
+                                            if (!(Activity is Activities.Chat activityForward))
                                                 return;
 
                                             activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Images);
@@ -1120,7 +1120,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                                         Activity?.RunOnUiThread(() =>
                                         {
-                                            if (!(Activity is Chat activityForward))
+                                            if (!(Activity is Activities.Chat activityForward))
                                                 return;
 
                                             activityForward.ForwardMessage(pendingMessage, CompositedMessageType.ImageBundle);
@@ -1203,7 +1203,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                                         Activity?.RunOnUiThread(() =>
                                         {
-                                            if (!(Activity is Chat activityForward))
+                                            if (!(Activity is Activities.Chat activityForward))
                                                 return;
 
                                             activityForward.ForwardMessage(pendingMessage, CompositedMessageType.FileBundle);
@@ -1277,7 +1277,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
                                         Activity?.RunOnUiThread(() =>
                                         {
-                                            if (!(Activity is Chat activityForward))
+                                            if (!(Activity is Activities.Chat activityForward))
                                                 return;
 
                                             activityForward.ForwardMessage(pendingMessage, CompositedMessageType.Audio);
@@ -1333,7 +1333,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 return;
 
             if (message.SenderId != Main.Client.Uid && message.SenderId > 99999)
-                (Activity as Chat)?.MentionUsers(new[] { message.SenderId });
+                (Activity as Activities.Chat)?.MentionUsers(new[] { message.SenderId });
         }
     }
 }

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Binding;
-using Bellanex.Client.AndroidClient.Activities;
 using Bellanex.Client.AndroidClient.FlexibleAdapterItems;
 using DavideSteduto.FlexibleAdapter;
 using DavideSteduto.FlexibleAdapter.Common;
@@ -48,7 +47,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             if (adapter.GetItem(position) is User user)
             {
-                StartActivity(new Intent(Activity, typeof(Chat)).PutExtra(Chat.ExtraSessionId, user.Id).PutExtra(Chat.ExtraSessionType, SessionType.Pilot));
+                StartActivity(new Intent(Activity, typeof(Activities.Chat)).PutExtra(Activities.Chat.ExtraSessionId, user.Id).PutExtra(Activities.Chat.ExtraSessionType, SessionType.Pilot));
             }
             return false;
         }

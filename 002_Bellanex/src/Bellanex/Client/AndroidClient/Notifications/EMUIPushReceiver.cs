@@ -11,7 +11,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
     /// </summary>
     [BroadcastReceiver(Name = "com.bellanex.android.HuaWeiPushReceiver",
         Permission = "com.bellanex.android.permission.PROCESS_PUSH_MSG")]
-    [IntentFilter(new[] {
+    [Android.App.IntentFilter(new[] {
         "com.huawei.android.push.intent.REGISTRATION",
         "com.huawei.android.push.intent.RECEIVE",
         "com.huawei.intent.action.PUSH_DELAY_NOTIFY"

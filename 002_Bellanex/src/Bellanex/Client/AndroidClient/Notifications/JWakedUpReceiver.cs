@@ -4,7 +4,7 @@ using JiGuang.JPush.Service;
 namespace Bellanex.Client.AndroidClient.Notifications
 {
     [BroadcastReceiver(Name = "com.bellanex.android.JiGuangWakeUpReceiver")]
-    [IntentFilter(new[] { "cn.jpush.android.intent.WakedReceiver" }, Categories = new[] { "com.bellanex.android" })]
+    [Android.App.IntentFilter(new[] { "cn.jpush.android.intent.WakedReceiver" }, Categories = new[] { "com.bellanex.android" })]
     public class JWakedUpReceiver : WakedResultReceiver
     {
         public override void OnWake(Context context, int result)

@@ -11,7 +11,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
     /// Receives normal and pass-thru MIUI push notifications.
     /// </summary>
     [BroadcastReceiver(Name = "com.bellanex.android.XiaoMiPushReceiver", Exported = true)]
-    [IntentFilter(new[] { "com.xiaomi.mipush.RECEIVE_MESSAGE", "com.xiaomi.mipush.MESSAGE_ARRIVED", "com.xiaomi.mipush.ERROR" })]
+    [Android.App.IntentFilter(new[] { "com.xiaomi.mipush.RECEIVE_MESSAGE", "com.xiaomi.mipush.MESSAGE_ARRIVED", "com.xiaomi.mipush.ERROR" })]
     public class MIUIPushReceiver : PushMessageReceiver
     {
         public override void OnNotificationMessageClicked(Context context, MiPushMessage message)

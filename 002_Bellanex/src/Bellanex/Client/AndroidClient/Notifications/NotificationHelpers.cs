@@ -159,7 +159,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
                 // what Chat reads.
                 case 0:
                     ParseSessionInfo(info, out sessionId, out sessionType, out channelId);
-                    intent = new Intent(context, typeof(Chat))
+                    intent = new Intent(context, typeof(Activities.Chat))
                         .PutExtra("ID", sessionId)
                         .PutExtra("Type", (int)sessionType);
                     break;

@@ -179,16 +179,6 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 						}
 					}
 					break;
-				case UidType.System:
-					if (imageView != null) {
-						imageView.SetImageResource(Resource.Drawable.round_web_grey600_24);
-					}
-					break;
-				case UidType.Unknown:
-					if (imageView != null) {
-						imageView.SetImageDrawable(TintVectorDrawable(imageView.Context, Resource.Drawable.round_help_grey600_24, Resource.Color.md_grey_white_1000));
-					}
-					break;
 				// Announcements read their avatar from the chat group cache under the same id. The
 				// Glide placeholder is tinted md_grey_900, while the failure icon is tinted
 				// md_grey_white_1000.
@@ -224,10 +214,6 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 				case UidType.Zhihui:
 					var info4 = Main.Client.GetAnnouncementByChatId(id);
 					view.Text = info4?.Title ?? view.Context.GetString(Resource.String.Announcement);
-					break;
-				// Unknown and System have no name source, so the text view is left unchanged.
-				case UidType.Unknown:
-				case UidType.System:
 					break;
 			}
 		}
