@@ -50,6 +50,12 @@ namespace Android.Runtime
 
         internal static IEnumerable<Type> AppTypes => LayoutReader.Types(AppAssembly);
 
+        // What shows over the current activity: the dialogs, popups and snackbar of an activity hide with it.
+        static bool OnTop(Context context) => !(context is Activity a) || a == CurrentActivity;
+        public static IEnumerable<Dialog> ShownDialogs => Dialogs.Where(d => OnTop(d.Context));
+        public static IEnumerable<Android.Support.V7.Widget.PopupMenu> ShownPopups => Popups.Where(p => OnTop(p.Context));
+        public static IEnumerable<Snackbar> ShownSnackbars => Snackbars.Where(s => OnTop(s.Context));
+
         public static Application Application { get; set; }
         public static IReadOnlyList<Activity> Activities => stack;
         public static Activity CurrentActivity => stack.Count == 0 ? null : stack[stack.Count - 1];
@@ -262,8 +268,9 @@ namespace Android.Runtime
         // Back key: closes the top popup, or the top dialog if it can be cancelled, else goes to the activity.
         public static void Back()
         {
-            var dialog = Dialogs.LastOrDefault();
-            if (Popups.Count > 0) Popups[Popups.Count - 1].Dismiss();
+            var dialog = ShownDialogs.LastOrDefault();
+            var popup = ShownPopups.LastOrDefault();
+            if (popup != null) popup.Dismiss();
             else if (dialog != null)
             {
                 if (dialog.Cancelable) dialog.Cancel();
@@ -288,9 +295,13 @@ namespace Android.Runtime
             return menu;
         }
 
+        public static bool SelectMenuItem(string idName) => SelectMenuItem(idName == "Home" ? Android.Resource.Id.Home : ResourceStore.Id("Id", idName));
+
+        // Picks an item of the options menu; Android.Resource.Id.Home is the action bar's Up button.
         public static bool SelectMenuItem(int itemId)
         {
-            var item = OptionsMenu()?.FindItem(itemId);
+            var menu = (Android.Support.V7.View.Menu.MenuBuilder)OptionsMenu();
+            var item = menu?.FindItem(itemId) ?? (itemId == Android.Resource.Id.Home && menu != null ? new Android.Support.V7.View.Menu.MenuItemImpl(menu, 0, itemId, "Up") : null);
             if (item == null) return false;
             bool handled = CurrentActivity.OnOptionsItemSelected(item);
             return handled;
@@ -367,7 +378,8 @@ namespace Android.Runtime
         #endregion
 
         #region Screen
-        // The current screen as text: activity, each view with an id (or text), open dialogs, snackbars and toasts.
+        // The current screen as text: activity and menu, each view with an id (or text), list items, dialogs, popups,
+        // snackbar, toasts (the host clears Toasts once shown) and notifications.
         public static string Describe()
         {
             var sb = new StringBuilder();
@@ -375,19 +387,25 @@ namespace Android.Runtime
             if (activity != null)
             {
                 sb.AppendLine("[" + activity.GetType().Name + "] " + activity.Title);
+                var items = ((Android.Support.V7.View.Menu.MenuBuilder)OptionsMenu()).Items.Where(i => i.IsVisible).Select(i => ResourceStore.Name("Id", i.ItemId) + "=" + i.Title);
+                if (activity is Android.Support.V7.App.AppCompatActivity compat && compat.SupportActionBar.DisplayHomeAsUp) items = new[] { "Home=Up" }.Concat(items);
+                if (items.Any()) sb.AppendLine("[menu] " + string.Join(" | ", items));
                 foreach (var view in ((ViewGroup)activity.Window.DecorView).Children) DescribeView(sb, view, 1);
             }
-            foreach (var dialog in Dialogs)
+            foreach (var dialog in ShownDialogs)
             {
                 sb.AppendLine("[dialog] " + dialog.Describe());
                 foreach (var view in ((ViewGroup)dialog.ContentView).Children) DescribeView(sb, view, 1);
             }
-            foreach (var popup in Popups)
+            foreach (var popup in ShownPopups)
                 sb.AppendLine("[popup] " + string.Join(" | ", ((Android.Support.V7.View.Menu.MenuBuilder)popup.Menu).Items.Where(i => i.IsVisible).Select(i => ResourceStore.Name("Id", i.ItemId) + "=" + i.Title)));
-            foreach (var snackbar in Snackbars)
+            foreach (var snackbar in ShownSnackbars)
                 sb.AppendLine("[snackbar] " + snackbar.Text + (snackbar.ActionText != null ? " [" + snackbar.ActionText + "]" : ""));
             foreach (var toast in Toasts)
                 sb.AppendLine("[toast] " + toast);
+            lock (Notifications)
+                foreach (var (id, n) in Notifications)
+                    sb.AppendLine("[notification " + id + "] " + n.Title + ": " + n.Text);
             return sb.ToString();
         }
 
@@ -418,7 +436,7 @@ namespace Android.Runtime
         public static View FindView(string idOrText)
         {
             int id = ResourceStore.Id("Id", idOrText);
-            var roots = Dialogs.AsEnumerable().Reverse().Select(d => d.ContentView).Concat(new[] { CurrentActivity?.Window.DecorView }).Where(r => r != null);
+            var roots = ShownDialogs.Reverse().Select(d => d.ContentView).Concat(new[] { CurrentActivity?.Window.DecorView }).Where(r => r != null);
             foreach (var root in roots)
                 if (Find(root, v => (id != 0 && v.Id == id) || (v is TextView t && t.Text == idOrText)) is View found) return found;
             return null;

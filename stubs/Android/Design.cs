@@ -22,19 +22,21 @@ namespace Android.Support.Design.Widget
         Action<View> action;
         readonly int duration;
 
-        Snackbar(string text, int duration)
+        Snackbar(View view, string text, int duration)
         {
+            Context = view.Context;
             Text = text;
             this.duration = duration;
         }
 
+        internal Context Context { get; }
         public string Text { get; }
         public string ActionText { get; private set; }
 
-        public static Snackbar Make(View view, string text, int duration) => new Snackbar(text, duration);
-        public static Snackbar Make(View view, int resId, int duration) => new Snackbar(view.Context.GetString(resId), duration);
+        public static Snackbar Make(View view, string text, int duration) => new Snackbar(view, text, duration);
+        public static Snackbar Make(View view, int resId, int duration) => new Snackbar(view, ResourceStore.GetString(resId), duration);
 
-        public Snackbar SetAction(int resId, Action<View> listener) => SetAction(AndroidHost.Application?.GetString(resId) ?? ResourceStore.GetString(resId), listener);
+        public Snackbar SetAction(int resId, Action<View> listener) => SetAction(ResourceStore.GetString(resId), listener);
 
         public Snackbar SetAction(string text, Action<View> listener)
         {

@@ -88,26 +88,16 @@ namespace Android.Runtime
         {
             var attrs = new XmlAttributeSet(xml);
             string tag = xml.Name.LocalName == "view" ? (string)xml.Attribute("class") : xml.Name.LocalName;
-            View view;
-            if (tag == "fragment")
-            {
-                view = new FrameLayout(context);
-                view.PendingFragment = attrs["name"] ?? (string)xml.Attribute("class");
-            }
-            else
-            {
-                var type = tag.Contains('.') ? FindType(tag, typeof(View)) : new[] { "Android.Widget.", "Android.Views.", "Android.Webkit." }.Select(ns => typeof(View).Assembly.GetType(ns + tag)).FirstOrDefault(t => t != null);
-                type ??= xml.HasElements ? typeof(FrameLayout) : typeof(View);
-                var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
-                view = (View)(ctor != null ? ctor.Invoke(new object[] { context, attrs }) : Activator.CreateInstance(type, context));
-            }
+            var type = tag.Contains('.') ? FindType(tag, typeof(View)) : new[] { "Android.Widget.", "Android.Views.", "Android.Webkit." }.Select(ns => typeof(View).Assembly.GetType(ns + tag)).FirstOrDefault(t => t != null);
+            type ??= xml.HasElements ? typeof(FrameLayout) : typeof(View);
+            var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
+            var view = (View)(ctor != null ? ctor.Invoke(new object[] { context, attrs }) : Activator.CreateInstance(type, context));
             view.Id = ResourceStore.Reference(attrs["id"]) is int id && id != 0 ? id : View.NoId;
             if (attrs["visibility"] != null) view.Visibility = Visibility(attrs["visibility"]);
             if (attrs.Bool("enabled") is bool enabled) view.Enabled = enabled;
             view.Tag = attrs.Text("tag");
             view.ApplyAttributes(attrs);
             if (view is ViewGroup group) AddChildren(context, xml, group);
-            if (view.PendingFragment != null) view.AttachLayoutFragment();
             return view;
         }
 

@@ -204,8 +204,6 @@ namespace Android.Support.V4.App
             Move(fragment, activity.ActivityState);
         }
 
-        internal void AddFromLayout(Fragment fragment, View placeholder) => Add(fragment, placeholder as ViewGroup, null);
-
         internal void Remove(Fragment fragment)
         {
             if (!added.Remove(fragment)) return;

@@ -51,10 +51,12 @@ namespace Android.Support.V7.App
         public override Dialog OnCreateDialog(Android.OS.Bundle savedInstanceState) => new AppCompatDialog(Activity);
     }
 
-    // Title, message, an optional view and up to three buttons; a button press runs its handler, then dismisses.
+    // Title, message, an optional view and up to three buttons (shown as button views); a button press runs its
+    // handler, then dismisses.
     public partial class AlertDialog : AppCompatDialog
     {
-        internal readonly Dictionary<int, Button> buttons = new Dictionary<int, Button>();
+        readonly SortedDictionary<int, Button> buttons = new SortedDictionary<int, Button>();
+        Android.Views.View custom;
 
         protected AlertDialog(Context context) : base(context) { }
 
@@ -74,8 +76,15 @@ namespace Android.Support.V7.App
             buttons[which] = button;
         }
 
-        internal override string Describe() =>
-            (Title ?? "") + (Message != null ? ": " + Message : "") + string.Concat(buttons.OrderBy(b => b.Key).Reverse().Select(b => " [" + b.Value.Text + "]"));
+        protected override void OnCreate(Android.OS.Bundle savedInstanceState)
+        {
+            var root = new LinearLayout(Context);
+            if (custom != null) root.AddView(custom);
+            foreach (var b in buttons.Values.Reverse()) root.AddView(b);
+            SetContentView(root);
+        }
+
+        internal override string Describe() => (Title ?? "") + (Message != null ? ": " + Message : "");
 
         public partial class Builder : Java.Lang.Object
         {
@@ -91,7 +100,7 @@ namespace Android.Support.V7.App
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
             public Builder SetIcon(int iconId) => this;
             public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
-            public Builder SetView(Android.Views.View view) { dialog.SetContentView(view); return this; }
+            public Builder SetView(Android.Views.View view) { dialog.custom = view; return this; }
             public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button((int)DialogButtonType.Positive, text, handler);
             public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
@@ -395,6 +404,8 @@ namespace Android.Support.V7.Widget
         {
             menu = new Android.Support.V7.View.Menu.MenuBuilder(context) { Popup = this };
         }
+
+        internal Context Context => menu.Context;
 
         public IMenu Menu => menu;
         public MenuInflater MenuInflater { get; } = new MenuInflater();

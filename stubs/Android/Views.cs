@@ -48,7 +48,6 @@ namespace Android.Views
         public Color BackgroundColor { get; private set; }
         public ColorStateList BackgroundTintList { get; set; }
         public IBinder WindowToken => Window == null ? null : new Binder();
-        internal string PendingFragment { get; set; }
 
         // Shown on screen when it and every view above it is visible.
         public bool IsShown => Visibility == ViewStates.Visible && (Parent == null || (Parent is View p && p.IsShown));
@@ -125,16 +124,6 @@ namespace Android.Views
 
         // What the host shows for this view besides its type and id.
         internal virtual string Describe() => null;
-
-        internal void AttachLayoutFragment()
-        {
-            if (Context is Android.Support.V4.App.FragmentActivity activity)
-            {
-                var type = LayoutReader.FindType(PendingFragment, typeof(Android.Support.V4.App.Fragment));
-                if (type != null) activity.SupportFragmentManager.AddFromLayout((Android.Support.V4.App.Fragment)Activator.CreateInstance(type), this);
-            }
-            PendingFragment = null;
-        }
 
         public partial interface IOnClickListener : IJavaObject
         {

@@ -8,6 +8,9 @@ namespace Bellanex.Client.AndroidClient
 		public partial class Color
 		{
 			
+			// aapt resource value: 0x7f0c006b (used by its number in SchoolClass)
+			public const int school_class_icon_tint = 2131624043;
+			
 			// aapt resource value: 0x7f0f1000
 			public const int _500 = 2131693568;
 			
