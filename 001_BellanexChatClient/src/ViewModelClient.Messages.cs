@@ -226,7 +226,7 @@ namespace Bellanex.ChatClient
 				switch ((SystemNotificationType)notification.Type)
 				{
 					case SystemNotificationType.StatusUpdated:
-						Run(Sync, false);
+						Run(() => { lock (connectLock) { Sync(); } }, false);
 						return;
 					case SystemNotificationType.AddFriendsRequest:
 						db.InsertOrReplace(new AddFriendsRequest { Uid = message.SenderID, Introduce = notification.Prompt, RequestTime = message.TimeStamp, InstanceReceiveTime = message.InstanceReceiveTime });

@@ -38,6 +38,8 @@ namespace Bellanex.Host
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(AndroidHost.DataDirectory, "files")).FullName);
 
             // The manifest: the application class, the launcher activity, the receivers and the actions they take.
+            var manifest = System.Xml.Linq.XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml"));
+            AndroidHost.PackageName = (string)manifest.Root.Attribute("package") ?? AndroidHost.PackageName;
             var types = app.GetTypes();
             var application = types.First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
             var launcher = types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
@@ -170,9 +172,10 @@ namespace Bellanex.Host
             else
             {
                 var options = AndroidHost.OptionsMenu();
-                AndroidHost.SelectMenuItem((options == null ? null : In(options))?.ItemId ?? throw new InputError("no menu item " + name));
+                var item = options == null ? null : In(options);
+                if (item == null && name != "Home") throw new InputError("no menu item " + name);
+                AndroidHost.SelectMenuItem(item?.ItemId ?? Android.Resource.Id.Home);
             }
-            AndroidHost.Pump();
         }
 
         static IEnumerable<MenuItemImpl> Items(MenuBuilder menu) => menu.Items.SelectMany(i => i.SubMenu == null ? new[] { i } : new[] { i }.Concat(Items(i.SubMenu)));

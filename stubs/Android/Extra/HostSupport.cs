@@ -1,4 +1,4 @@
-// Stand-in for what Android's tools know of the app's ids: the host program names views and menu items by them.
+// Stand-in for Android's id lookups by name (getIdentifier / getResourceEntryName), used by the host program.
 namespace Android.Runtime
 {
     public static partial class AndroidHost
