@@ -300,8 +300,7 @@ namespace Bellanex.ChatClient
 		private AnnouncementUserResponse SaveResponse(APIAnnouncementResponse response)
 		{
 			var row = new AnnouncementUserResponse { AnnouncementId = response.NotificationID, UserId = response.Uid, ResponseType = response.ResponseType, LastUpdated = response.UpdatedTime };
-			db.Execute("DELETE FROM AnnouncementFeedback WHERE AnnouncementId = ? AND UserId = ?", row.AnnouncementId, row.UserId);
-			db.Insert(row);
+			db.InsertOrReplace(row);
 			return row;
 		}
 		#endregion

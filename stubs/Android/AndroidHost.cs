@@ -333,6 +333,8 @@ namespace Android.Runtime
         public static void TypeText(TextView view, string text)
         {
             view.RequestFocus();
+            // Keys that change the text take the error away, as on Android.
+            view.Error = null;
             view.Text = text;
             if (view is EditText edit) edit.SetSelection(edit.Text.Length);
         }

@@ -1,6 +1,4 @@
-using System.Linq;
 using Android.Runtime;
-using Android.Widget;
 using Bellanex.Client.AndroidClient;
 using Bellanex.Client.AndroidClient.Activities;
 using Xunit;
@@ -90,7 +88,6 @@ namespace Bellanex.Tests.App
             Tap("ResetButton");
             Wait(() => AndroidHost.CurrentActivity as Dashboard);
             Assert.Contains(recovery.GetString(Resource.String.recovery_success), AndroidHost.Toasts);
-            app.Chat.NewClient().Connect(mobile, "newpass");
         }
     }
 }

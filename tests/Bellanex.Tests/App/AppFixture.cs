@@ -63,12 +63,12 @@ namespace Bellanex.Tests.App
         /// <summary>
         /// Starts the app and logs in through the login screen.
         /// </summary>
-        public Dashboard LoginAs(string mobile, string password = ChatFixture.Password)
+        public Dashboard LoginAs(string mobile)
         {
             Start();
             Wait(() => AndroidHost.CurrentActivity as AccountLogin);
             Type("LoginUsername", mobile);
-            Type("LoginPassword", password);
+            Type("LoginPassword", ChatFixture.Password);
             Tap("LoginButton");
             return Wait(() => AndroidHost.CurrentActivity as Dashboard);
         }

@@ -7,12 +7,12 @@ using Bellanex.ChatClient;
 using Bellanex.ChatClient.VM;
 using Bellanex.Client.AndroidClient;
 using Bellanex.Client.AndroidClient.Activities;
-using ChatScreen = Bellanex.Client.AndroidClient.Activities.Chat;
 using Bellanex.Interfaces;
 using Bellanex.Tests.Client;
 using Newtonsoft.Json;
 using Xunit;
 using static Bellanex.Tests.App.AppFixture;
+using ChatScreen = Bellanex.Client.AndroidClient.Activities.Chat;
 
 namespace Bellanex.Tests.App
 {
