@@ -100,6 +100,7 @@ namespace Bellanex.ChatClient
 				info.IsthereRemarkName = cached.IsthereRemarkName;
 				info.Mute = cached.Mute;
 			}
+			info.PhoneticName = TinyPinyin.PinyinConverter.ToStandardPinyin(info.DisplayName, string.Empty);
 			db.InsertOrReplace(info);
 			return info;
 		}
@@ -237,6 +238,8 @@ namespace Bellanex.ChatClient
 
 		#region Schools
 		public School GetSchool(long schoolId) => Locked(() => db.Find<School>(schoolId));
+
+		public List<School> GetSchools() => Locked(() => db.Table<School>().ToList());
 
 		/// <summary>
 		/// Joins the chat of a school class. False means the user must confirm first.

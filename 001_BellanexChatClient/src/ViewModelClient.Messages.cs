@@ -252,6 +252,11 @@ namespace Bellanex.ChatClient
 				db.Delete<SendingQueue>(clientTrackId);
 			}
 			db.InsertOrReplace(row);
+			// A group the cache does not know yet (one just made) is loaded first, for its title.
+			if (row.SessionType == (byte)UidType.GroupChat && GetChatGroupInfoFromLocalCache(row.SessionID) == null)
+			{
+				Sync();
+			}
 			MyHomePage.Update(row.SessionID, row.SessionType, SessionTitle(row.SessionID, row.SessionType), Preview(row), row.TimeStamp, !own);
 			Raise(ViewModelEventType.SessionMessageReceived, new List<SQLiteChatMessage> { row });
 			Raise(ViewModelEventType.Home);

@@ -284,10 +284,12 @@ namespace Bellanex.ChatClient
 						{
 							if (response.StatusCode == HttpStatusCode.NotFound)
 							{
+								exception = new HttpRequestException(response.ReasonPhrase, null, response.StatusCode);
 								break;//图片不存在,不用继续尝试
 							}
 							if (!response.IsSuccessStatusCode)
 							{
+								exception = new HttpRequestException(response.ReasonPhrase, null, response.StatusCode);
 								continue;
 							}
 							using (Stream strm = await response.Content.ReadAsStreamAsync())

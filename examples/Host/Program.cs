@@ -21,8 +21,8 @@ namespace Bellanex.Host
 {
     static class Program
     {
-        const string Help = "commands: type <id> <text> | tap <id> | long <id> [row] | item <list> <row> [id] | link <id> [n] | menu <id or title> | "
-            + "dialog positive|negative|neutral | snackbar | notification <n> | back | broadcast <action> [key[:int|long|bool]=value ...] | wait <seconds> | quit";
+        const string Help = "commands: type <id> <text> | tap <id> | long <id> [row [id]] | item <list> <row> [id] | link <id> [n] | pull <id> | menu <id or title> | "
+            + "dialog positive|negative|neutral | snackbar | notification <n> [dismiss] | shortcut <id> | back | broadcast <action> [key[:int|long|bool|strings]=value ...] | scan <text> | view <url> | device camera|video|microphone|file <path> | wait <seconds> | quit";
 
         class InputError : Exception
         {
@@ -40,6 +40,7 @@ namespace Bellanex.Host
             // The manifest: the application class, the launcher activity, the receivers and the actions they take.
             var manifest = System.Xml.Linq.XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml"));
             AndroidHost.PackageName = (string)manifest.Root.Attribute("package") ?? AndroidHost.PackageName;
+            AndroidHost.VersionName = (string)manifest.Root.Attribute(System.Xml.Linq.XName.Get("versionName", "http://schemas.android.com/apk/res/android"));
             var types = app.GetTypes();
             var application = types.First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
             var launcher = types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
@@ -108,13 +109,15 @@ namespace Bellanex.Host
                     var target = Find(Arg(w, 1));
                     if (target is SearchView search) search.SetQuery(text, true);
                     else if (target is TextView field) AndroidHost.TypeText(field, text);
+                    else if (target is TextInputLayout layout && layout.EditText != null) AndroidHost.TypeText(layout.EditText, text);
                     else throw new InputError(w[1] + " takes no text");
                     break;
                 case "tap":
                     AndroidHost.Tap(Find(Arg(w, 1)));
                     break;
                 case "long":
-                    AndroidHost.LongPress(w.Length > 2 ? Row(w[1], w[2]) : Find(Arg(w, 1)));
+                    var pressed = w.Length > 2 ? Row(w[1], w[2]) : Find(Arg(w, 1));
+                    AndroidHost.LongPress(w.Length > 3 ? pressed.FindViewById(AndroidHost.IdOf(w[3])) ?? throw new InputError("no " + w[3] + " in that row") : pressed);
                     break;
                 case "item":
                     var row = Row(Arg(w, 1), Arg(w, 2));
@@ -122,6 +125,9 @@ namespace Bellanex.Host
                     break;
                 case "link":
                     if (!(Find(Arg(w, 1)) is TextView linked) || !AndroidHost.TapLink(linked, w.Length > 2 ? int.Parse(w[2]) : 0)) throw new InputError("no such link");
+                    break;
+                case "pull":
+                    (Find(Arg(w, 1)) as Android.Support.V4.Widget.SwipeRefreshLayout ?? throw new InputError(w[1] + " cannot be pulled")).PullToRefresh();
                     break;
                 case "menu":
                     PickMenuItem(Arg(w, 1));
@@ -135,7 +141,11 @@ namespace Bellanex.Host
                     (AndroidHost.ShownSnackbars.LastOrDefault() ?? throw new InputError("no snackbar")).PerformAction();
                     break;
                 case "notification":
-                    if (!AndroidHost.OpenNotification(int.Parse(Arg(w, 1)))) throw new InputError("no notification " + w[1]);
+                    var dismiss = w.Length > 2 && w[2] == "dismiss";
+                    if (!(dismiss ? AndroidHost.DismissNotification(int.Parse(Arg(w, 1))) : AndroidHost.OpenNotification(int.Parse(Arg(w, 1))))) throw new InputError("no notification " + w[1]);
+                    break;
+                case "shortcut":
+                    if (!AndroidHost.OpenShortcut(Arg(w, 1))) throw new InputError("no shortcut " + w[1]);
                     break;
                 case "back":
                     AndroidHost.Back();
@@ -144,6 +154,23 @@ namespace Bellanex.Host
                     var intent = new Intent(Arg(w, 1));
                     foreach (var extra in w.Skip(2)) Put(intent, extra);
                     Console.WriteLine("delivered to " + AndroidHost.SendBroadcast(intent) + " receiver(s)");
+                    break;
+                case "scan":
+                    AndroidHost.ScannerCode = string.Join(" ", w.Skip(1));
+                    break;
+                case "device":
+                    var file = Path.GetFullPath(string.Join(" ", w.Skip(2)));
+                    switch (Arg(w, 1))
+                    {
+                        case "camera": AndroidHost.CameraPicture = file; break;
+                        case "video": AndroidHost.CameraVideo = file; break;
+                        case "microphone": AndroidHost.MicrophoneRecording = file; break;
+                        case "file": AndroidHost.PickedFile = file; break;
+                        default: throw new InputError("camera, video, microphone or file");
+                    }
+                    break;
+                case "view":
+                    AndroidHost.Application.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(Arg(w, 1))).AddFlags(ActivityFlags.NewTask));
                     break;
                 case "wait":
                     break;
@@ -183,7 +210,7 @@ namespace Bellanex.Host
         static IEnumerable<View> Views(View view) =>
             view == null ? Enumerable.Empty<View>() : new[] { view }.Concat(view is ViewGroup g ? g.Children.SelectMany(Views) : Enumerable.Empty<View>());
 
-        // key=value puts a string; key:int=, key:long=, key:bool= put those types.
+        // key=value puts a string; key:int=, key:long=, key:bool= put those types; key:strings=a,b a string array.
         static void Put(Intent intent, string extra)
         {
             int eq = extra.IndexOf('=');
@@ -193,6 +220,7 @@ namespace Bellanex.Host
             if (key.EndsWith(":int")) intent.PutExtra(key[..^4], int.Parse(value));
             else if (key.EndsWith(":long")) intent.PutExtra(key[..^5], long.Parse(value));
             else if (key.EndsWith(":bool")) intent.PutExtra(key[..^5], bool.Parse(value));
+            else if (key.EndsWith(":strings")) intent.PutExtra(key[..^8], value.Split(','));
             else intent.PutExtra(key, value);
         }
 

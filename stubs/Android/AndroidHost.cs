@@ -47,6 +47,8 @@ namespace Android.Runtime
         }
 
         public static string PackageName { get; set; } = "com.example.app";
+        // The manifest's versionName; without one the app assembly's version stands.
+        public static string VersionName { get; set; }
 
         internal static IEnumerable<Type> AppTypes => LayoutReader.Types(AppAssembly);
 
@@ -70,6 +72,10 @@ namespace Android.Runtime
         public static string MicrophoneRecording { get; set; }
         public static string CameraPicture { get; set; }
         public static string CameraVideo { get; set; }
+        // The text of the QR code the barcode scanner is held to; null means it finds none.
+        public static string ScannerCode { get; set; }
+        // The file the user picks in the file picker (an outside app); null means none is picked.
+        public static string PickedFile { get; set; }
 
         public static void Init(string appDirectory, Assembly appAssembly, string dataDirectory = null)
         {
@@ -303,7 +309,14 @@ namespace Android.Runtime
             var menu = (Android.Support.V7.View.Menu.MenuBuilder)OptionsMenu();
             var item = menu?.FindItem(itemId) ?? (itemId == Android.Resource.Id.Home && menu != null ? new Android.Support.V7.View.Menu.MenuItemImpl(menu, 0, itemId, "Up") : null);
             if (item == null) return false;
-            bool handled = CurrentActivity.OnOptionsItemSelected(item);
+            var activity = CurrentActivity;
+            bool handled = activity.OnOptionsItemSelected(item);
+            // Up that the activity leaves alone goes back to its declared parent, as on Android.
+            if (!handled && itemId == Android.Resource.Id.Home && activity.GetType().GetCustomAttribute<ActivityAttribute>()?.ParentActivity != null)
+            {
+                activity.Finish();
+                handled = true;
+            }
             return handled;
         }
 
@@ -361,6 +374,17 @@ namespace Android.Runtime
             n.DeleteIntent?.Send();
             return true;
         }
+
+        // The user taps a shortcut pinned to the home screen: its Intents start, as the launcher does.
+        public static bool OpenShortcut(string id)
+        {
+            var shortcut = PinnedShortcuts.LastOrDefault(s => s.Id == id);
+            if (shortcut == null) return false;
+            new PendingIntent(shortcut.Intents, false).Send();
+            return true;
+        }
+
+        static List<Android.Content.PM.ShortcutInfo> PinnedShortcuts => ((Android.Content.PM.ShortcutManager)Application.GetSystemService(Context.ShortcutService)).PinnedShortcuts;
         #endregion
 
         #region Broadcasts
@@ -381,7 +405,7 @@ namespace Android.Runtime
 
         #region Screen
         // The current screen as text: activity and menu, each view with an id (or text), list items, dialogs, popups,
-        // snackbar, toasts (the host clears Toasts once shown) and notifications.
+        // snackbar, toasts (the host clears Toasts once shown), notifications and pinned shortcuts.
         public static string Describe()
         {
             var sb = new StringBuilder();
@@ -408,6 +432,9 @@ namespace Android.Runtime
             lock (Notifications)
                 foreach (var (id, n) in Notifications)
                     sb.AppendLine("[notification " + id + "] " + n.Title + ": " + n.Text);
+            if (Application != null)
+                foreach (var shortcut in PinnedShortcuts)
+                    sb.AppendLine("[shortcut " + shortcut.Id + "] " + shortcut.ShortLabel);
             return sb.ToString();
         }
 

@@ -404,12 +404,12 @@ namespace Android.Content.PM
     {
         internal PackageManager() { }
 
-        // The app's version is its assembly's.
+        // The app's version is the manifest's, else its assembly's.
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
             if (packageName != AndroidHost.PackageName) throw new NameNotFoundException(packageName);
             var v = AndroidHost.AppAssembly.GetName().Version;
-            return new PackageInfo { PackageName = packageName, VersionName = v == null ? "1.0" : v.Major + "." + v.Minor + "." + System.Math.Max(0, v.Build) };
+            return new PackageInfo { PackageName = packageName, VersionName = AndroidHost.VersionName ?? (v == null ? "1.0" : v.Major + "." + v.Minor + "." + System.Math.Max(0, v.Build)) };
         }
 
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) =>
@@ -453,6 +453,7 @@ namespace Android.Content.PM
 
         public bool RequestPinShortcut(ShortcutInfo shortcut, IntentSender resultIntent)
         {
+            PinnedShortcuts.RemoveAll(s => s.Id == shortcut.Id);
             PinnedShortcuts.Add(shortcut);
             return true;
         }

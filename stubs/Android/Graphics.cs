@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.Graphics (+ .Drawables): bitmaps as ARGB pixel arrays; files keep their encoded bytes.
+// Stand-in for Mono.Android's Android.Graphics (+ .Drawables): bitmaps as ARGB pixel arrays; files keep their encoded bytes until their pixels are needed.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -53,13 +53,14 @@ namespace Android.Graphics
         public PaintFlags Flags { get; }
     }
 
-    // Pixels are ARGB ints. A bitmap read from a file is not decoded: it keeps the file's bytes and size,
-    // and writes them back unchanged when compressed to the same format without being drawn on.
+    // Pixels are ARGB ints. A bitmap read from a file keeps the file's bytes, is decoded only when its pixels
+    // are used, and writes the bytes back unchanged when compressed at full size to the same format without being drawn on.
     public sealed partial class Bitmap : Java.Lang.Object
     {
         int[] pixels;
         internal byte[] encoded;
         internal CompressFormat encodedFormat;
+        internal int sample = 1;
 
         internal Bitmap(int width, int height, bool hasAlpha)
         {
@@ -72,7 +73,28 @@ namespace Android.Graphics
         public int Height { get; }
         public bool HasAlpha { get; }
         public bool IsRecycled { get; private set; }
-        internal int[] Pixels => pixels ??= new int[Width * Height];
+        internal int[] Pixels => pixels ??= Decode();
+
+        int[] Decode()
+        {
+            var argb = new int[Width * Height];
+            if (encoded == null) return argb;
+            var image = StbImageSharp.ImageResult.FromMemory(encoded, StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+            for (int y = 0; y < Height; y++)
+                for (int x = 0; x < Width; x++)
+                {
+                    int i = (y * sample * image.Width + x * sample) * 4;
+                    argb[y * Width + x] = image.Data[i + 3] << 24 | image.Data[i] << 16 | image.Data[i + 1] << 8 | image.Data[i + 2];
+                }
+            return argb;
+        }
+
+        // Drawing replaces the file's bytes by the pixels.
+        internal void Edit()
+        {
+            _ = Pixels;
+            encoded = null;
+        }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, true);
 
@@ -86,14 +108,15 @@ namespace Android.Graphics
         public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height)
         {
             var bitmap = new Bitmap(width, height, source.HasAlpha);
-            if (source.pixels != null)
-                for (int row = 0; row < height; row++)
-                    Array.Copy(source.pixels, (y + row) * source.Width + x, bitmap.Pixels, row * width, width);
-            else if (x == 0 && y == 0 && width == source.Width && height == source.Height)
+            if (source.pixels == null && x == 0 && y == 0 && width == source.Width && height == source.Height)
             {
                 bitmap.encoded = source.encoded;
                 bitmap.encodedFormat = source.encodedFormat;
+                bitmap.sample = source.sample;
             }
+            else
+                for (int row = 0; row < height; row++)
+                    Array.Copy(source.Pixels, (y + row) * source.Width + x, bitmap.Pixels, row * width, width);
             return bitmap;
         }
 
@@ -105,20 +128,32 @@ namespace Android.Graphics
 
         public void SetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height)
         {
-            encoded = null;
+            Edit();
             for (int row = 0; row < height; row++)
                 Array.Copy(pixels, offset + row * stride, Pixels, (y + row) * Width + x, width);
         }
 
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
-            if (encoded != null && encodedFormat == format)
+            if (encoded != null && encodedFormat == format && sample == 1)
             {
                 stream.Write(encoded, 0, encoded.Length);
                 return true;
             }
-            if (format != CompressFormat.Png) return false;
-            WritePng(stream);
+            if (format == CompressFormat.Png) WritePng(stream);
+            else
+            {
+                var rgba = new byte[Width * Height * 4];
+                for (int i = 0; i < Width * Height; i++)
+                {
+                    int p = Pixels[i];
+                    rgba[i * 4] = (byte)(p >> 16);
+                    rgba[i * 4 + 1] = (byte)(p >> 8);
+                    rgba[i * 4 + 2] = (byte)p;
+                    rgba[i * 4 + 3] = (byte)(p >> 24);
+                }
+                new StbImageWriteSharp.ImageWriter().WriteJpg(rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream, quality);
+            }
             return true;
         }
 
@@ -247,7 +282,7 @@ namespace Android.Graphics
                 width /= sample;
                 height /= sample;
             }
-            return new Bitmap(width, height, format == Bitmap.CompressFormat.Png) { encoded = data, encodedFormat = format };
+            return new Bitmap(width, height, format == Bitmap.CompressFormat.Png) { encoded = data, encodedFormat = format, sample = opts == null ? 1 : Math.Max(1, opts.InSampleSize) };
         }
 
         public partial class Options : Java.Lang.Object
@@ -268,7 +303,7 @@ namespace Android.Graphics
         // Source-over, without scaling.
         public void DrawBitmap(Bitmap source, float left, float top, Paint paint)
         {
-            bitmap.encoded = null;
+            bitmap.Edit();
             for (int y = 0; y < source.Height; y++)
                 for (int x = 0; x < source.Width; x++)
                 {

@@ -1,4 +1,4 @@
-// Stand-in for Java.Interop (JNI peer members): no Java runs here, so every call answers the default value.
+// Stand-in for Java.Interop (JNI peer members): no Java runs here, so every call answers the default value (a builder's setter answers its object).
 using System;
 
 namespace Java.Interop
@@ -48,7 +48,7 @@ namespace Java.Interop
             JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
             JniPeerType = new JniType(jniPeerTypeName);
-            InstanceMethods = new JniInstanceMethods();
+            InstanceMethods = new JniInstanceMethods(jniPeerTypeName);
             StaticMethods = new JniStaticMethods();
             InstanceFields = new JniInstanceFields();
             StaticFields = new JniStaticFields();
@@ -64,10 +64,16 @@ namespace Java.Interop
 
         public sealed partial class JniInstanceMethods
         {
+            readonly string returnsSelf;
+
+            internal JniInstanceMethods(string jniPeerTypeName) { returnsSelf = ")L" + jniPeerTypeName + ";"; }
+
             public unsafe JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
             public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+            // A method that returns its own class (a builder's setter) returns the object itself, as the Java side does.
+            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
+                encodedMember.EndsWith(returnsSelf) && self is Java.Lang.Object o ? new JniObjectReference(o.PeerHandle()) : default;
             public unsafe bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
             public unsafe int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
             public unsafe int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;

@@ -21,9 +21,24 @@ namespace Java.Lang
         protected virtual IntPtr ThresholdClass => IntPtr.Zero;
         protected virtual Type ThresholdType => GetType();
 
-        // No Java object ever has a handle here, so there is never a peer to find.
-        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class => null;
-        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => null;
+        // No Java object exists here; an object gets a handle only when a call hands it back (PeerHandle), and that handle finds it again.
+        static readonly Dictionary<IntPtr, WeakReference<Object>> peers = new Dictionary<IntPtr, WeakReference<Object>>();
+        static long lastHandle;
+
+        internal IntPtr PeerHandle()
+        {
+            lock (peers)
+                if (Handle == IntPtr.Zero) peers[Handle = (IntPtr)(++lastHandle)] = new WeakReference<Object>(this);
+            return Handle;
+        }
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
+        {
+            lock (peers)
+                return peers.TryGetValue(handle, out var peer) && peer.TryGetTarget(out var o) ? o as T : null;
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => GetObject<T>(handle, transfer);
 
         public void Dispose()
         {

@@ -9,7 +9,7 @@ using Android.Views;
 
 namespace Android.Media
 {
-    // Reads the track list of an MP4/3GP file (moov/trak boxes): handler, sample entry type, size, duration.
+    // Reads the track list of an MP4/3GP file, local or at an http(s) address (moov/trak boxes): handler, sample entry type, size, duration.
     internal static partial class Mp4
     {
         public sealed partial class Track
@@ -23,13 +23,18 @@ namespace Android.Media
         {
             var tracks = new List<Track>();
             durationUs = 0;
-            if (path == null || !File.Exists(path)) return tracks;
-            var d = File.ReadAllBytes(path);
+            bool remote = path != null && (path.StartsWith("http://") || path.StartsWith("https://"));
+            if (path == null || !remote && !File.Exists(path)) return tracks;
+            byte[] d;
+            try { d = remote ? Web.GetByteArrayAsync(path).GetAwaiter().GetResult() : File.ReadAllBytes(path); }
+            catch (System.Net.Http.HttpRequestException e) { throw new Java.IO.IOException(e.Message); }
             long movie = 0;
             Walk(d, 0, d.Length, null, tracks, ref movie);
             durationUs = movie;
             return tracks;
         }
+
+        static readonly System.Net.Http.HttpClient Web = new System.Net.Http.HttpClient();
 
         static uint U32(byte[] d, int at) => (uint)(d[at] << 24 | d[at + 1] << 16 | d[at + 2] << 8 | d[at + 3]);
 
@@ -231,7 +236,7 @@ namespace Android.Media
             if (source == null) throw new Java.Lang.IllegalStateException();
             bool remote = source.StartsWith("http://") || source.StartsWith("https://");
             if (!remote && !File.Exists(source)) throw new Java.IO.IOException("Prepare failed.: status=0x1");
-            Mp4.Read(remote ? null : source, out long us);
+            Mp4.Read(source, out long us);
             Duration = (int)(us / 1000);
             prepared = true;
         }

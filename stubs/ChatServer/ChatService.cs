@@ -83,6 +83,10 @@ namespace ChatServer
 				{
 					requests.RemoveAll(x => x.Uid == a.Uid);
 				}
+				if (store.FriendRequests.TryGetValue(a.Uid, out requests))
+				{
+					requests.RemoveAll(x => x.Uid == b.Uid);
+				}
 			}
 			relay.Notify(new[] { a.Uid, b.Uid }, SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ContactUpdated);
 		}
@@ -132,6 +136,7 @@ namespace ChatServer
 		/// </summary>
 		public long AddClass(long schoolId, string className)
 		{
+			long gid;
 			lock (store)
 			{
 				var school = store.Schools[schoolId];
@@ -140,8 +145,11 @@ namespace ChatServer
 				group.SchoolId = schoolId;
 				group.ClassId = store.NextClassId++;
 				school.Classes.Add(new AccessPoint.API.Models.APIRespClassInfo { ClassID = group.ClassId.Value, GroupChatID = group.Gid, School_ID = schoolId, ClassName = className });
-				return group.Gid;
+				gid = group.Gid;
 			}
+			relay.Notify(store.Groups[gid].Members.Keys, SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ChatGroup_Member_Updated);
+			PostCreated(gid);
+			return gid;
 		}
 
 		/// <summary>
@@ -160,7 +168,28 @@ namespace ChatServer
 				}
 			}
 			relay.Notify(group.Members.Keys, SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ChatGroup_Member_Updated);
+			PostCreated(group.Gid);
 			return group.Gid;
+		}
+
+		/// <summary>
+		/// The "group created" prompt in the new group's chat, which puts the chat in the members' lists.
+		/// </summary>
+		private void PostCreated(long gid)
+		{
+			MessageForClient notice;
+			List<long> members;
+			lock (store)
+			{
+				var id = store.NextMessageId();
+				notice = ChatRelay.Notice(id, 0, gid, UidType.GroupChat, SystemNotificationType.Prompt, (long)SystemNotificationType_Prompt_SubType.GroupChatCreated, "群聊创建成功");
+				store.Messages[id] = notice;
+				members = store.Groups[gid].Members.Keys.ToList();
+			}
+			foreach (var uid in members)
+			{
+				relay.Deliver(uid, new ChatFrame { Kind = ChatFrameKind.Message, Message = notice });
+			}
 		}
 
 		private Group NewGroup(string name, ChatGroupType type, IEnumerable<long> admins)

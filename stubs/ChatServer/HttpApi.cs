@@ -22,6 +22,8 @@ namespace ChatServer
 	{
 		private static readonly TimeSpan FileLifetime = TimeSpan.FromDays(7);
 		private static readonly TimeSpan LinkLifetime = TimeSpan.FromDays(7);
+		// The app's own link host, which the app's link handler and scanner take as the service's.
+		private const string AppLinkBase = "https://bellanex.com";
 		// A 1x1 PNG: the captcha's code is written to the log rather than drawn.
 		private static readonly byte[] CaptchaImage = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
 
@@ -372,6 +374,7 @@ namespace ChatServer
 				if (add)
 				{
 					user.Devices.Add(device);
+					Log($"[push] {user.Mobile}: {device.Provider} {device.DeviceToken}");
 				}
 			}
 			return null;
@@ -556,7 +559,7 @@ namespace ChatServer
 		#region Announcements
 		/// <summary>
 		/// Goes to the receivers named and, when posted in a group, to all its members; each one's
-		/// response starts as pending, the sender's too.
+		/// response starts as pending, the sender's too. Posted to people, it opens a group chat of them.
 		/// </summary>
 		private object PostNotification(User user, APISendNotification request)
 		{
@@ -564,10 +567,17 @@ namespace ChatServer
 			lock (store)
 			{
 				var receivers = request.Receivers?.Select(x => x.Uid).Where(store.Users.ContainsKey).ToList() ?? new List<long>();
-				if (request.ChatGroup_ID != 0)
+				var groupId = request.ChatGroup_ID;
+				if (groupId != 0)
 				{
 					MemberOf(user, request.ChatGroup_ID);
 					receivers.AddRange(store.Groups[request.ChatGroup_ID].Members.Keys);
+				}
+				else
+				{
+					var group = NewGroup(request.Title, ChatGroupType.ChatGroup_ZhiHui_Group, new[] { user.Uid });
+					receivers.ForEach(x => group.Members[x] = new Member { Uid = x });
+					groupId = group.Gid;
 				}
 				var id = store.NextMessageId();
 				notification = new Notification
@@ -575,7 +585,7 @@ namespace ChatServer
 					Info = new APINotificationDetailInfo
 					{
 						ID = store.NextNotificationId++,
-						ChatGroup_ID = request.ChatGroup_ID,
+						ChatGroup_ID = groupId,
 						Sender = user.Uid,
 						Title = request.Title,
 						Content = request.Content,
@@ -590,7 +600,8 @@ namespace ChatServer
 				}
 				store.Notifications[notification.Info.ID] = notification;
 			}
-			relay.Notify(notification.Responses.Keys.Where(x => x != user.Uid), SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ZhiHui_Message_Created);
+			// The sender learns of the new group chat too.
+			relay.Notify(notification.Responses.Keys.Where(x => x != user.Uid || request.ChatGroup_ID == 0), SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ZhiHui_Message_Created);
 			return notification.Info;
 		}
 
@@ -733,7 +744,7 @@ namespace ChatServer
 			var code = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant();
 			var expires = DateTime.UtcNow + LinkLifetime;
 			store.Links[code] = new Link { Type = type, Id = id, Expires = expires };
-			return new APIResponse<APIAppLink> { Success = true, Result = new APIAppLink { AppLink = BaseUrl + "/" + kind + "/" + code, ExpireTime = expires.ToFileTimeUtc() } };
+			return new APIResponse<APIAppLink> { Success = true, Result = new APIAppLink { AppLink = AppLinkBase + "/" + kind + "/" + code, ExpireTime = expires.ToFileTimeUtc() } };
 		}
 
 		private object UserLink(User user)

@@ -115,6 +115,8 @@ namespace DavideSteduto.FlexibleAdapter
             return item.LayoutRes;
         }
 
+        public override void OnAttachedToRecyclerView(RecyclerView recyclerView) => this.recyclerView = recyclerView;
+
         // The parent is the list the adapter is set on.
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {

@@ -11,10 +11,12 @@ using Uri = Android.Net.Uri;
 
 namespace ImageWatcher.Xamarin
 {
-    // The picture is loaded through the app's loader; a long press on it goes to the listener.
+    // The picture is loaded through the app's loader; nothing is drawn, so its address is shown as
+    // text in its place. A long press on it goes to the listener.
     public class ImageWatcher : FrameLayout, ImageWatcher.ILoadCallback, View.IOnLongClickListener
     {
         readonly ImageView picture;
+        readonly TextView address;
         Uri uri;
         int index;
         internal IOnPictureLongPressListener LongPressListener;
@@ -23,13 +25,17 @@ namespace ImageWatcher.Xamarin
         {
             picture = new ImageView(context);
             AddView(picture);
+            address = new TextView(context);
+            AddView(address);
             SetOnLongClickListener(this);
+            address.SetOnLongClickListener(this);
         }
 
         internal void Show(IList<Uri> uris, int position, ILoader loader)
         {
             index = position;
             uri = uris[position];
+            address.Text = uri.ToString();
             loader.Load(Context, uri, this);
         }
 

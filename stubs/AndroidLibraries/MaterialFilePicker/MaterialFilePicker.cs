@@ -42,8 +42,15 @@ namespace NBSP.MaterialFilePicker
         }
     }
 
-    // The picker's screen; with no file browser here it picks nothing, and Back cancels it.
+    // The picker's screen: it gives the file the host names as AndroidHost.PickedFile; without one it picks nothing, and Back cancels it.
     public class FilePickerActivity : AppCompatActivity
     {
+        protected override void OnCreate(Android.OS.Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            if (Android.Runtime.AndroidHost.PickedFile == null) return;
+            SetResult(Result.Ok, new Intent().PutExtra("result_file_path", Android.Runtime.AndroidHost.PickedFile));
+            Finish();
+        }
     }
 }

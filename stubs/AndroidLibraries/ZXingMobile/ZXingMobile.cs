@@ -38,15 +38,16 @@ namespace ZXing.Mobile
         public List<BarcodeFormat> PossibleFormats { get; set; }
     }
 
-    // The scanner needs a camera, which does not exist here: a scan ends with no result, as when
-    // the user cancels it.
+    // The scanner reads the code the host holds it to (AndroidHost.ScannerCode); with none, a scan
+    // ends with no result, as when the user cancels it.
     public class MobileBarcodeScanner
     {
         public bool UseCustomOverlay { get; set; }
         public View CustomOverlay { get; set; }
         public bool IsTorchOn { get; private set; }
 
-        public Task<Result> Scan(MobileBarcodeScanningOptions options) => Task.FromResult<Result>(null);
+        public Task<Result> Scan(MobileBarcodeScanningOptions options) =>
+            Task.FromResult(Android.Runtime.AndroidHost.ScannerCode == null ? null : new Result(Android.Runtime.AndroidHost.ScannerCode, null, null, BarcodeFormat.QR_CODE));
 
         public void ToggleTorch() { IsTorchOn = !IsTorchOn; }
     }

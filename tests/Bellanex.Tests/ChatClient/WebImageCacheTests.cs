@@ -25,5 +25,16 @@ namespace Bellanex.Tests
             Assert.Equal(file, cache.GetImage(url, null, null));
             Assert.Single(server.Requests);
         }
+
+        [Fact]
+        public async Task MissingImageFailsAndIsNotCached()
+        {
+            using var server = new LoopbackServer((path, body) => (404, new byte[0]));
+            using var cache = new WebImageCache(Directory.CreateTempSubdirectory("bellanex").FullName);
+            var url = server.Url + "/img/gone.png";
+
+            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => cache.GetImageAsync(url));
+            Assert.Null(cache.GetImage(url, null, null));
+        }
     }
 }

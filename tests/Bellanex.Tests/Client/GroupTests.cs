@@ -57,7 +57,7 @@ namespace Bellanex.Tests.Client
         public async Task GroupMessageReachesMembersAndAdminCanRetractIt()
         {
             var (a, b, gid) = Group();
-            var received = ChatFixture.Next(a, ViewModelEventType.SessionMessageReceived);
+            var received = ChatFixture.Next(a, ViewModelEventType.SessionMessageReceived, x => ((List<SQLiteChatMessage>)x).Single().SenderID == b.Uid);
 
             await b.PostMessageAsync(b.PreparePostMessage("收到", gid, UidType.GroupChat, CompositedMessageType.PlainText), 0);
 

@@ -13,7 +13,6 @@ using DavideSteduto.FlexibleAdapter.Common;
 using DavideSteduto.FlexibleAdapter.Items;
 
 using Bellanex.Client.AndroidClient.Utilities;
-using Bellanex.Interfaces;
 
 using Sentry;
 
@@ -22,7 +21,7 @@ using SearchView = Android.Support.V7.Widget.SearchView;
 namespace Bellanex.Client.AndroidClient.Activities
 {
     /// <summary>
-    /// The schools of the user's group chats; a tap opens the school.
+    /// The user's schools; a tap opens the school.
     /// </summary>
     [Activity(Name = "com.bellanex.android.SchoolsActivity", Label = "@string/app_name", ScreenOrientation = ScreenOrientation.Portrait)]
     public class Schools : AppCompatActivity, FlexibleAdapter.IOnItemClickListener, SearchView.IOnQueryTextListener
@@ -36,15 +35,7 @@ namespace Bellanex.Client.AndroidClient.Activities
             UIHelpers.EnableNavigableActionBar(SupportActionBar, Resource.String.schools);
             SentrySdk.AddBreadcrumb("Schools activity created.");
 
-            // The client keeps no list of schools, so they are gathered from the group chats,
-            // whose cached info names their school.
-            var schools = Main.Client.MyHomePage.GetHomePageItems()
-                .Where(x => x.Type == (int)UidType.GroupChat)
-                .Select(x => Main.Client.GetChatGroupInfoFromLocalCache(x.TypedID)?.School_ID)
-                .Where(x => x.HasValue)
-                .Distinct()
-                .Select(x => Main.Client.GetSchool(x.Value))
-                .Where(x => x != null)
+            var schools = Main.Client.GetSchools()
                 .Select(x => (IFlexible)new FlexibleAdapterItems.School(x, false))
                 .ToList();
 

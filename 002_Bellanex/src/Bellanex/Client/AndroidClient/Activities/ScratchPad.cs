@@ -178,7 +178,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                     // Only links whose host matches this value, in any letter case, go on to
                     // ProcessBarcode; every other parsable link is handed to whatever installed
                     // app can view it, and the screen closes whether or not one was found.
-                    if (string.Compare(uri.Host.ToUpperInvariant(), "APP.EXAMPLE", StringComparison.OrdinalIgnoreCase) != 0)
+                    if (string.Compare(uri.Host.ToUpperInvariant(), "BELLANEX.COM", StringComparison.OrdinalIgnoreCase) != 0)
                     {
                         Intent intent = new Intent(Intent.ActionView, uri);
 

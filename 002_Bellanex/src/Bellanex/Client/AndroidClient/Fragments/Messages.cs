@@ -1191,11 +1191,9 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                             {
                                                 new UserFile
                                                 {
-                                                    // Only the name has the storage prefix removed. The
-                                                    // url is forwarded as it stands.
-                                                    Name = file.Name.Replace(Helpers.UserFileStorage,
+                                                    Name = file.Name,
+                                                    Url = file.Url.Replace(Helpers.UserFileStorage,
                                                         string.Empty, StringComparison.OrdinalIgnoreCase),
-                                                    Url = file.Url,
                                                     Ext = file.Extension
                                                 }
                                             }
