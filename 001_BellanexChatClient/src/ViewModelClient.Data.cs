@@ -19,7 +19,18 @@ namespace Bellanex.ChatClient
 		/// Replaces the cached user data with the service's, keeping what only this device knows
 		/// (routes, remark names, whether an announcement is expanded).
 		/// </summary>
+		private readonly object syncLock = new object();
+
+		// Fetch and save run under one lock, so an older answer is never saved over a newer one or a local delete.
 		private void Sync()
+		{
+			lock (syncLock)
+			{
+				SyncLocked();
+			}
+		}
+
+		private void SyncLocked()
 		{
 			var data = api.Send<APISyncData>(HttpMethod.Get, "/api/User/Sync");
 			var newAnnouncements = new List<ZhihuiInfo>();
@@ -181,7 +192,10 @@ namespace Bellanex.ChatClient
 		public async Task DeleteContact(long uid)
 		{
 			await api.SendAsync<object>(HttpMethod.Post, "/api/Contacts/Delete", new { Uid = uid }).ConfigureAwait(false);
-			db.Delete<ContactItem>(uid);
+			lock (syncLock)
+			{
+				db.Delete<ContactItem>(uid);
+			}
 			Raise(ViewModelEventType.Contact);
 		}
 		#endregion

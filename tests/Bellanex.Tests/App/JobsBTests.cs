@@ -223,9 +223,10 @@ namespace Bellanex.Tests.App
             var gid = app.Chat.Server.CreateGroup("三年级", friend, me);
             var info = other.PostAnnouncement(new APISendNotification { Title = "家长会", Content = "周五", RequireConfirm = 1, ChatGroup_ID = gid, ExpectingSMSPromtTime = -1, ExpectingPhoneCallTime = -1 });
             Until(() => Main.Client.GetAnnouncementByChatId(gid) != null);
+            other.PostMessageAsync(other.PreparePostMessage("请确认", gid, UidType.GroupChat, CompositedMessageType.PlainText), 0).Wait();
             AndroidHost.Back();
             Nav("DashboardNavHome");
-            Assert.True(AndroidHost.Tap(Item("三年级")));
+            Assert.True(AndroidHost.Tap(Item("请确认")));
             Tap("ReplyButton");
             Until(() => other.GetAnnouncementResponses(info.ZhihuiID).Single(x => x.UserId == Main.Client.Uid).ResponseType == ResponseType.Received);
         }
