@@ -5,7 +5,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using AccessPoint.API.V1.Models;
+using Bellanex.AccessPoint.API;
 using Bellanex.ChatClient.Resources;
 using Newtonsoft.Json;
 
@@ -47,14 +47,9 @@ namespace Bellanex.ChatClient
 		/// <summary>
 		/// Sends the stream as the request body; progress gets the percentage sent.
 		/// </summary>
-		public Task<T> UploadAsync<T>(string path, Stream data, Action<int> progress = null, long uid = 0, string sessionKey = null)
+		public async Task<T> UploadAsync<T>(string path, Stream data, Action<int> progress = null, long uid = 0, string sessionKey = null)
 		{
-			return PostContentAsync<T>(path, new ProgressContent(data, progress), uid, sessionKey);
-		}
-
-		private async Task<T> PostContentAsync<T>(string path, HttpContent content, long uid, string sessionKey)
-		{
-			var text = Encoding.UTF8.GetString(await SendRawAsync(HttpMethod.Post, path, content, uid, sessionKey).ConfigureAwait(false));
+			var text = Encoding.UTF8.GetString(await SendRawAsync(HttpMethod.Post, path, new ProgressContent(data, progress), uid, sessionKey).ConfigureAwait(false));
 			return JsonConvert.DeserializeObject<T>(text);
 		}
 
@@ -80,10 +75,10 @@ namespace Bellanex.ChatClient
 			}
 			if (!response.IsSuccessStatusCode)
 			{
-				APIError error = null;
+				ErrorInfo error = null;
 				try
 				{
-					error = JsonConvert.DeserializeObject<APIError>(Encoding.UTF8.GetString(data));
+					error = JsonConvert.DeserializeObject<ErrorInfo>(Encoding.UTF8.GetString(data));
 				}
 				catch (JsonException)
 				{

@@ -51,8 +51,7 @@ namespace Bellanex.ChatClient
 				{
 					item.Score++;
 				}
-				db.Execute("DELETE FROM HomePage WHERE TypedID = ? AND Type = ?", id, type);
-				db.Insert(item);
+				db.InsertOrReplace(item);
 			}
 		}
 	}

@@ -15,13 +15,13 @@ namespace Bellanex.ChatClient
 	public partial class ViewModelClient
 	{
 		#region Sync
+		// Fetch and save run under one lock, so an older answer is never saved over a newer one or a local delete.
+		private readonly object syncLock = new object();
+
 		/// <summary>
 		/// Replaces the cached user data with the service's, keeping what only this device knows
 		/// (routes, remark names, whether an announcement is expanded).
 		/// </summary>
-		private readonly object syncLock = new object();
-
-		// Fetch and save run under one lock, so an older answer is never saved over a newer one or a local delete.
 		private void Sync()
 		{
 			lock (syncLock)

@@ -29,21 +29,25 @@ namespace Bellanex.ChatClient
 			{
 				throw new ChatClientException(Resources.Errors.NotLoggedIn);
 			}
-			var now = NextTrackId();
+			return Outgoing(content, sessionId, (byte)sessionType, (byte)type, (int)MessageStatus.Sending, NextTrackId());
+		}
+
+		private SQLiteChatMessage Outgoing(string content, long sessionId, byte sessionType, byte compositedType, int status, long clientTrackId)
+		{
 			return new SQLiteChatMessage
 			{
 				Type = (byte)MessageType.InstantTextMessage,
-				CompositedContent = (byte)type,
+				CompositedContent = compositedType,
 				Content = content,
 				SenderID = Uid,
 				SenderType = (byte)UidType.User,
 				ReceiverID = sessionId,
-				ReceiverType = (byte)sessionType,
+				ReceiverType = sessionType,
 				SessionID = sessionId,
-				SessionType = (byte)sessionType,
-				Status = (int)MessageStatus.Sending,
-				ClientTrackID = now,
-				TimeStamp = now
+				SessionType = sessionType,
+				Status = status,
+				ClientTrackID = clientTrackId,
+				TimeStamp = clientTrackId
 			};
 		}
 
@@ -306,21 +310,7 @@ namespace Bellanex.ChatClient
 		{
 			var type = (byte)sessionType;
 			var pending = db.Table<SendingQueue>().Where(x => x.ReceiverID == sessionId && x.ReceiverType == type).OrderByDescending(x => x.ClientTrackID).ToList()
-				.Select(x => new SQLiteChatMessage
-				{
-					Type = (byte)MessageType.InstantTextMessage,
-					CompositedContent = x.CompositedType,
-					Content = x.Content,
-					SenderID = Uid,
-					SenderType = (byte)UidType.User,
-					ReceiverID = x.ReceiverID,
-					ReceiverType = x.ReceiverType,
-					SessionID = x.ReceiverID,
-					SessionType = x.ReceiverType,
-					Status = x.FileStatus,
-					ClientTrackID = x.ClientTrackID,
-					TimeStamp = x.ClientTrackID
-				});
+				.Select(x => Outgoing(x.Content, x.ReceiverID, x.ReceiverType, x.CompositedType, x.FileStatus, x.ClientTrackID));
 			var stored = db.Table<SQLiteChatMessage>().Where(x => x.SessionID == sessionId && x.SessionType == type).OrderByDescending(x => x.InstanceReceiveTime);
 			return pending.Concat(stored).ToList();
 		}

@@ -41,16 +41,13 @@ namespace Bellanex.Host
             var manifest = System.Xml.Linq.XDocument.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml"));
             AndroidHost.PackageName = (string)manifest.Root.Attribute("package") ?? AndroidHost.PackageName;
             AndroidHost.VersionName = (string)manifest.Root.Attribute(System.Xml.Linq.XName.Get("versionName", "http://schemas.android.com/apk/res/android"));
-            var types = app.GetTypes();
-            var application = types.First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
-            var launcher = types.First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
-            Console.WriteLine("application " + application.FullName + ", launcher " + launcher.FullName);
-            foreach (var receiver in types.Where(t => t.GetCustomAttribute<BroadcastReceiverAttribute>() != null))
+            var application = AndroidHost.StartApplication();
+            Console.WriteLine("application " + application.GetType().FullName + ", launcher " + AndroidHost.LauncherActivity.FullName);
+            foreach (var receiver in app.GetTypes().Where(t => t.GetCustomAttribute<BroadcastReceiverAttribute>() != null))
                 Console.WriteLine("receiver " + receiver.Name + ": " + string.Join(" ", receiver.GetCustomAttributes<IntentFilterAttribute>().SelectMany(f => f.Actions)));
             Console.WriteLine(Help);
 
-            AndroidHost.StartApplication(application);
-            AndroidHost.Launch(launcher);
+            AndroidHost.Launch();
             new Thread(ReadCommands) { IsBackground = true }.Start();
             // The UI thread runs all the time, as on a phone; the commands are posted to it.
             while (!done)

@@ -85,10 +85,10 @@ namespace Android.Runtime
         }
 
         // Creates the app's Application class (or a plain one) and runs its OnCreate on the UI thread.
-        public static Application StartApplication(Type applicationType = null)
+        public static Application StartApplication()
         {
             uiThreadId = Environment.CurrentManagedThreadId;
-            applicationType ??= AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null) ?? typeof(Application);
+            var applicationType = AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null) ?? typeof(Application);
             var ctor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
             Application = (Application)(ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(applicationType, true));
             Application.OnCreate();
@@ -98,14 +98,14 @@ namespace Android.Runtime
         public static Type LauncherActivity => AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 
         // Starts an activity as the launcher does (it runs when the queue is pumped).
-        public static void Launch(Type activityType = null)
+        public static void Launch()
         {
-            var intent = new Intent(Application, activityType ?? LauncherActivity).SetAction(Intent.ActionMain).AddFlags(ActivityFlags.NewTask);
+            var intent = new Intent(Application, LauncherActivity).SetAction(Intent.ActionMain).AddFlags(ActivityFlags.NewTask);
             StartActivity(Application, intent, -1, null);
         }
 
         #region UI thread
-        public static bool IsUiThread => Environment.CurrentManagedThreadId == uiThreadId;
+        static bool IsUiThread => Environment.CurrentManagedThreadId == uiThreadId;
 
         public static void Post(Action action, long delayMillis = 0)
         {
@@ -205,12 +205,11 @@ namespace Android.Runtime
                 foreach (var old in stack.ToList()) Destroy(old);
             var launchMode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode ?? Android.Content.PM.LaunchMode.Multiple;
             var existing = stack.LastOrDefault(a => a.GetType() == type);
-            if (existing != null && (launchMode == Android.Content.PM.LaunchMode.SingleTask || launchMode == Android.Content.PM.LaunchMode.SingleInstance))
+            if (existing != null && launchMode == Android.Content.PM.LaunchMode.SingleInstance)
                 foreach (var above in stack.Skip(stack.IndexOf(existing) + 1).Reverse().ToList()) Destroy(above);
             var top = CurrentActivity;
-            if (top != null && top.GetType() == type && (launchMode != Android.Content.PM.LaunchMode.Multiple || (intent.Flags & ActivityFlags.SingleTop) != 0))
+            if (top != null && top.GetType() == type && launchMode != Android.Content.PM.LaunchMode.Multiple)
             {
-                top.NewIntent(intent);
                 if (!top.started) top.PerformStart();
                 top.PerformResume();
                 return;
@@ -286,7 +285,7 @@ namespace Android.Runtime
         #endregion
 
         #region Menus and input
-        // The current activity's options menu, built (once, until invalidated) and prepared as Android does before showing it.
+        // The current activity's options menu, built once, until invalidated.
         public static IMenu OptionsMenu()
         {
             var activity = CurrentActivity;
@@ -297,17 +296,14 @@ namespace Android.Runtime
                 activity.optionsMenu = menu = new Android.Support.V7.View.Menu.MenuBuilder(activity);
                 activity.OnCreateOptionsMenu(menu);
             }
-            activity.OnPrepareOptionsMenu(menu);
             return menu;
         }
-
-        public static bool SelectMenuItem(string idName) => SelectMenuItem(idName == "Home" ? Android.Resource.Id.Home : ResourceStore.Id("Id", idName));
 
         // Picks an item of the options menu; Android.Resource.Id.Home is the action bar's Up button.
         public static bool SelectMenuItem(int itemId)
         {
             var menu = (Android.Support.V7.View.Menu.MenuBuilder)OptionsMenu();
-            var item = menu?.FindItem(itemId) ?? (itemId == Android.Resource.Id.Home && menu != null ? new Android.Support.V7.View.Menu.MenuItemImpl(menu, 0, itemId, "Up") : null);
+            var item = menu?.FindItem(itemId) ?? (itemId == Android.Resource.Id.Home && menu != null ? new Android.Support.V7.View.Menu.MenuItemImpl(menu, itemId, "Up") : null);
             if (item == null) return false;
             var activity = CurrentActivity;
             bool handled = activity.OnOptionsItemSelected(item);
@@ -323,15 +319,13 @@ namespace Android.Runtime
         public static bool Tap(View view)
         {
             if (view == null || !view.Enabled || !view.IsShown) return false;
-            bool done = view.PerformClick();
-            return done;
+            return view.PerformClick();
         }
 
         public static bool LongPress(View view)
         {
             if (view == null || !view.Enabled || !view.IsShown) return false;
-            bool done = view.PerformLongClick();
-            return done;
+            return view.PerformLongClick();
         }
 
         // Taps the index-th link (clickable span) of a text view.
@@ -460,6 +454,10 @@ namespace Android.Runtime
             else if (view is ViewGroup group)
                 foreach (var child in group.Children) DescribeView(sb, child, depth);
         }
+
+        public static int IdOf(string name) => ResourceStore.Id("Id", name);
+
+        public static string IdName(int id) => ResourceStore.Name("Id", id) ?? id.ToString();
 
         // Finds a shown view of the current screen (top dialog first, then the activity) by its id name, else by its text.
         public static View FindView(string idOrText)

@@ -18,7 +18,7 @@ namespace Android.App
         FirstUser = 1,
     }
 
-    public partial class Activity : ContextThemeWrapper
+    public partial class Activity : Context
     {
         internal Activity caller;
         internal Android.Support.V4.App.Fragment callerFragment;
@@ -45,21 +45,17 @@ namespace Android.App
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
-        protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
-        public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual void OnBackPressed() => Finish();
 
         internal void Create(Bundle state) => OnCreate(state);
-        internal void NewIntent(Intent intent) => OnNewIntent(intent);
         internal void Destroy() => OnDestroy();
         internal void ActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
@@ -95,7 +91,7 @@ namespace Android.App
             AndroidHost.Notify(c => c.OnActivityStopped(this));
         }
 
-        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutReader.Inflate(this, layoutResID, null, false));
+        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutReader.Inflate(this, layoutResID));
 
         public virtual void SetContentView(View view) => Window.SetContentView(view);
 
@@ -130,7 +126,7 @@ namespace Android.App
         public void SetFinishOnTouchOutside(bool finish) { }
     }
 
-    public partial class Application : ContextWrapper
+    public partial class Application : Context
     {
         public Application() { }
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -153,7 +149,7 @@ namespace Android.App
         }
     }
 
-    public abstract partial class Service : ContextWrapper
+    public abstract partial class Service : Context
     {
     }
 
@@ -174,13 +170,12 @@ namespace Android.App
         internal View ContentView => Window.DecorView;
 
         public event EventHandler DismissEvent;
-        public event EventHandler CancelEvent;
 
         public void SetCancelable(bool flag) { Cancelable = flag; }
         public void SetOnShowListener(IDialogInterfaceOnShowListener listener) { showListener = listener; }
 
         public void SetContentView(View view) => Window.SetContentView(view);
-        public void SetContentView(int layoutResID) => Window.SetContentView(LayoutReader.Inflate(context, layoutResID, null, false));
+        public void SetContentView(int layoutResID) => Window.SetContentView(LayoutReader.Inflate(context, layoutResID));
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
@@ -211,8 +206,6 @@ namespace Android.App
 
         public virtual void Cancel()
         {
-            if (!IsShowing) return;
-            CancelEvent?.Invoke(this, EventArgs.Empty);
             Dismiss();
         }
 
@@ -254,7 +247,6 @@ namespace Android.App
 
         public string Name { get; }
         public string Value { get; set; }
-        public string Resource { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -269,7 +261,6 @@ namespace Android.App
         public string[] DataSchemes { get; set; }
         public string[] DataPathPrefixes { get; set; }
         public bool AutoVerify { get; set; }
-        public int Priority { get; set; }
 
         // Action must be listed; with data in the filter, the Intent's URI must fit scheme, host and path prefix.
         internal bool Matches(Intent intent)
@@ -294,7 +285,6 @@ namespace Android.App
     {
         Secret = -1,
         Private = 0,
-        Public = 1,
     }
 
     public partial class Notification : Java.Lang.Object
@@ -303,9 +293,6 @@ namespace Android.App
 
         public string Title { get; internal set; }
         public string Text { get; internal set; }
-        public string Ticker { get; internal set; }
-        public string ChannelId { get; internal set; }
-        public int SmallIcon { get; internal set; }
         public bool AutoCancel { get; internal set; }
         public PendingIntent ContentIntent { get; internal set; }
         public PendingIntent DeleteIntent { get; internal set; }
@@ -313,16 +300,8 @@ namespace Android.App
 
     public sealed partial class NotificationChannel : Java.Lang.Object
     {
-        public NotificationChannel(string id, string name, NotificationImportance importance)
-        {
-            Id = id;
-            Name = name;
-            Importance = importance;
-        }
+        public NotificationChannel(string id, string name, NotificationImportance importance) { }
 
-        public string Id { get; }
-        public string Name { get; }
-        public NotificationImportance Importance { get; }
         public string Description { get; set; }
         public NotificationVisibility LockscreenVisibility { get; set; }
     }
@@ -332,16 +311,7 @@ namespace Android.App
     {
         internal NotificationManager() { }
 
-        public List<NotificationChannel> Channels { get; } = new List<NotificationChannel>();
-
-        public void CreateNotificationChannels(IList<NotificationChannel> channels)
-        {
-            foreach (var c in channels)
-            {
-                Channels.RemoveAll(o => o.Id == c.Id);
-                Channels.Add(c);
-            }
-        }
+        public void CreateNotificationChannels(IList<NotificationChannel> channels) { }
 
         public void Notify(int id, Notification notification)
         {

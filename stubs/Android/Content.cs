@@ -20,7 +20,6 @@ namespace Android.Content
         public const string InputMethodService = "input_method";
         public const string NotificationService = "notification";
         public const string PowerService = "power";
-        public const string VibratorService = "vibrator";
         public const string ShortcutService = "shortcut";
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
 
@@ -59,7 +58,6 @@ namespace Android.Content
                         InputMethodService => new Android.Views.InputMethods.InputMethodManager(),
                         NotificationService => new NotificationManager(),
                         PowerService => new PowerManager(),
-                        VibratorService => new Vibrator(),
                         ShortcutService => new ShortcutManager(),
                         _ => null,
                     };
@@ -70,32 +68,12 @@ namespace Android.Content
         }
 
         public virtual void StartActivity(Intent intent) => AndroidHost.StartActivity(this, intent, -1, null);
-
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
-    }
-
-    public enum FileCreationMode
-    {
-        Private = 0,
-    }
-
-    public partial class ContextWrapper : Context
-    {
-        readonly Context baseContext;
-
-        public ContextWrapper() { }
-        public ContextWrapper(Context @base) { baseContext = @base; }
-        protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public Context BaseContext => baseContext;
     }
 
     [Flags]
     public enum ActivityFlags
     {
-        SingleTop = 0x20000000,
         NewTask = 0x10000000,
-        ClearTop = 0x4000000,
         ClearTask = 0x8000,
     }
 
@@ -113,8 +91,7 @@ namespace Android.Content
         public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string ExtraText = "android.intent.extra.TEXT";
-        internal readonly Dictionary<string, object> extras = new Dictionary<string, object>();
-        readonly List<string> categories = new List<string>();
+        readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
         public Intent() { }
         public Intent(string action) { Action = action; }
@@ -125,19 +102,16 @@ namespace Android.Content
         public Android.Net.Uri Data { get; set; }
         public string DataString => Data?.ToString();
         public string Type { get; set; }
-        public string Package { get; set; }
         public ActivityFlags Flags { get; set; }
-        public IReadOnlyList<string> Categories => categories;
         public Type ComponentType { get; set; }
-        public IReadOnlyDictionary<string, object> Extras => extras;
 
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
-        public Intent SetPackage(string packageName) { Package = packageName; return this; }
+        public Intent SetPackage(string packageName) => this;
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-        public Intent AddCategory(string category) { categories.Add(category); return this; }
+        public Intent AddCategory(string category) => this;
 
         Intent Put(string name, object value)
         {
@@ -157,6 +131,7 @@ namespace Android.Content
         public bool HasExtra(string name) => extras.ContainsKey(name);
         public void RemoveExtra(string name) => extras.Remove(name);
         public string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
+        public string[] GetStringArrayExtra(string name) => extras.TryGetValue(name, out var v) ? v as string[] : null;
         public bool GetBooleanExtra(string name, bool defaultValue) => extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue;
         public int GetIntExtra(string name, int defaultValue) => extras.TryGetValue(name, out var v) && v is int i ? i : defaultValue;
         public long GetLongExtra(string name, long defaultValue) => extras.TryGetValue(name, out var v) && v is long l ? l : defaultValue;
@@ -164,7 +139,7 @@ namespace Android.Content
         public Java.Lang.Object GetParcelableExtra(string name) => extras.TryGetValue(name, out var v) ? v as Java.Lang.Object : null;
 
         // Null when no activity of the app takes the Intent; there are no other apps here.
-        public ComponentName ResolveActivity(PackageManager pm) => AndroidHost.ResolveActivity(this) is Type t ? new ComponentName(AndroidHost.PackageName, t.FullName) : null;
+        public ComponentName ResolveActivity(PackageManager pm) => AndroidHost.ResolveActivity(this) is Type ? new ComponentName() : null;
 
         public override string ToString() => "Intent { " + string.Join(" ", new[] { Action == null ? null : "act=" + Action, Data == null ? null : "dat=" + Data, Type == null ? null : "typ=" + Type, ComponentType == null ? null : "cmp=" + ComponentType.FullName }.Where(s => s != null)) + " }";
 
@@ -174,14 +149,7 @@ namespace Android.Content
 
     public sealed partial class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string pkg, string cls)
-        {
-            PackageName = pkg;
-            ClassName = cls;
-        }
-
-        public string PackageName { get; }
-        public string ClassName { get; }
+        internal ComponentName() { }
     }
 
     public abstract partial class BroadcastReceiver : Java.Lang.Object
@@ -211,9 +179,7 @@ namespace Android.Content
 
     public partial class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which) { Which = which; }
-
-        public int Which { get; }
+        public DialogClickEventArgs(int which) { }
     }
 
     public enum DialogButtonType
@@ -257,7 +223,6 @@ namespace Android.Content
                 values[key] = e.Name.LocalName switch
                 {
                     "int" => int.Parse(value),
-                    "long" => long.Parse(value),
                     "boolean" => value == "true",
                     _ => e.Value,
                 };
@@ -289,7 +254,6 @@ namespace Android.Content
                 {
                     string s => new XElement("string", new XAttribute("name", kv.Key), s),
                     bool b => new XElement("boolean", new XAttribute("name", kv.Key), new XAttribute("value", b ? "true" : "false")),
-                    long l => new XElement("long", new XAttribute("name", kv.Key), new XAttribute("value", l)),
                     _ => new XElement("int", new XAttribute("name", kv.Key), new XAttribute("value", kv.Value)),
                 }));
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -318,19 +282,14 @@ namespace Android.Content
 
     public partial class ClipData : Java.Lang.Object
     {
-        ClipData(string label, string text)
-        {
-            Label = label;
-            Text = text;
-        }
+        ClipData(string text) { Text = text; }
 
-        public string Label { get; }
         public string Text { get; }
 
-        public static ClipData NewPlainText(string label, string text) => new ClipData(label, text);
+        public static ClipData NewPlainText(string label, string text) => new ClipData(text);
     }
 
-    public partial class ClipboardManager : Android.Text.ClipboardManager
+    public partial class ClipboardManager : Java.Lang.Object
     {
         ClipData clip;
 
@@ -368,7 +327,6 @@ namespace Android.Content.PM
     {
         Multiple = 0,
         SingleTop = 1,
-        SingleTask = 2,
         SingleInstance = 3,
     }
 
@@ -380,13 +338,11 @@ namespace Android.Content.PM
 
     public enum Permission
     {
-        Denied = -1,
         Granted = 0,
     }
 
     public enum ScreenOrientation
     {
-        Unspecified = -1,
         Portrait = 1,
     }
 
@@ -396,7 +352,6 @@ namespace Android.Content.PM
 
     public partial class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; internal set; }
         public string VersionName { get; internal set; }
     }
 
@@ -407,18 +362,12 @@ namespace Android.Content.PM
         // The app's version is the manifest's, else its assembly's.
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            if (packageName != AndroidHost.PackageName) throw new NameNotFoundException(packageName);
             var v = AndroidHost.AppAssembly.GetName().Version;
-            return new PackageInfo { PackageName = packageName, VersionName = AndroidHost.VersionName ?? (v == null ? "1.0" : v.Major + "." + v.Minor + "." + System.Math.Max(0, v.Build)) };
+            return new PackageInfo { VersionName = AndroidHost.VersionName ?? (v == null ? "1.0" : v.Major + "." + v.Minor + "." + System.Math.Max(0, v.Build)) };
         }
 
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) =>
             AndroidHost.ResolveActivity(intent) == null ? new List<ResolveInfo>() : new List<ResolveInfo> { new ResolveInfo() };
-
-        public partial class NameNotFoundException : Java.Lang.Exception
-        {
-            public NameNotFoundException(string name) : base(name) { }
-        }
     }
 
     public partial class ShortcutInfo : Java.Lang.Object
@@ -427,8 +376,6 @@ namespace Android.Content.PM
 
         public string Id { get; internal set; }
         public string ShortLabel { get; internal set; }
-        public string LongLabel { get; internal set; }
-        public Android.Graphics.Drawables.Icon Icon { get; internal set; }
         public Intent[] Intents { get; internal set; }
 
         public partial class Builder : Java.Lang.Object
@@ -438,8 +385,8 @@ namespace Android.Content.PM
             public Builder(Context context, string id) { info.Id = id; }
 
             public Builder SetShortLabel(string shortLabel) { info.ShortLabel = shortLabel; return this; }
-            public Builder SetLongLabel(string longLabel) { info.LongLabel = longLabel; return this; }
-            public Builder SetIcon(Android.Graphics.Drawables.Icon icon) { info.Icon = icon; return this; }
+            public Builder SetLongLabel(string longLabel) => this;
+            public Builder SetIcon(Android.Graphics.Drawables.Icon icon) => this;
             public Builder SetIntents(Intent[] intents) { info.Intents = intents; return this; }
             public ShortcutInfo Build() => info;
         }
@@ -495,11 +442,9 @@ namespace Android.Content.Res
 
     public partial class ColorStateList : Java.Lang.Object
     {
-        ColorStateList(int color) { DefaultColor = color; }
+        ColorStateList() { }
 
-        public int DefaultColor { get; }
-
-        public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(color.ToArgb());
+        public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList();
     }
 
     public sealed partial class Configuration : Java.Lang.Object

@@ -36,11 +36,9 @@ namespace Android.Support.Design.Widget
         public static Snackbar Make(View view, string text, int duration) => new Snackbar(view, text, duration);
         public static Snackbar Make(View view, int resId, int duration) => new Snackbar(view, ResourceStore.GetString(resId), duration);
 
-        public Snackbar SetAction(int resId, Action<View> listener) => SetAction(ResourceStore.GetString(resId), listener);
-
-        public Snackbar SetAction(string text, Action<View> listener)
+        public Snackbar SetAction(int resId, Action<View> listener)
         {
-            ActionText = text;
+            ActionText = ResourceStore.GetString(resId);
             action = listener;
             return this;
         }
@@ -68,7 +66,7 @@ namespace Android.Support.Design.Widget
         public TextInputLayout(Context context) : base(context) { }
         public TextInputLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public EditText EditText => Children.OfType<EditText>().FirstOrDefault() ?? FindDescendant(this);
+        public EditText EditText => Children.OfType<EditText>().FirstOrDefault();
 
         public string Error { get; set; }
         public bool ErrorEnabled { get; set; }
@@ -78,16 +76,6 @@ namespace Android.Support.Design.Widget
             get => hint ?? EditText?.Hint;
             set => hint = value;
         }
-
-        static EditText FindDescendant(ViewGroup group)
-        {
-            foreach (var child in group.Children)
-                if (child is EditText e) return e;
-                else if (child is ViewGroup g && FindDescendant(g) is EditText found) return found;
-            return null;
-        }
-
-        internal override void ApplyAttributes(XmlAttributeSet attrs) => hint = attrs.Text("hint");
 
         internal override string Describe() => (Hint != null ? "hint:\"" + Hint + "\"" : "") + (string.IsNullOrEmpty(Error) ? "" : " error:\"" + Error + "\"");
     }
@@ -155,13 +143,13 @@ namespace Android.Support.Design.Widget
         public static BottomSheetBehavior From(View view) => new BottomSheetBehavior();
     }
 
-    public partial class BottomSheetDialog : Android.Support.V7.App.AppCompatDialog
+    public partial class BottomSheetDialog : Android.App.Dialog
     {
         public BottomSheetDialog(Context context) : base(context) { }
         public BottomSheetDialog(Context context, int theme) : base(context, theme) { }
     }
 
-    public partial class BottomSheetDialogFragment : Android.Support.V7.App.AppCompatDialogFragment
+    public partial class BottomSheetDialogFragment : Android.Support.V4.App.DialogFragment
     {
         public override Android.App.Dialog OnCreateDialog(Android.OS.Bundle savedInstanceState) => new BottomSheetDialog(Activity);
     }
@@ -206,11 +194,9 @@ namespace Android.Support.Graphics.Drawable
 {
     public partial class VectorDrawableCompat : Android.Graphics.Drawables.Drawable
     {
-        VectorDrawableCompat(int resId) { ResId = resId; }
+        VectorDrawableCompat() { }
 
-        public int ResId { get; }
-
-        public static VectorDrawableCompat Create(Android.Content.Res.Resources res, int resId, Android.Content.Res.Resources.Theme theme) => new VectorDrawableCompat(resId);
+        public static VectorDrawableCompat Create(Android.Content.Res.Resources res, int resId, Android.Content.Res.Resources.Theme theme) => new VectorDrawableCompat();
 
         public Android.Graphics.Drawables.Drawable Mutate() => this;
     }

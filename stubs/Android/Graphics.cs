@@ -1,7 +1,6 @@
 // Stand-in for Mono.Android's Android.Graphics (+ .Drawables): bitmaps as ARGB pixel arrays; files keep their encoded bytes until their pixels are needed.
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Content.Res;
@@ -13,13 +12,7 @@ namespace Android.Graphics
         readonly int argb;
 
         public Color(int argb) { this.argb = argb; }
-        public Color(int r, int g, int b) : this(r, g, b, 255) { }
-        public Color(int r, int g, int b, int a) { argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff); }
-
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
+        public Color(int r, int g, int b) { argb = unchecked((int)0xff000000) | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff); }
 
         public static Color Red => new Color(unchecked((int)0xffff0000));
         public static Color Transparent => new Color(0);
@@ -35,9 +28,7 @@ namespace Android.Graphics
 
     public enum TypefaceStyle
     {
-        Normal = 0,
         Bold = 1,
-        Italic = 2,
     }
 
     [Flags]
@@ -48,9 +39,7 @@ namespace Android.Graphics
 
     public partial class Paint : Java.Lang.Object
     {
-        public Paint(PaintFlags flags) { Flags = flags; }
-
-        public PaintFlags Flags { get; }
+        public Paint(PaintFlags flags) { }
     }
 
     // Pixels are ARGB ints. A bitmap read from a file keeps the file's bytes, is decoded only when its pixels
@@ -72,7 +61,6 @@ namespace Android.Graphics
         public int Width { get; }
         public int Height { get; }
         public bool HasAlpha { get; }
-        public bool IsRecycled { get; private set; }
         internal int[] Pixels => pixels ??= Decode();
 
         int[] Decode()
@@ -140,20 +128,18 @@ namespace Android.Graphics
                 stream.Write(encoded, 0, encoded.Length);
                 return true;
             }
-            if (format == CompressFormat.Png) WritePng(stream);
-            else
+            var rgba = new byte[Width * Height * 4];
+            for (int i = 0; i < Width * Height; i++)
             {
-                var rgba = new byte[Width * Height * 4];
-                for (int i = 0; i < Width * Height; i++)
-                {
-                    int p = Pixels[i];
-                    rgba[i * 4] = (byte)(p >> 16);
-                    rgba[i * 4 + 1] = (byte)(p >> 8);
-                    rgba[i * 4 + 2] = (byte)p;
-                    rgba[i * 4 + 3] = (byte)(p >> 24);
-                }
-                new StbImageWriteSharp.ImageWriter().WriteJpg(rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream, quality);
+                int p = Pixels[i];
+                rgba[i * 4] = (byte)(p >> 16);
+                rgba[i * 4 + 1] = (byte)(p >> 8);
+                rgba[i * 4 + 2] = (byte)p;
+                rgba[i * 4 + 3] = (byte)(p >> 24);
             }
+            var writer = new StbImageWriteSharp.ImageWriter();
+            if (format == CompressFormat.Png) writer.WritePng(rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream);
+            else writer.WriteJpg(rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream, quality);
             return true;
         }
 
@@ -161,57 +147,8 @@ namespace Android.Graphics
 
         public void Recycle()
         {
-            IsRecycled = true;
             pixels = null;
             encoded = null;
-        }
-
-        void WritePng(Stream stream)
-        {
-            var raw = new MemoryStream();
-            using (var z = new ZLibStream(raw, CompressionLevel.Optimal, true))
-                for (int y = 0; y < Height; y++)
-                {
-                    z.WriteByte(0);
-                    for (int x = 0; x < Width; x++)
-                    {
-                        int p = Pixels[y * Width + x];
-                        z.Write(new[] { (byte)(p >> 16), (byte)(p >> 8), (byte)p, (byte)(p >> 24) });
-                    }
-                }
-            stream.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-            var header = new byte[13];
-            BigEndian(header, 0, Width);
-            BigEndian(header, 4, Height);
-            header[8] = 8;
-            header[9] = 6;
-            Chunk(stream, "IHDR", header);
-            Chunk(stream, "IDAT", raw.ToArray());
-            Chunk(stream, "IEND", new byte[0]);
-        }
-
-        static void BigEndian(byte[] b, int at, int v)
-        {
-            b[at] = (byte)(v >> 24);
-            b[at + 1] = (byte)(v >> 16);
-            b[at + 2] = (byte)(v >> 8);
-            b[at + 3] = (byte)v;
-        }
-
-        static void Chunk(Stream stream, string type, byte[] data)
-        {
-            var b = new byte[data.Length + 12];
-            BigEndian(b, 0, data.Length);
-            for (int i = 0; i < 4; i++) b[4 + i] = (byte)type[i];
-            data.CopyTo(b, 8);
-            uint crc = 0xffffffff;
-            for (int i = 4; i < data.Length + 8; i++)
-            {
-                crc ^= b[i];
-                for (int k = 0; k < 8; k++) crc = (crc >> 1) ^ (0xedb88320 & (uint)-(int)(crc & 1));
-            }
-            BigEndian(b, data.Length + 8, (int)~crc);
-            stream.Write(b);
         }
 
         public sealed partial class CompressFormat : Java.Lang.Enum
@@ -246,33 +183,12 @@ namespace Android.Graphics
         // App resources here are XML only, so no drawable decodes to a bitmap.
         public static Bitmap DecodeResource(Resources res, int id) => null;
 
-        // Reads the size from a PNG or JPEG header; anything else cannot be decoded (null).
+        // Reads the size from the image's header; what is no picture cannot be decoded (null).
         static Bitmap Decode(byte[] data, Options opts)
         {
-            int width = 0, height = 0;
-            Bitmap.CompressFormat format = null;
-            if (data.Length > 24 && data[0] == 137 && data[1] == 'P')
-            {
-                width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
-                height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
-                format = Bitmap.CompressFormat.Png;
-            }
-            else if (data.Length > 4 && data[0] == 0xff && data[1] == 0xd8)
-            {
-                for (int i = 2; i + 9 < data.Length && data[i] == 0xff;)
-                {
-                    int marker = data[i + 1], length = data[i + 2] << 8 | data[i + 3];
-                    if (marker >= 0xc0 && marker <= 0xcf && marker != 0xc4 && marker != 0xc8 && marker != 0xcc)
-                    {
-                        height = data[i + 5] << 8 | data[i + 6];
-                        width = data[i + 7] << 8 | data[i + 8];
-                        format = Bitmap.CompressFormat.Jpeg;
-                        break;
-                    }
-                    i += 2 + length;
-                }
-            }
-            if (format == null) return null;
+            if (!(StbImageSharp.ImageInfo.FromStream(new MemoryStream(data)) is StbImageSharp.ImageInfo info)) return null;
+            int width = info.Width, height = info.Height;
+            var format = data[0] == 137 ? Bitmap.CompressFormat.Png : data[0] == 0xff ? Bitmap.CompressFormat.Jpeg : null;
             if (opts != null)
             {
                 opts.OutWidth = width;
@@ -326,15 +242,12 @@ namespace Android.Graphics.Drawables
 {
     public abstract partial class Drawable : Java.Lang.Object
     {
-        public int? Tint { get; internal set; }
     }
 
     public sealed partial class Icon : Java.Lang.Object
     {
-        Icon(int resId) { ResId = resId; }
+        Icon() { }
 
-        public int ResId { get; }
-
-        public static Icon CreateWithResource(Context context, int resId) => new Icon(resId);
+        public static Icon CreateWithResource(Context context, int resId) => new Icon();
     }
 }

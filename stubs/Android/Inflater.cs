@@ -28,74 +28,39 @@ namespace Android.Runtime
         public string Text(string name) => ResourceStore.Text(this[name]);
 
         public bool? Bool(string name) => this[name] is string v ? ResourceStore.Resolve(v) == "true" : (bool?)null;
-
-        public int? Int(string name) => int.TryParse(ResourceStore.Resolve(this[name]), out var v) ? v : (int?)null;
     }
 
     internal static partial class LayoutReader
     {
         static readonly Dictionary<string, Type> tagTypes = new Dictionary<string, Type>();
 
-        public static View Inflate(Context context, int layoutId, ViewGroup root, bool attachToRoot)
-        {
-            var xml = ResourceStore.ReadXml("layout", layoutId);
-            if (xml.Name.LocalName == "merge")
-            {
-                if (root == null || !attachToRoot) throw new InflateException("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-                AddChildren(context, xml, root);
-                return root;
-            }
-            var view = Create(context, xml);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
-        }
+        public static View Inflate(Context context, int layoutId) => Create(context, ResourceStore.ReadXml("layout", layoutId));
 
         static void AddChildren(Context context, XElement xml, ViewGroup parent)
         {
             foreach (var child in xml.Elements())
             {
-                switch (child.Name.LocalName)
+                if (child.Name.LocalName != "include")
                 {
-                    case "include":
-                        var attrs = new XmlAttributeSet(child);
-                        int layout = ResourceStore.Reference((string)child.Attribute("layout"));
-                        var included = Inflate(context, layout, parent, false);
-                        if (included != parent)
-                        {
-                            if (ResourceStore.Reference(attrs["id"]) is int id && id != 0) included.Id = id;
-                            if (attrs["visibility"] != null) included.Visibility = Visibility(attrs["visibility"]);
-                            parent.AddView(included);
-                        }
-                        break;
-                    case "merge":
-                        AddChildren(context, child, parent);
-                        break;
-                    case "requestFocus":
-                    case "tag":
-                        break;
-                    default:
-                        parent.AddView(Create(context, child));
-                        break;
+                    parent.AddView(Create(context, child));
+                    continue;
                 }
+                var included = Inflate(context, ResourceStore.Reference((string)child.Attribute("layout")));
+                if (ResourceStore.Reference(new XmlAttributeSet(child)["id"]) is int id && id != 0) included.Id = id;
+                parent.AddView(included);
             }
         }
 
         static View Create(Context context, XElement xml)
         {
             var attrs = new XmlAttributeSet(xml);
-            string tag = xml.Name.LocalName == "view" ? (string)xml.Attribute("class") : xml.Name.LocalName;
-            var type = tag.Contains('.') ? FindType(tag, typeof(View)) : new[] { "Android.Widget.", "Android.Views.", "Android.Webkit." }.Select(ns => typeof(View).Assembly.GetType(ns + tag)).FirstOrDefault(t => t != null);
+            string tag = xml.Name.LocalName;
+            var type = tag.Contains('.') ? FindType(tag, typeof(View)) : new[] { "Android.Widget.", "Android.Views." }.Select(ns => typeof(View).Assembly.GetType(ns + tag)).FirstOrDefault(t => t != null);
             type ??= xml.HasElements ? typeof(FrameLayout) : typeof(View);
             var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
             var view = (View)(ctor != null ? ctor.Invoke(new object[] { context, attrs }) : Activator.CreateInstance(type, context));
             view.Id = ResourceStore.Reference(attrs["id"]) is int id && id != 0 ? id : View.NoId;
             if (attrs["visibility"] != null) view.Visibility = Visibility(attrs["visibility"]);
-            if (attrs.Bool("enabled") is bool enabled) view.Enabled = enabled;
-            view.Tag = attrs.Text("tag");
             view.ApplyAttributes(attrs);
             if (view is ViewGroup group) AddChildren(context, xml, group);
             return view;
@@ -126,28 +91,14 @@ namespace Android.Runtime
 
         public static void InflateMenu(int menuRes, MenuBuilder menu)
         {
-            AddItems(ResourceStore.ReadXml("menu", menuRes), menu, 0);
-        }
-
-        static void AddItems(XElement xml, MenuBuilder menu, int groupId)
-        {
-            foreach (var e in xml.Elements())
+            foreach (var e in ResourceStore.ReadXml("menu", menuRes).Elements("item"))
             {
                 var attrs = new XmlAttributeSet(e);
-                if (e.Name.LocalName == "group")
-                    AddItems(e, menu, ResourceStore.Reference(attrs["id"]));
-                else if (e.Name.LocalName == "item")
-                {
-                    var item = menu.Add(groupId, ResourceStore.Reference(attrs["id"]), attrs.Int("orderInCategory") ?? 0, attrs.Text("title") ?? "");
-                    if (attrs.Bool("visible") == false) item.SetVisible(false);
-                    if (attrs.Bool("checked") == true) item.SetChecked(true);
-                    if (attrs["actionViewClass"] is string viewClass && FindType(viewClass, typeof(View)) is Type viewType)
-                        item.ActionView = (View)Activator.CreateInstance(viewType, menu.Context);
-                    if (attrs["actionProviderClass"] is string providerClass && FindType(providerClass, typeof(Android.Support.V4.View.ActionProvider)) is Type providerType)
-                        item.ActionProvider = (Android.Support.V4.View.ActionProvider)Activator.CreateInstance(providerType, menu.Context);
-                    var sub = e.Element("menu");
-                    if (sub != null) AddItems(sub, item.SubMenu = new MenuBuilder(menu.Context), 0);
-                }
+                var item = menu.Add(ResourceStore.Reference(attrs["id"]), attrs.Text("title") ?? "");
+                if (attrs["actionViewClass"] is string viewClass && FindType(viewClass, typeof(View)) is Type viewType)
+                    item.ActionView = (View)Activator.CreateInstance(viewType, menu.Context);
+                if (attrs["actionProviderClass"] is string providerClass && FindType(providerClass, typeof(Android.Support.V4.View.ActionProvider)) is Type providerType)
+                    item.ActionProvider = (Android.Support.V4.View.ActionProvider)Activator.CreateInstance(providerType, menu.Context);
             }
         }
     }

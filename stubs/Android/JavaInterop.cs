@@ -7,15 +7,9 @@ namespace Java.Interop
     {
     }
 
-    public enum JniObjectReferenceType
-    {
-        Invalid,
-        Local,
-    }
-
     public partial struct JniObjectReference
     {
-        public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid)
+        public JniObjectReference(IntPtr handle)
         {
             Handle = handle;
         }
@@ -25,19 +19,14 @@ namespace Java.Interop
 
     public partial struct JniArgumentValue
     {
-        long value;
-
-        public JniArgumentValue(IntPtr value) { this.value = (long)value; }
-        public JniArgumentValue(int value) { this.value = value; }
-        public JniArgumentValue(long value) { this.value = value; }
-        public JniArgumentValue(bool value) { this.value = value ? 1 : 0; }
+        public JniArgumentValue(IntPtr value) { }
+        public JniArgumentValue(int value) { }
+        public JniArgumentValue(long value) { }
+        public JniArgumentValue(bool value) { }
     }
 
     public partial class JniType
     {
-        public JniType(string name) { Name = name; }
-
-        public string Name { get; }
         public JniObjectReference PeerReference => default;
     }
 
@@ -45,16 +34,14 @@ namespace Java.Interop
     {
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
-            JniPeerType = new JniType(jniPeerTypeName);
+            JniPeerType = new JniType();
             InstanceMethods = new JniInstanceMethods(jniPeerTypeName);
             StaticMethods = new JniStaticMethods();
             InstanceFields = new JniInstanceFields();
             StaticFields = new JniStaticFields();
         }
 
-        public string JniPeerTypeName { get; }
         public Type ManagedPeerType { get; }
         public JniType JniPeerType { get; }
         public JniInstanceMethods InstanceMethods { get; }

@@ -51,15 +51,10 @@ namespace Java.Lang
         public virtual bool Equals(Object obj) => ReferenceEquals(this, obj);
         public override bool Equals(object obj) => obj is Object o && Equals(o);
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => base.ToString();
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new Integer(value);
         public static explicit operator string(Object value) => value?.ToString();
-    }
-
-    public partial interface IComparable : IJavaObject
-    {
     }
 
     public partial interface ICharSequence : IJavaObject, IEnumerable<char>
@@ -84,11 +79,7 @@ namespace Java.Lang
         IEnumerator IEnumerable.GetEnumerator() => value.GetEnumerator();
     }
 
-    public abstract partial class Number : Object
-    {
-    }
-
-    public sealed partial class Integer : Number
+    public sealed partial class Integer : Object
     {
         readonly int value;
 
@@ -110,7 +101,7 @@ namespace Java.Lang
         public override int GetHashCode() => value ? 1 : 0;
     }
 
-    public abstract partial class Enum : Object, IComparable
+    public abstract partial class Enum : Object
     {
         protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
@@ -126,10 +117,10 @@ namespace Java.Lang
         // Only managed types exist here; a Java class name never resolves.
         public static Class ForName(string className) => throw new ClassNotFoundException(className);
 
-        public Reflect.Method GetMethod(string name, params Class[] parameterTypes) => throw new NoSuchMethodException(name);
+        public Reflect.Method GetMethod(string name, params Class[] parameterTypes) => null;
     }
 
-    public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable
+    public partial class Throwable : System.Exception, IJavaPeerable
     {
         public Throwable() { }
         public Throwable(string message) : base(message) { }
@@ -171,27 +162,8 @@ namespace Java.Lang
         public ClassNotFoundException(string message) : base(message) { }
     }
 
-    public partial class NoSuchMethodException : Exception
+    public partial class OutOfMemoryError : Throwable
     {
-        public NoSuchMethodException(string message) : base(message) { }
-    }
-
-    public partial class Error : Throwable
-    {
-        public Error() { }
-        public Error(string message) : base(message) { }
-    }
-
-    public partial class VirtualMachineError : Error
-    {
-        public VirtualMachineError() { }
-        public VirtualMachineError(string message) : base(message) { }
-    }
-
-    public partial class OutOfMemoryError : VirtualMachineError
-    {
-        public OutOfMemoryError() { }
-        public OutOfMemoryError(string message) : base(message) { }
     }
 }
 

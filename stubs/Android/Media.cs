@@ -145,8 +145,6 @@ namespace Android.Media
 
     public enum MediaExtractorSeekTo
     {
-        PreviousSync = 0,
-        NextSync = 1,
         ClosestSync = 2,
     }
 
@@ -330,7 +328,6 @@ namespace Android.Media
 
     public enum CamcorderQuality
     {
-        Low = 0,
         High = 1,
     }
 
@@ -430,14 +427,12 @@ namespace Android.Media
         {
             public BufferInfo() { }
 
-            public int Offset { get; set; }
             public int Size { get; set; }
             public long PresentationTimeUs { get; set; }
             public MediaCodecBufferFlags Flags { get; set; }
 
             public void Set(int newOffset, int newSize, long newTimeUs, MediaCodecBufferFlags newFlags)
             {
-                Offset = newOffset;
                 Size = newSize;
                 PresentationTimeUs = newTimeUs;
                 Flags = newFlags;
@@ -511,20 +506,13 @@ namespace Android.Hardware
 
 namespace Java.Nio
 {
-    public abstract partial class Buffer : Java.Lang.Object
+    public partial class ByteBuffer : Java.Lang.Object
     {
-    }
+        ByteBuffer(int capacity) { Array = new byte[capacity]; }
 
-    public abstract partial class ByteBuffer : Buffer
-    {
-        sealed partial class HeapByteBuffer : ByteBuffer
-        {
-            public HeapByteBuffer(int capacity) { Array = new byte[capacity]; }
-        }
+        public byte[] Array { get; }
 
-        public byte[] Array { get; protected set; }
-
-        public static ByteBuffer Allocate(int capacity) => new HeapByteBuffer(capacity);
+        public static ByteBuffer Allocate(int capacity) => new ByteBuffer(capacity);
     }
 }
 

@@ -44,13 +44,8 @@ namespace Android
 
 namespace Android.Net
 {
-    public abstract partial class Uri : Java.Lang.Object
+    public partial class Uri : Java.Lang.Object
     {
-        sealed partial class StringUri : Uri
-        {
-            public StringUri(string text) : base(text) { }
-        }
-
         readonly string text;
 
         Uri(string text)
@@ -73,7 +68,7 @@ namespace Android.Net
         public string Host { get; }
         public string Path { get; }
 
-        public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
+        public static Uri Parse(string uriString) => new Uri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
 
         public override string ToString() => text;
     }
@@ -131,7 +126,7 @@ namespace Android.Webkit
         public string GetMimeTypeFromExtension(string extension) => extension != null && types.TryGetValue(extension, out var type) ? type : null;
     }
 
-    public partial class WebView : Android.Widget.AbsoluteLayout
+    public partial class WebView : ViewGroup
     {
         public WebView(Context context) : base(context) { }
         public WebView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
@@ -157,10 +152,7 @@ namespace Android.Util
     {
         readonly SortedList<int, Java.Lang.Object> items = new SortedList<int, Java.Lang.Object>();
 
-        public SparseArray() { }
-
         public void Put(int key, Java.Lang.Object value) => items[key] = value;
-        public Java.Lang.Object Get(int key) => items.TryGetValue(key, out var v) ? v : null;
         public int Size() => items.Count;
         public int KeyAt(int index) => items.Keys[index];
         public Java.Lang.Object ValueAt(int index) => items.Values[index];

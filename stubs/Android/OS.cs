@@ -1,6 +1,5 @@
 // Stand-in for Mono.Android's Android.OS: build info, bundles, storage folders and plain device services.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Android.Runtime;
 
@@ -11,7 +10,6 @@ namespace Android.OS
         Kitkat = 19,
         Lollipop = 21,
         M = 23,
-        N = 24,
         O = 26,
         P = 28,
     }
@@ -47,15 +45,8 @@ namespace Android.OS
     {
     }
 
-    public abstract partial class BaseBundle : Java.Lang.Object
+    public sealed partial class Bundle : Java.Lang.Object
     {
-        internal readonly Dictionary<string, object> values = new Dictionary<string, object>();
-    }
-
-    public sealed partial class Bundle : BaseBundle, IParcelable
-    {
-        public int DescribeContents() => 0;
-        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }
     }
 
     public partial interface IBinder : IJavaObject
@@ -86,7 +77,6 @@ namespace Android.OS
     [Flags]
     public enum WakeLockFlags
     {
-        Partial = 1,
         ProximityScreenOff = 32,
     }
 
@@ -111,23 +101,17 @@ namespace Android.OS
 
     public partial class VibrationEffect : Java.Lang.Object
     {
-        VibrationEffect(long[] timings) { Timings = timings; }
-
-        public long[] Timings { get; }
-
-        public static VibrationEffect CreateOneShot(long milliseconds, int amplitude) => new VibrationEffect(new[] { 0, milliseconds });
-        public static VibrationEffect CreateWaveform(long[] timings, int repeat) => new VibrationEffect(timings);
+        public static VibrationEffect CreateOneShot(long milliseconds, int amplitude) => new VibrationEffect();
+        public static VibrationEffect CreateWaveform(long[] timings, int repeat) => new VibrationEffect();
     }
 
-    // The device has no motor; the last pattern asked for is kept.
+    // The device has no motor.
     public partial class Vibrator : Java.Lang.Object
     {
         internal Vibrator() { }
 
-        public long[] LastPattern { get; private set; }
-
-        public void Vibrate(VibrationEffect vibe) => LastPattern = vibe.Timings;
-        public void Vibrate(long milliseconds) => LastPattern = new[] { 0, milliseconds };
-        public void Vibrate(long[] pattern, int repeat) => LastPattern = pattern;
+        public void Vibrate(VibrationEffect vibe) { }
+        public void Vibrate(long milliseconds) { }
+        public void Vibrate(long[] pattern, int repeat) { }
     }
 }

@@ -68,39 +68,14 @@ namespace Android.Runtime
             return ids.TryGetValue(kind, out var map) && map.TryGetValue(name, out var id) ? id : 0;
         }
 
-        static string KindOf(string folder) => folder switch
-        {
-            "id" => "Id",
-            "string" => "String",
-            "color" => "Color",
-            "layout" => "Layout",
-            "menu" => "Menu",
-            "drawable" => "Drawable",
-            "dimen" => "Dimension",
-            "style" => "Style",
-            "array" => "Array",
-            "xml" => "Xml",
-            "mipmap" => "Mipmap",
-            "bool" => "Boolean",
-            "integer" => "Integer",
-            _ => char.ToUpperInvariant(folder[0]) + folder.Substring(1),
-        };
+        // "id" → "Id", "layout" → "Layout" ...
+        static string KindOf(string folder) => char.ToUpperInvariant(folder[0]) + folder.Substring(1);
 
-        // "@+id/name", "@string/name", "?attr/x" → the id, or 0.
+        // "@+id/name", "@string/name" → the id, or 0.
         public static int Reference(string value)
         {
-            if (string.IsNullOrEmpty(value) || value[0] != '@') return 0;
-            var m = Regex.Match(value, @"^@\+?(?:(\w+):)?(\w+)/(.+)$");
-            if (!m.Success) return 0;
-            if (m.Groups[1].Value == "android") return Framework(m.Groups[2].Value, m.Groups[3].Value);
-            return Id(KindOf(m.Groups[2].Value), m.Groups[3].Value);
-        }
-
-        static int Framework(string folder, string name)
-        {
-            var type = typeof(Android.Resource).GetNestedType(KindOf(folder));
-            var field = type?.GetFields().FirstOrDefault(f => string.Equals(f.Name.Replace("_", ""), name.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
-            return field == null ? 0 : (int)field.GetRawConstantValue();
+            var m = Regex.Match(value ?? "", @"^@\+?(\w+)/(.+)$");
+            return m.Success ? Id(KindOf(m.Groups[1].Value), m.Groups[2].Value) : 0;
         }
 
         public static string AppFile(params string[] parts) => Path.Combine(new[] { AndroidHost.AppDirectory }.Concat(parts).ToArray());
@@ -141,7 +116,7 @@ namespace Android.Runtime
             var name = Name("String", id);
             var e = name == null ? null : Value("string", name);
             if (e == null) throw new Android.Content.Res.Resources.NotFoundException("String resource ID #0x" + id.ToString("x"));
-            return Unescape(Resolve(e.Value));
+            return Unquote(e.Value);
         }
 
         public static int GetColor(int id)
@@ -150,72 +125,41 @@ namespace Android.Runtime
             var name = Name("Color", id);
             var e = name == null ? null : Value("color", name);
             if (e == null) throw new Android.Content.Res.Resources.NotFoundException("Color resource ID #0x" + id.ToString("x"));
-            return ParseColor(Resolve(e.Value.Trim()));
+            return ParseColor(e.Value.Trim());
         }
 
-        // Follows "@string/x" and "@color/x" references to the value they name.
+        // "@string/x" → the value it names.
         public static string Resolve(string value)
         {
-            for (int i = 0; i < 10 && value != null && value.StartsWith("@"); i++)
-            {
-                var m = Regex.Match(value, @"^@(\w+)/(.+)$");
-                if (!m.Success) break;
-                var e = Value(m.Groups[1].Value, m.Groups[2].Value);
-                if (e == null) break;
-                value = e.Value.Trim();
-            }
-            return value;
+            var m = Regex.Match(value ?? "", @"^@(\w+)/(.+)$");
+            return m.Success && Value(m.Groups[1].Value, m.Groups[2].Value) is XElement e ? e.Value.Trim() : value;
         }
 
         public static string Text(string value)
         {
             if (value == null) return null;
             var resolved = Resolve(value);
-            return resolved == value && value.StartsWith("@") ? value : Unescape(resolved);
+            return resolved == value && value.StartsWith("@") ? value : Unquote(resolved);
         }
 
-        public static int ParseColor(string value)
+        static int ParseColor(string value)
         {
             var hex = value.TrimStart('#');
-            if (hex.Length == 3 || hex.Length == 4) hex = string.Concat(hex.Select(c => new string(c, 2)));
             if (hex.Length == 6) hex = "ff" + hex;
             return unchecked((int)uint.Parse(hex, NumberStyles.HexNumber));
         }
 
-        static string Unescape(string s)
+        static string Unquote(string s)
         {
             s = s.Trim();
-            if (s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"') s = s.Substring(1, s.Length - 2);
-            return s.Replace("\\n", "\n").Replace("\\t", "\t").Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\@", "@").Replace("\\?", "?").Replace("\\\\", "\\");
+            return s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"' ? s.Substring(1, s.Length - 2) : s;
         }
 
-        // Java's String.format for the forms resource strings use: %s %d %f %x %%, %n, with "n$" positions.
-        public static string Format(string format, object[] args)
+        // Java's String.format for the form resource strings use: %1$s.
+        public static string Format(string format, object[] args) => Regex.Replace(format, @"%(\d+)\$s", m =>
         {
-            int next = 0;
-            return Regex.Replace(format, @"%(?:(\d+)\$)?([-#+ 0,(]*)(\d+)?(?:\.(\d+))?([sSdfxXcn%])", m =>
-            {
-                char conv = m.Groups[5].Value[0];
-                if (conv == '%') return "%";
-                if (conv == 'n') return "\n";
-                int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
-                string arg = index < args.Length ? args[index]?.ToString() : null;
-                string text = conv switch
-                {
-                    'd' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString(m.Groups[2].Value.Contains(',') ? "N0" : "D", CultureInfo.InvariantCulture),
-                    'f' => Convert.ToDouble(arg, CultureInfo.InvariantCulture).ToString("F" + (m.Groups[4].Success ? m.Groups[4].Value : "6"), CultureInfo.InvariantCulture),
-                    'x' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString("x"),
-                    'X' => Convert.ToInt64(arg, CultureInfo.InvariantCulture).ToString("X"),
-                    'S' => (arg ?? "null").ToUpperInvariant(),
-                    _ => arg ?? "null",
-                };
-                if (m.Groups[3].Success)
-                {
-                    int width = int.Parse(m.Groups[3].Value);
-                    text = m.Groups[2].Value.Contains('-') ? text.PadRight(width) : text.PadLeft(width, m.Groups[2].Value.Contains('0') ? '0' : ' ');
-                }
-                return text;
-            });
-        }
+            int index = int.Parse(m.Groups[1].Value) - 1;
+            return index < args.Length ? args[index]?.ToString() ?? "null" : "null";
+        });
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Mono.Android's Android.Runtime (JNI glue and binding attributes): no Java runs here.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using Java.Interop;
 
@@ -15,7 +14,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
@@ -23,23 +21,15 @@ namespace Android.Runtime
     {
         public RegisterAttribute(string name) { Name = name; }
 
-        public RegisterAttribute(string name, string signature, string connector)
-        {
-            Name = name;
-            Signature = signature;
-            Connector = connector;
-        }
+        public RegisterAttribute(string name, string signature, string connector) { Name = name; }
 
         public string Name { get; }
-        public string Signature { get; }
-        public string Connector { get; }
         public bool DoNotGenerateAcw { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All)]
     public sealed partial class PreserveAttribute : Attribute
     {
-        public bool AllMembers;
         public bool Conditional;
     }
 
@@ -71,13 +61,10 @@ namespace Android.Runtime
 
     public partial struct JValue
     {
-        long value;
-
-        public JValue(bool value) { this.value = value ? 1 : 0; }
-        public JValue(int value) { this.value = value; }
-        public JValue(IntPtr value) { this.value = (long)value; }
-        public JValue(IJavaObject value) { this.value = value == null ? 0 : (long)value.Handle; }
-        public JValue(Java.Lang.Object value) { this.value = value == null ? 0 : (long)value.Handle; }
+        public JValue(bool value) { }
+        public JValue(int value) { }
+        public JValue(IntPtr value) { }
+        public JValue(Java.Lang.Object value) { }
     }
 
     public static partial class JNIEnv
@@ -116,25 +103,9 @@ namespace Android.Runtime
         public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
     }
 
-    public sealed partial class JavaArray<T> : Java.Lang.Object, IList<T>
+    public static partial class JavaArray<T>
     {
-        readonly List<T> items = new List<T>();
-
-        public static JavaArray<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;
         public static IntPtr ToLocalJniHandle(IList<T> value) => IntPtr.Zero;
-
-        public T this[int index] { get => items[index]; set => items[index] = value; }
-        public int Count => items.Count;
-        public bool IsReadOnly => false;
-        public void Add(T item) => items.Add(item);
-        public void Clear() => items.Clear();
-        public bool Contains(T item) => items.Contains(item);
-        public void CopyTo(T[] array, int arrayIndex) => items.CopyTo(array, arrayIndex);
-        public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
-        public int IndexOf(T item) => items.IndexOf(item);
-        public void Insert(int index, T item) => items.Insert(index, item);
-        public bool Remove(T item) => items.Remove(item);
-        public void RemoveAt(int index) => items.RemoveAt(index);
-        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }
 }

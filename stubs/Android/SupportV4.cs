@@ -17,11 +17,7 @@ namespace Android.Support.V4.App
 {
     using View = Android.Views.View;
 
-    public partial class SupportActivity : Activity
-    {
-    }
-
-    public partial class FragmentActivity : SupportActivity
+    public partial class FragmentActivity : Activity
     {
         FragmentManager fragments;
 
@@ -136,7 +132,8 @@ namespace Android.Support.V4.App
             var dialog = Dialog;
             Dialog = null;
             dialog?.Dismiss();
-            if (IsAdded) FragmentManager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
+            var manager = FragmentManager;
+            if (IsAdded) manager.Enqueue(() => manager.Remove(this));
         }
 
         internal override void CreateView()
@@ -274,36 +271,20 @@ namespace Android.Support.V4.App
 
         internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
-
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
-        {
-            operations.Add(() => manager.Add(fragment, manager.Container(containerViewId), tag));
-            return this;
-        }
-
         public FragmentTransaction Add(Fragment fragment, string tag)
         {
             operations.Add(() => manager.Add(fragment, null, tag));
             return this;
         }
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment)
         {
             operations.Add(() =>
             {
                 var container = manager.Container(containerViewId);
                 foreach (var old in manager.Fragments.Where(f => f.container == container)) manager.Remove(old);
-                manager.Add(fragment, container, tag);
+                manager.Add(fragment, container, null);
             });
-            return this;
-        }
-
-        public FragmentTransaction Remove(Fragment fragment)
-        {
-            operations.Add(() => manager.Remove(fragment));
             return this;
         }
 
@@ -319,8 +300,6 @@ namespace Android.Support.V4.App
             manager.Enqueue(Run);
             return 0;
         }
-
-        public int CommitAllowingStateLoss() => Commit();
 
         public void CommitNow() => Run();
 
@@ -362,10 +341,10 @@ namespace Android.Support.V4.App
 
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
-            public Builder SetTicker(string tickerText) { n.Ticker = tickerText; return this; }
+            public Builder SetTicker(string tickerText) => this;
             public Builder SetDefaults(int defaults) => this;
-            public Builder SetChannelId(string channelId) { n.ChannelId = channelId; return this; }
-            public Builder SetSmallIcon(int icon) { n.SmallIcon = icon; return this; }
+            public Builder SetChannelId(string channelId) => this;
+            public Builder SetSmallIcon(int icon) => this;
             public Builder SetColor(int argb) => this;
             public Builder SetAutoCancel(bool autoCancel) { n.AutoCancel = autoCancel; return this; }
             public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
@@ -393,12 +372,6 @@ namespace Android.Support.V4.App
             public IntentBuilder SetText(Java.Lang.ICharSequence text)
             {
                 Intent.PutExtra(Android.Content.Intent.ExtraText, text?.ToString());
-                return this;
-            }
-
-            public IntentBuilder SetText(string text)
-            {
-                Intent.PutExtra(Android.Content.Intent.ExtraText, text);
                 return this;
             }
         }
@@ -453,7 +426,7 @@ namespace Android.Support.V4.Graphics.Drawable
     {
         public static Android.Graphics.Drawables.Drawable Wrap(Android.Graphics.Drawables.Drawable drawable) => drawable;
 
-        public static void SetTint(Android.Graphics.Drawables.Drawable drawable, int tint) => drawable.Tint = tint;
+        public static void SetTint(Android.Graphics.Drawables.Drawable drawable, int tint) { }
     }
 }
 

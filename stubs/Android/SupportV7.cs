@@ -40,20 +40,9 @@ namespace Android.Support.V7.App
         public void SetHomeButtonEnabled(bool enabled) { }
     }
 
-    public partial class AppCompatDialog : Dialog
-    {
-        public AppCompatDialog(Context context) : base(context) { }
-        public AppCompatDialog(Context context, int theme) : base(context, theme) { }
-    }
-
-    public partial class AppCompatDialogFragment : Android.Support.V4.App.DialogFragment
-    {
-        public override Dialog OnCreateDialog(Android.OS.Bundle savedInstanceState) => new AppCompatDialog(Activity);
-    }
-
     // Title, message, an optional view and up to three buttons (shown as button views); a button press runs its
     // handler, then dismisses.
-    public partial class AlertDialog : AppCompatDialog
+    public partial class AlertDialog : Dialog
     {
         readonly SortedDictionary<int, Button> buttons = new SortedDictionary<int, Button>();
         Android.Views.View custom;
@@ -101,16 +90,13 @@ namespace Android.Support.V7.App
             public Builder SetIcon(int iconId) => this;
             public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
             public Builder SetView(Android.Views.View view) { dialog.custom = view; return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button((int)DialogButtonType.Positive, text, handler);
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Button((int)DialogButtonType.Negative, text, handler);
-            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(Context.GetString(textId), handler);
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => Button((int)DialogButtonType.Neutral, text, handler);
+            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Positive, textId, handler);
+            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Negative, textId, handler);
+            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Neutral, textId, handler);
 
-            Builder Button(int which, string text, EventHandler<DialogClickEventArgs> handler)
+            Builder Button(DialogButtonType which, int textId, EventHandler<DialogClickEventArgs> handler)
             {
-                dialog.AddButton(which, text, handler);
+                dialog.AddButton((int)which, Context.GetString(textId), handler);
                 return this;
             }
 
@@ -142,7 +128,6 @@ namespace Android.Support.V7.Preferences
             Title = attrs.Text("title");
             Summary = attrs.Text("summary");
             DefaultValue = attrs["defaultValue"];
-            Visible = attrs.Bool("isPreferenceVisible") ?? true;
             Children = xml.Elements().Select(e => new Preference(e)).ToList();
         }
 
@@ -150,9 +135,9 @@ namespace Android.Support.V7.Preferences
         internal string DefaultValue { get; }
         internal List<Preference> Children { get; }
         public string Key { get; }
-        public string Title { get; set; }
-        public string Summary { get; set; }
-        public bool Visible { get; set; }
+        public string Title { get; }
+        public string Summary { get; }
+        public bool Visible { get; set; } = true;
 
         internal Preference Find(string key) => Key == key ? this : Children.Select(c => c.Find(key)).FirstOrDefault(p => p != null);
     }
@@ -173,11 +158,8 @@ namespace Android.Support.V7.Preferences
             OnCreatePreferences(savedInstanceState, null);
         }
 
-        public void SetPreferencesFromResource(int preferencesResId, string key)
-        {
-            root = new Preference(ResourceStore.ReadXml("xml", preferencesResId));
-            if (key != null) root = root.Find(key) ?? throw new IllegalArgumentException("Preference object with key " + key + " is not a PreferenceScreen");
-        }
+        // The app passes no root key.
+        public void SetPreferencesFromResource(int preferencesResId, string key) => root = new Preference(ResourceStore.ReadXml("xml", preferencesResId));
 
         public Preference FindPreference(string key) => root?.Find(key);
 
@@ -193,7 +175,7 @@ namespace Android.Support.V7.Preferences
             var prefs = PreferenceManager.GetDefaultSharedPreferences(Context);
             foreach (var p in preferences.Where(p => p.Visible))
             {
-                if (p.Kind.EndsWith("SwitchPreference") || p.Kind.EndsWith("SwitchPreferenceCompat") || p.Kind.EndsWith("CheckBoxPreference"))
+                if (p.Kind.EndsWith("SwitchPreferenceCompat"))
                 {
                     var row = new Android.Support.V7.Widget.SwitchCompat(Context) { Text = p.Title, Checked = prefs.GetBoolean(p.Key, p.DefaultValue == "true") };
                     row.CheckedChange += (s, e) => prefs.Edit().PutBoolean(p.Key, e.IsChecked).Commit();
@@ -219,23 +201,15 @@ namespace Android.Support.V7.View.Menu
         internal bool Exclusive { get; set; }
         public IReadOnlyList<MenuItemImpl> Items => items;
 
-        public IMenuItem FindItem(int id)
-        {
-            foreach (var item in items)
-            {
-                if (item.ItemId == id) return item;
-                if (item.SubMenu?.FindItem(id) is IMenuItem found) return found;
-            }
-            return null;
-        }
+        public IMenuItem FindItem(int id) => items.FirstOrDefault(i => i.ItemId == id);
 
         public IMenuItem GetItem(int index) => items[index];
 
         public int Size() => items.Count;
 
-        internal MenuItemImpl Add(int groupId, int itemId, int order, string title)
+        internal MenuItemImpl Add(int itemId, string title)
         {
-            var item = new MenuItemImpl(this, groupId, itemId, title);
+            var item = new MenuItemImpl(this, itemId, title);
             items.Add(item);
             return item;
         }
@@ -245,22 +219,21 @@ namespace Android.Support.V7.View.Menu
     {
         readonly MenuBuilder menu;
 
-        internal MenuItemImpl(MenuBuilder menu, int groupId, int itemId, string title)
+        internal MenuItemImpl(MenuBuilder menu, int itemId, string title)
         {
             this.menu = menu;
-            GroupId = groupId;
             ItemId = itemId;
             Title = title;
         }
 
         public int ItemId { get; }
-        public int GroupId { get; }
         public string Title { get; }
         public bool IsVisible { get; private set; } = true;
         public bool IsChecked { get; private set; }
         public Android.Views.View ActionView { get; internal set; }
         public Android.Support.V4.View.ActionProvider ActionProvider { get; internal set; }
-        public MenuBuilder SubMenu { get; internal set; }
+        // No menu here has a sub-menu.
+        public MenuBuilder SubMenu { get; }
 
         public IMenuItem SetVisible(bool visible)
         {
@@ -268,11 +241,11 @@ namespace Android.Support.V7.View.Menu
             return this;
         }
 
-        // Checking an item of a group (or of an exclusive menu) unchecks the others.
+        // Checking an item of an exclusive menu unchecks the others.
         public IMenuItem SetChecked(bool @checked)
         {
-            if (@checked && (GroupId != 0 || menu.Exclusive))
-                foreach (var other in menu.Items.Where(i => i.GroupId == GroupId)) other.IsChecked = false;
+            if (@checked && menu.Exclusive)
+                foreach (var other in menu.Items) other.IsChecked = false;
             IsChecked = @checked;
             return this;
         }
@@ -328,18 +301,6 @@ namespace Android.Support.V7.Widget
         public AppCompatImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public partial class AppCompatImageButton : ImageButton
-    {
-        public AppCompatImageButton(Context context) : base(context) { }
-        public AppCompatImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public partial class AppCompatSeekBar : SeekBar
-    {
-        public AppCompatSeekBar(Context context) : base(context) { }
-        public AppCompatSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     public partial class SwitchCompat : CompoundButton
     {
         public SwitchCompat(Context context) : base(context) { }
@@ -352,14 +313,8 @@ namespace Android.Support.V7.Widget
         public CardView(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public partial class LinearLayoutCompat : ViewGroup
-    {
-        public LinearLayoutCompat(Context context) : base(context) { }
-        public LinearLayoutCompat(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     // A query typed by the host goes to the listener as the user's typing would.
-    public partial class SearchView : LinearLayoutCompat
+    public partial class SearchView : ViewGroup
     {
         IOnQueryTextListener listener;
 
@@ -390,9 +345,7 @@ namespace Android.Support.V7.Widget
     {
         public ShareActionProvider(Context context) : base(context) { }
 
-        public Intent ShareIntent { get; private set; }
-
-        public void SetShareIntent(Intent shareIntent) { ShareIntent = shareIntent; }
+        public void SetShareIntent(Intent shareIntent) { }
     }
 
     // A popup of menu items, listed in AndroidHost.Popups while shown; the host picks an item by id.
@@ -456,8 +409,6 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public IReadOnlyList<ViewHolder> Holders => holders;
-
         public Adapter GetAdapter() => adapter;
 
         public void SetAdapter(Adapter adapter)
@@ -497,7 +448,6 @@ namespace Android.Support.V7.Widget
         {
             foreach (var l in scrollListeners.ToList())
             {
-                l.OnScrolled(this, 0, 0);
                 l.OnScrollStateChanged(this, ScrollStateIdle);
             }
         }
@@ -540,13 +490,8 @@ namespace Android.Support.V7.Widget
             public void NotifyDataSetChanged() => recycler?.RequestLayout();
             public void NotifyItemChanged(int position) => recycler?.RequestLayout();
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => recycler?.RequestLayout();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => recycler?.RequestLayout();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount, Java.Lang.Object payload) => recycler?.RequestLayout();
-            public void NotifyItemInserted(int position) => recycler?.RequestLayout();
             public void NotifyItemRangeInserted(int positionStart, int itemCount) => recycler?.RequestLayout();
             public void NotifyItemRemoved(int position) => recycler?.RequestLayout();
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => recycler?.RequestLayout();
-            public void NotifyItemMoved(int fromPosition, int toPosition) => recycler?.RequestLayout();
         }
 
         public abstract partial class ViewHolder : Java.Lang.Object
@@ -557,7 +502,6 @@ namespace Android.Support.V7.Widget
 
             public Android.Views.View ItemView { get; }
             public int AdapterPosition => position;
-            public int LayoutPosition => position;
         }
 
         public abstract partial class LayoutManager : Java.Lang.Object
@@ -576,7 +520,6 @@ namespace Android.Support.V7.Widget
         public abstract partial class OnScrollListener : Java.Lang.Object
         {
             public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
-            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
         }
     }
 

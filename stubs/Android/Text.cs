@@ -18,13 +18,9 @@ namespace Android.Text
         void After(IEditable s);
     }
 
-    [Flags]
     public enum SpanTypes
     {
-        InclusiveExclusive = 17,
-        InclusiveInclusive = 18,
         ExclusiveExclusive = 33,
-        ExclusiveInclusive = 34,
     }
 
     public partial interface ISpanned : ICharSequence
@@ -45,14 +41,13 @@ namespace Android.Text
         IEditable Delete(int st, int en);
     }
 
-    // Text and its spans; spans move with edits as Android's do (start/end inclusive or exclusive by flags).
+    // Text and its spans; spans move with edits as Android's exclusive-exclusive spans do.
     public abstract partial class SpannableStringInternal : Java.Lang.Object, ISpannable
     {
         sealed partial class Span
         {
             public Java.Lang.Object What;
             public int Start, End;
-            public SpanTypes Flags;
         }
 
         internal readonly StringBuilder text = new StringBuilder();
@@ -73,7 +68,7 @@ namespace Android.Text
         {
             if (start < 0 || end < start || end > text.Length) throw new IndexOutOfBoundsException("setSpan (" + start + " ... " + end + ") ends beyond length " + text.Length);
             RemoveSpan(what);
-            spans.Add(new Span { What = what, Start = start, End = end, Flags = flags });
+            spans.Add(new Span { What = what, Start = start, End = end });
         }
 
         public void RemoveSpan(Java.Lang.Object what) => spans.RemoveAll(s => s.What == what);
@@ -97,7 +92,7 @@ namespace Android.Text
                 s.Start = s.Start >= end ? s.Start - removed : System.Math.Min(s.Start, start);
                 s.End = s.End >= end ? s.End - removed : System.Math.Min(s.End, start);
             }
-            spans.RemoveAll(s => s.Start == s.End && s.Flags == SpanTypes.ExclusiveExclusive && removed > 0);
+            if (removed > 0) spans.RemoveAll(s => s.Start == s.End);
             InsertText(start, source);
         }
 
@@ -109,14 +104,12 @@ namespace Android.Text
             if (n > 0)
                 foreach (var s in spans)
                 {
-                    bool startInclusive = ((int)s.Flags & 0xF0) == 0x10, endInclusive = ((int)s.Flags & 0x0F) == 0x02;
-                    if (s.Start > at || (s.Start == at && !startInclusive && s.End > at)) s.Start += n;
-                    if (s.End > at || (s.End == at && endInclusive)) s.End += n;
-                    if (s.Start > s.End) s.Start = s.End;
+                    if (s.Start > at || (s.Start == at && s.End > at)) s.Start += n;
+                    if (s.End > at) s.End += n;
                 }
             if (source is SpannableStringInternal other && other != this)
                 foreach (var s in other.spans)
-                    spans.Add(new Span { What = s.What, Start = s.Start + at, End = s.End + at, Flags = s.Flags });
+                    spans.Add(new Span { What = s.What, Start = s.Start + at, End = s.End + at });
         }
     }
 
@@ -175,18 +168,11 @@ namespace Android.Text
         public IEditable Editable { get; }
     }
 
-    public partial class ClipboardManager : Java.Lang.Object
-    {
-    }
 }
 
 namespace Android.Text.Style
 {
     public abstract partial class CharacterStyle : Java.Lang.Object
-    {
-    }
-
-    public abstract partial class MetricAffectingSpan : CharacterStyle
     {
     }
 
@@ -197,23 +183,17 @@ namespace Android.Text.Style
 
     public partial class ForegroundColorSpan : CharacterStyle
     {
-        public ForegroundColorSpan(Color color) { ForegroundColor = color.ToArgb(); }
-
-        public int ForegroundColor { get; }
+        public ForegroundColorSpan(Color color) { }
     }
 
-    public partial class RelativeSizeSpan : MetricAffectingSpan
+    public partial class RelativeSizeSpan : CharacterStyle
     {
-        public RelativeSizeSpan(float proportion) { SizeChange = proportion; }
-
-        public float SizeChange { get; }
+        public RelativeSizeSpan(float proportion) { }
     }
 
-    public partial class StyleSpan : MetricAffectingSpan
+    public partial class StyleSpan : CharacterStyle
     {
-        public StyleSpan(TypefaceStyle style) { Style = style; }
-
-        public TypefaceStyle Style { get; }
+        public StyleSpan(TypefaceStyle style) { }
     }
 }
 

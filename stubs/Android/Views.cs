@@ -12,13 +12,6 @@ using Android.Util;
 
 namespace Android.Views
 {
-    public partial class ContextThemeWrapper : ContextWrapper
-    {
-        public ContextThemeWrapper() { }
-        public ContextThemeWrapper(Context context, int themeResId) : base(context) { }
-        protected ContextThemeWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
     public enum ViewStates
     {
         Visible = 0,
@@ -40,12 +33,9 @@ namespace Android.Views
 
         public Context Context => context;
         public virtual int Id { get; set; } = NoId;
-        public Java.Lang.Object Tag { get; set; }
         public virtual bool Enabled { get; set; } = true;
         public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
         public IViewParent Parent { get; internal set; }
-        public bool IsFocused => Window?.focused == this;
-        public Color BackgroundColor { get; private set; }
         public ColorStateList BackgroundTintList { get; set; }
         public IBinder WindowToken => Window == null ? null : new Binder();
 
@@ -116,7 +106,7 @@ namespace Android.Views
             if (Window?.focused == this) Window.focused = null;
         }
 
-        public void SetBackgroundColor(Color color) { BackgroundColor = color; }
+        public void SetBackgroundColor(Color color) { }
 
         protected virtual void DispatchRestoreInstanceState(SparseArray container) { }
 
@@ -210,18 +200,12 @@ namespace Android.Views
 
         internal LayoutInflater(Context context) { this.context = context; }
 
-        public Context Context => context;
-
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
-        public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
+        // No caller attaches to the root.
+        public View Inflate(int resource, ViewGroup root) => LayoutReader.Inflate(context, resource);
 
-        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => LayoutReader.Inflate(context, resource, root, attachToRoot);
-    }
-
-    public partial class InflateException : Java.Lang.RuntimeException
-    {
-        public InflateException(string message) : base(message) { }
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => LayoutReader.Inflate(context, resource);
     }
 
     public partial class MenuInflater : Java.Lang.Object
@@ -257,17 +241,13 @@ namespace Android.Views
 
         public View DecorView { get; }
         public View CurrentFocus => focused;
-        public WindowManagerFlags Flags { get; private set; }
-        public SoftInput SoftInputMode { get; private set; }
-        public Color StatusBarColor { get; private set; }
-        public Color NavigationBarColor { get; private set; }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
 
-        public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
-        public void ClearFlags(WindowManagerFlags flags) { Flags &= ~flags; }
-        public void SetSoftInputMode(SoftInput mode) { SoftInputMode = mode; }
-        public void SetStatusBarColor(Color color) { StatusBarColor = color; }
-        public void SetNavigationBarColor(Color color) { NavigationBarColor = color; }
+        public void AddFlags(WindowManagerFlags flags) { }
+        public void ClearFlags(WindowManagerFlags flags) { }
+        public void SetSoftInputMode(SoftInput mode) { }
+        public void SetStatusBarColor(Color color) { }
+        public void SetNavigationBarColor(Color color) { }
 
         internal void SetContentView(View view)
         {

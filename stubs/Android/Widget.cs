@@ -18,7 +18,7 @@ namespace Android.Widget
     public partial class TextView : View, ITextWatcherOwner
     {
         ICharSequence text = new Java.Lang.String("");
-        int selectionStart, selectionEnd;
+        int selectionStart;
 
         public TextView(Context context) : base(context) { }
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -39,9 +39,7 @@ namespace Android.Widget
         public string Hint { get; set; }
         public string Error { get; set; }
         public IMovementMethod MovementMethod { get; set; }
-        public Color TextColor { get; private set; }
         public int SelectionStart => selectionStart;
-        public int SelectionEnd => selectionEnd;
         public IEditable EditableText => text as IEditable;
         protected virtual bool IsEditable => false;
 
@@ -59,11 +57,11 @@ namespace Android.Widget
             var old = text;
             int before = old.Length(), after = value.Length();
             BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, before, after));
-            if (IsEditable || type == BufferType.Editable) text = new SpannableStringBuilder(value) { Owner = this };
+            if (IsEditable) text = new SpannableStringBuilder(value) { Owner = this };
             else if (type == BufferType.Spannable && !(value is ISpannable)) text = new SpannableString(value);
             else text = value;
             if (old is SpannableStringBuilder b && b.Owner == this) b.Owner = null;
-            selectionStart = selectionEnd = 0;
+            selectionStart = 0;
             TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before, after));
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(text as IEditable));
         }
@@ -74,7 +72,6 @@ namespace Android.Widget
         void ITextWatcherOwner.On(ICharSequence s, int start, int before, int count)
         {
             selectionStart = Shift(selectionStart, start, before, count);
-            selectionEnd = Shift(selectionEnd, start, before, count);
             TextChanged?.Invoke(this, new TextChangedEventArgs(s, start, before, count));
         }
 
@@ -87,10 +84,9 @@ namespace Android.Widget
         {
             if (start < 0 || stop < 0 || start > text.Length() || stop > text.Length()) throw new IndexOutOfBoundsException("setSpan (" + start + " ... " + stop + ") ends beyond length " + text.Length());
             selectionStart = start;
-            selectionEnd = stop;
         }
 
-        public void SetTextColor(Color color) { TextColor = color; }
+        public void SetTextColor(Color color) { }
 
         internal override void ApplyAttributes(XmlAttributeSet attrs)
         {
@@ -120,7 +116,6 @@ namespace Android.Widget
 
             public static BufferType Normal { get; } = new BufferType();
             public static BufferType Spannable { get; } = new BufferType();
-            public static BufferType Editable { get; } = new BufferType();
         }
     }
 
@@ -208,30 +203,9 @@ namespace Android.Widget
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public Drawable Drawable { get; private set; }
-        public int ImageResource { get; private set; }
-        public Bitmap ImageBitmap { get; private set; }
-
-        public void SetImageResource(int resId)
-        {
-            ImageResource = resId;
-            Drawable = null;
-            ImageBitmap = null;
-        }
-
-        public void SetImageDrawable(Drawable drawable)
-        {
-            Drawable = drawable;
-            ImageResource = 0;
-            ImageBitmap = null;
-        }
-
-        public void SetImageBitmap(Bitmap bm)
-        {
-            ImageBitmap = bm;
-            Drawable = null;
-            ImageResource = 0;
-        }
+        public void SetImageResource(int resId) { }
+        public void SetImageDrawable(Drawable drawable) { }
+        public void SetImageBitmap(Bitmap bm) { }
     }
 
     public partial class ImageButton : ImageView
@@ -258,23 +232,10 @@ namespace Android.Widget
 
         public virtual void SetProgress(int value, bool animate) => progress = Math.Clamp(value, 0, Max);
 
-        internal override void ApplyAttributes(XmlAttributeSet attrs)
-        {
-            Indeterminate = attrs.Bool("indeterminate") ?? false;
-            Max = attrs.Int("max") ?? 100;
-            progress = attrs.Int("progress") ?? 0;
-        }
-
         internal override string Describe() => Indeterminate ? "(busy)" : progress + "/" + Max;
     }
 
-    public abstract partial class AbsSeekBar : ProgressBar
-    {
-        public AbsSeekBar(Context context) : base(context) { }
-        public AbsSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public partial class SeekBar : AbsSeekBar
+    public partial class SeekBar : ProgressBar
     {
         IOnSeekBarChangeListener listener;
 
@@ -288,15 +249,6 @@ namespace Android.Widget
             int old = Progress;
             base.SetProgress(value, animate);
             if (old != Progress) listener?.OnProgressChanged(this, Progress, false);
-        }
-
-        // The user drags the thumb to a position.
-        public void Drag(int value)
-        {
-            listener?.OnStartTrackingTouch(this);
-            base.SetProgress(value, false);
-            listener?.OnProgressChanged(this, Progress, true);
-            listener?.OnStopTrackingTouch(this);
         }
 
         public partial interface IOnSeekBarChangeListener : IJavaObject
@@ -320,35 +272,10 @@ namespace Android.Widget
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    // Checking one of its radio buttons unchecks the others.
-    public partial class RadioGroup : LinearLayout
-    {
-        public RadioGroup(Context context) : base(context) { }
-        public RadioGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        public override void AddView(View child, int index)
-        {
-            base.AddView(child, index);
-            if (child is RadioButton radio)
-                radio.CheckedChange += (s, e) =>
-                {
-                    if (!e.IsChecked) return;
-                    foreach (var other in Children)
-                        if (other != radio && other is RadioButton r) r.Checked = false;
-                };
-        }
-    }
-
     public partial class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public partial class AbsoluteLayout : ViewGroup
-    {
-        public AbsoluteLayout(Context context) : base(context) { }
-        public AbsoluteLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public partial class ScrollView : FrameLayout

@@ -170,20 +170,9 @@ namespace ChatServer
 				ChatFrame request;
 				while ((request = ChatFrame.Read(c.Stream)) != null)
 				{
-					switch (request.Kind)
+					if (request.Kind == ChatFrameKind.Post)
 					{
-						case ChatFrameKind.Post:
-							Post(c, request);
-							break;
-						case ChatFrameKind.Read:
-							lock (store)
-							{
-								if (store.ReadBy.TryGetValue(request.ServerId, out var readers))
-								{
-									readers.Add(c.Uid);
-								}
-							}
-							break;
+						Post(c, request);
 					}
 				}
 			}
@@ -233,7 +222,6 @@ namespace ChatServer
 					TimeStamp = id
 				};
 				store.Messages[id] = message;
-				store.ReadBy[id] = new HashSet<long>();
 			}
 			foreach (var uid in receivers)
 			{
@@ -245,8 +233,7 @@ namespace ChatServer
 		{
 			if (type == UidType.GroupChat)
 			{
-				if (!store.Groups.TryGetValue(receiver, out var group) || !group.Members.TryGetValue(sender, out var member)
-					|| (group.RejectButAdmin && !member.IsAdmin))
+				if (!store.Groups.TryGetValue(receiver, out var group) || !group.Members.ContainsKey(sender))
 				{
 					return null;
 				}

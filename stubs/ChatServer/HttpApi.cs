@@ -9,6 +9,7 @@ using System.Security.Cryptography;
 using System.Text;
 using AccessPoint.API.Models;
 using AccessPoint.API.V1.Models;
+using Bellanex.AccessPoint.API;
 using Bellanex.AppLink;
 using Bellanex.Chat.Common.Protocol;
 using Bellanex.ChatClient.VM;
@@ -85,7 +86,7 @@ namespace ChatServer
 			{
 				var error = e as ApiException ?? new ApiException(400, "InvalidRequest", "发至服务器的请求无效。");
 				response.StatusCode = error.Status;
-				var data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new APIError { Code = error.Code, Message = error.Message }));
+				var data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new ErrorInfo { Code = error.Code, Message = error.Message }));
 				response.ContentType = "application/json";
 				response.OutputStream.Write(data, 0, data.Length);
 			}
@@ -124,7 +125,7 @@ namespace ChatServer
 					case "/api/User/Nickname": return Nickname(Auth(r), r.Json);
 					case "/api/User/Password": return Password(Auth(r), r.Json);
 					case "/api/User/Avatar": return Avatar(Auth(r), r);
-					case "/api/User/DeviceToken": return DeviceToken(Auth(r), r.As<DevicePushInfo>(), true);
+					case "/api/User/DeviceToken": return DeviceToken(Auth(r), r.As<DevicePushInfo>());
 					case "/api/User/Logout": return Logout(Auth(r), r);
 					case "/api/Contacts/Delete": return DeleteContact(Auth(r), r.Json);
 					case "/api/Session/Mute": return Mute(Auth(r), r.Json);
@@ -308,8 +309,8 @@ namespace ChatServer
 						var self = g.Members[user.Uid];
 						return new APISyncGroup
 						{
-							Info = new APIGroupChatInfo { GID = g.Gid, ChatGroupType = g.Type, Name = g.Name, Avatar = g.Avatar, School_ID = g.SchoolId, School_Class_ID = g.ClassId },
-							Settings = new APIGroupChatSettings { MuteButAdmin = g.MuteButAdmin, RejectButAdmin = g.RejectButAdmin, MuteUtcTime = new List<SilentTimeSpan>() },
+							Info = new APIGroupChatInfo { GID = g.Gid, ChatGroupType = g.Type, Name = g.Name, School_ID = g.SchoolId, School_Class_ID = g.ClassId },
+							Settings = new APIGroupChatSettings { MuteUtcTime = new List<SilentTimeSpan>() },
 							Figure = new APIUserFigure { Muted = self.Muted, ShowName = self.ShowName },
 							Members = g.Members.Values.Select(m => new APIGroupMember { Uid = m.Uid, Nickname = m.Nickname, IsAdmin = m.IsAdmin }).ToList()
 						};
@@ -366,23 +367,14 @@ namespace ChatServer
 			return user.ToApi();
 		}
 
-		private object DeviceToken(User user, DevicePushInfo device, bool add)
+		private object DeviceToken(User user, DevicePushInfo device)
 		{
-			lock (store)
-			{
-				user.Devices.Remove(device);
-				if (add)
-				{
-					user.Devices.Add(device);
-					Log($"[push] {user.Mobile}: {device.Provider} {device.DeviceToken}");
-				}
-			}
+			Log($"[push] {user.Mobile}: {device.Provider} {device.DeviceToken}");
 			return null;
 		}
 
 		private object Logout(User user, Request r)
 		{
-			DeviceToken(user, r.As<DevicePushInfo>(), false);
 			var key = r.Context.Request.Headers["SessionKey"];
 			lock (store)
 			{
@@ -783,7 +775,7 @@ namespace ChatServer
 				else if (store.Groups.TryGetValue(link.Id, out var group))
 				{
 					var school = group.SchoolId == null ? null : store.Schools[group.SchoolId.Value];
-					decoded.Group = new AppLink_ChatGroupInfo_V2 { Chat_Group_ID = group.Gid, Name = group.Name, Avatar = group.Avatar, School_ID = school?.Id, School_Name = school?.Name };
+					decoded.Group = new AppLink_ChatGroupInfo_V2 { Chat_Group_ID = group.Gid, Name = group.Name, School_ID = school?.Id, School_Name = school?.Name };
 				}
 				else
 				{

@@ -19,7 +19,6 @@ namespace ChatServer
 		public byte[] Hash;
 		public readonly HashSet<long> Contacts = new HashSet<long>();
 		public readonly HashSet<long> MutedUsers = new HashSet<long>();
-		public readonly List<DevicePushInfo> Devices = new List<DevicePushInfo>();
 
 		public void SetPassword(string password)
 		{
@@ -56,12 +55,9 @@ namespace ChatServer
 	{
 		public long Gid;
 		public string Name;
-		public string Avatar;
 		public ChatGroupType Type;
 		public long? SchoolId;
 		public long? ClassId;
-		public bool MuteButAdmin;
-		public bool RejectButAdmin;
 		public readonly Dictionary<long, Member> Members = new Dictionary<long, Member>();
 	}
 
@@ -110,7 +106,6 @@ namespace ChatServer
 		public readonly Dictionary<long, School> Schools = new Dictionary<long, School>();
 		public readonly Dictionary<long, Notification> Notifications = new Dictionary<long, Notification>();
 		public readonly Dictionary<long, MessageForClient> Messages = new Dictionary<long, MessageForClient>();
-		public readonly Dictionary<long, HashSet<long>> ReadBy = new Dictionary<long, HashSet<long>>();
 		public readonly Dictionary<string, StoredFile> Files = new Dictionary<string, StoredFile>();
 		public readonly Dictionary<string, Link> Links = new Dictionary<string, Link>();
 		public readonly Dictionary<string, Code> Captchas = new Dictionary<string, Code>();

@@ -10,13 +10,11 @@ namespace VannikTech.Emojis
 {
     public class EmojiTextView : AppCompatTextView
     {
-        public EmojiTextView(Context context) : base(context) { }
         public EmojiTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class EmojiEditText : AppCompatEditText
     {
-        public EmojiEditText(Context context) : base(context) { }
         public EmojiEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 

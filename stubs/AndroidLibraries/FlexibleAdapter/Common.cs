@@ -7,13 +7,7 @@ using Android.Widget;
 
 namespace DavideSteduto.FlexibleAdapter.Common
 {
-    public interface IFlexibleLayoutManager
-    {
-        int FindFirstCompletelyVisibleItemPosition();
-        int FindLastCompletelyVisibleItemPosition();
-    }
-
-    public class SmoothScrollLinearLayoutManager : LinearLayoutManager, IFlexibleLayoutManager
+    public class SmoothScrollLinearLayoutManager : LinearLayoutManager
     {
         public SmoothScrollLinearLayoutManager(Context context) : base(context) { }
     }
@@ -58,7 +52,6 @@ namespace DavideSteduto.FlexibleAdapter.FastScroller
 {
     public class FastScroller : FrameLayout
     {
-        public FastScroller(Context context) : base(context) { }
         public FastScroller(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
-using DavideSteduto.FlexibleAdapter.Common;
 using DavideSteduto.FlexibleAdapter.Items;
 using Object = Java.Lang.Object;
 
@@ -47,7 +46,7 @@ namespace DavideSteduto.FlexibleAdapter
 
         public IList CurrentItems => shown.ToList();
 
-        public IFlexibleLayoutManager FlexibleLayoutManager => recyclerView?.GetLayoutManager() as IFlexibleLayoutManager;
+        public LinearLayoutManager FlexibleLayoutManager => recyclerView?.GetLayoutManager() as LinearLayoutManager;
 
         public bool IsFiltering => !string.IsNullOrEmpty(filter?.ToString());
 

@@ -33,20 +33,15 @@ namespace DavideSteduto.FlexibleAdapter.Items
 
 namespace DavideSteduto.FlexibleAdapter.ViewHolders
 {
-    public abstract class ContentViewHolder : RecyclerView.ViewHolder
-    {
-        protected ContentViewHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view) { }
-    }
-
     // Taps and long presses on the row (or on the views the holder registers itself with) go to
     // the adapter's item listeners with the row's position.
-    public abstract class FlexibleViewHolder : ContentViewHolder, View.IOnClickListener, View.IOnLongClickListener
+    public abstract class FlexibleViewHolder : RecyclerView.ViewHolder, View.IOnClickListener, View.IOnLongClickListener
     {
         readonly FlexibleAdapter adapter;
 
         protected FlexibleViewHolder(View view, FlexibleAdapter adapter) : this(view, adapter, false) { }
 
-        protected FlexibleViewHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
+        protected FlexibleViewHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view)
         {
             this.adapter = adapter;
             if (adapter.MItemClickListener != null) view.SetOnClickListener(this);

@@ -28,9 +28,9 @@ namespace BumpTech.GlideLib
 
         internal RequestBuilder(object model) { this.model = model; }
 
-        public RequestBuilder Apply(BaseRequestOptions options)
+        public RequestBuilder Apply(RequestOptions options)
         {
-            this.options = (RequestOptions)options;
+            this.options = options;
             return this;
         }
 
@@ -43,11 +43,10 @@ namespace BumpTech.GlideLib
             view.SetImageDrawable(FailedDrawable);
         }
 
-        public ITarget Into(ITarget target)
+        public void Into(SimpleTarget target)
         {
             target.OnLoadStarted(options.PlaceholderDrawable);
             target.OnLoadFailed(FailedDrawable);
-            return target;
         }
 
         Drawable FailedDrawable => model == null ? options.FallbackDrawable ?? options.PlaceholderDrawable : options.PlaceholderDrawable;
@@ -56,11 +55,7 @@ namespace BumpTech.GlideLib
 
 namespace BumpTech.GlideLib.Requests
 {
-    public abstract class BaseRequestOptions : Java.Lang.Object
-    {
-    }
-
-    public class RequestOptions : BaseRequestOptions
+    public class RequestOptions : Java.Lang.Object
     {
         internal Drawable PlaceholderDrawable { get; private set; }
         internal Drawable FallbackDrawable { get; private set; }
@@ -83,22 +78,11 @@ namespace BumpTech.GlideLib.Requests
 
 namespace BumpTech.GlideLib.Requests.Target
 {
-    public interface ITarget : IJavaObject
-    {
-        void OnLoadStarted(Drawable placeholder);
-        void OnLoadFailed(Drawable errorDrawable);
-        void OnResourceReady(Java.Lang.Object resource, Transition.ITransition transition);
-    }
-
-    public abstract class BaseTarget : Java.Lang.Object, ITarget
+    public abstract class SimpleTarget : Java.Lang.Object
     {
         public virtual void OnLoadStarted(Drawable placeholder) { }
         public virtual void OnLoadFailed(Drawable errorDrawable) { }
         public abstract void OnResourceReady(Java.Lang.Object resource, Transition.ITransition transition);
-    }
-
-    public abstract class SimpleTarget : BaseTarget
-    {
     }
 }
 

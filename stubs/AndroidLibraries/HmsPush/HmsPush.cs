@@ -45,11 +45,11 @@ namespace HuaWei.HMS.Agent
 
         public sealed class Push : Java.Lang.Object
         {
-            // The request is accepted (0); the token itself reaches PushReceiver as a broadcast.
-            public static void GetToken(IGetTokenHandler handler) => handler?.OnResult(0);
+            // The token reaches PushReceiver as a broadcast.
+            public static void GetToken(IGetTokenHandler handler) { }
 
             // Notification messages are shown by the system, which does not exist here.
-            public static void EnableReceiveNotifyMsg(bool enable, IEnableReceiveNotifyMsgHandler handler) => handler?.OnResult(0);
+            public static void EnableReceiveNotifyMsg(bool enable, IEnableReceiveNotifyMsgHandler handler) { }
         }
     }
 }
@@ -58,11 +58,9 @@ namespace HuaWei.HMS.Agent.Push.Handler
 {
     public interface IGetTokenHandler : IJavaObject
     {
-        void OnResult(int rst);
     }
 
     public interface IEnableReceiveNotifyMsgHandler : IJavaObject
     {
-        void OnResult(int rst);
     }
 }

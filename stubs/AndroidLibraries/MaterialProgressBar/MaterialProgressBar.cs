@@ -7,7 +7,6 @@ namespace ZhangHai.MaterialProgressBar
 {
     public class MaterialProgressBar : ProgressBar
     {
-        public MaterialProgressBar(Context context) : base(context) { }
         public MaterialProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 }

@@ -42,9 +42,9 @@ namespace Plugin.CurrentActivity
 
 namespace Plugin.DeviceInfo.Abstractions
 {
-    public enum Idiom { Unknown, Phone }
+    public enum Idiom { Phone }
 
-    public enum Platform { Unknown, Android }
+    public enum Platform { Android }
 }
 
 namespace Plugin.DeviceInfo

@@ -12,10 +12,9 @@ namespace ZXing.Mobile
     {
     }
 
-    // Draws each module of the matrix as one pixel, Foreground where set, Background elsewhere.
+    // Draws each module of the matrix as one pixel, black where set, Background elsewhere.
     public class BitmapRenderer : IBarcodeRenderer<Bitmap>
     {
-        public Color Foreground { get; set; } = Color.Black;
         public Color Background { get; set; } = Color.White;
 
         public Bitmap Render(BitMatrix matrix, BarcodeFormat format, string content) => Render(matrix, format, content, null);
@@ -26,7 +25,7 @@ namespace ZXing.Mobile
             var pixels = new int[width * height];
             for (int y = 0; y < height; y++)
                 for (int x = 0; x < width; x++)
-                    pixels[y * width + x] = matrix[x, y] ? Foreground.ToArgb() : Background.ToArgb();
+                    pixels[y * width + x] = matrix[x, y] ? Color.Black.ToArgb() : Background.ToArgb();
             var bitmap = Bitmap.CreateBitmap(width, height, Bitmap.Config.Argb8888);
             bitmap.SetPixels(pixels, 0, width, 0, 0, width, height);
             return bitmap;

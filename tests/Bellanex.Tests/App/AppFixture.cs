@@ -1,17 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.Runtime;
 using Android.Support.Design.Widget;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using Bellanex.ChatClient.VM;
 using Bellanex.Client.AndroidClient;
 using Bellanex.Client.AndroidClient.Activities;
 using Bellanex.Interfaces;
 using Bellanex.Tests.Client;
 using Xunit;
+using ChatScreen = Bellanex.Client.AndroidClient.Activities.Chat;
 
 namespace Bellanex.Tests.App
 {
@@ -116,6 +120,25 @@ namespace Bellanex.Tests.App
         public static void Press(int text) => Assert.True(AndroidHost.Tap(Wait(() => AndroidHost.Dialogs.Count > 0 ? AndroidHost.FindView(Text(text)) : null)));
 
         public static string Snackbar(string text) => Wait(() => AndroidHost.Snackbars.Select(s => s.Text).FirstOrDefault(t => t == text));
+
+        /// <summary>
+        /// Opens the chat with a contact through its menu on the contacts tab.
+        /// </summary>
+        public static void ChatFromContacts(string name)
+        {
+            Assert.True(AndroidHost.LongPress(Item(name)));
+            Assert.True(AndroidHost.Popups.Last().PerformItemClick(AndroidHost.IdOf("ContactActionChat")));
+            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
+        }
+
+        /// <summary>
+        /// Pumps the UI queue until a plain client reports the message.
+        /// </summary>
+        public static SQLiteChatMessage Received(Task<object> next)
+        {
+            Until(() => next.IsCompleted);
+            return ((List<SQLiteChatMessage>)next.Result).Single();
+        }
 
         public void Dispose()
         {

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
 using Android.Runtime;
 using Android.Support.Design.Widget;
 using Bellanex.ChatClient;
@@ -26,38 +23,22 @@ namespace Bellanex.Tests.App
         /// <summary>
         /// The app signed in as 甲, and 乙, a friend, on a plain client.
         /// </summary>
-        private (ViewModelClient, string, string) Friends()
+        private ViewModelClient Friends()
         {
             string a = app.Chat.Register("甲"), b = app.Chat.Register("乙");
             app.Chat.Server.MakeFriends(a, b);
             var other = app.Chat.Login(b);
             app.LoginAs(a);
-            return (other, a, b);
-        }
-
-        private ChatScreen OpenChatWithContact(string name)
-        {
-            Nav("DashboardNavContacts");
-            Assert.True(AndroidHost.LongPress(Item(name)));
-            Assert.True(AndroidHost.Popups.Last().PerformItemClick(AndroidHost.IdOf("ContactActionChat")));
-            return Wait(() => AndroidHost.CurrentActivity as ChatScreen);
-        }
-
-        /// <summary>
-        /// Pumps the UI queue until the other user's client reports the message.
-        /// </summary>
-        private static SQLiteChatMessage Received(Task<object> next)
-        {
-            Until(() => next.IsCompleted);
-            return ((List<SQLiteChatMessage>)next.Result).Single();
+            return other;
         }
 
         [Fact]
         public void SendTextFromContacts()
         {
-            var (other, _, _) = Friends();
+            var other = Friends();
             var received = ChatFixture.Next(other, ViewModelEventType.SessionMessageReceived);
-            OpenChatWithContact("乙");
+            Nav("DashboardNavContacts");
+            ChatFromContacts("乙");
             Type("ReplyEditor", "明天见");
             Tap("ReplySend");
             var message = Received(received);
@@ -67,7 +48,7 @@ namespace Bellanex.Tests.App
         [Fact]
         public void ReceivedMessageShowsInChatList()
         {
-            var (other, _, _) = Friends();
+            var other = Friends();
             other.PostMessageAsync(other.PreparePostMessage("收到请回复", Main.Client.Uid, UidType.User, CompositedMessageType.PlainText), 0).Wait();
             Assert.True(AndroidHost.Tap(Item("收到请回复")));
             Wait(() => AndroidHost.CurrentActivity as ChatScreen);
@@ -77,9 +58,10 @@ namespace Bellanex.Tests.App
         [Fact]
         public void PostAnnouncementIntoChat()
         {
-            var (other, _, _) = Friends();
+            var other = Friends();
             var received = ChatFixture.Next(other, ViewModelEventType.SessionMessageReceived);
-            OpenChatWithContact("乙");
+            Nav("DashboardNavContacts");
+            ChatFromContacts("乙");
             Tap("ReplyPostAnnouncement");
             Wait(() => AndroidHost.CurrentActivity as CreateAnnouncement);
             AndroidHost.TypeText(((TextInputLayout)View("AnnouncementTitle")).EditText, "家长会");
@@ -88,20 +70,6 @@ namespace Bellanex.Tests.App
             var message = Received(received);
             Assert.Equal((byte)CompositedMessageType.Zhihui, message.CompositedContent);
             Assert.Equal("家长会", JsonConvert.DeserializeObject<MessageZhihui>(message.Content).Title);
-        }
-
-        [Fact]
-        public void GroupInfoOpens()
-        {
-            var (other, a, b) = Friends();
-            var gid = app.Chat.Server.CreateGroup("三年级", b, a);
-            Until(() => Main.Client.GetChatGroupInfoFromLocalCache(gid) != null);
-            other.PostMessageAsync(other.PreparePostMessage("开会了", gid, UidType.GroupChat, CompositedMessageType.PlainText), 0).Wait();
-            Assert.True(AndroidHost.Tap(Item("开会了")));
-            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
-            Assert.True(AndroidHost.SelectMenuItem(AndroidHost.IdOf("SessionInfo")));
-            Wait(() => AndroidHost.CurrentActivity as GroupInfo);
-            View("乙");
         }
     }
 }

@@ -48,22 +48,15 @@ namespace Bellanex.Tests.App
             var other = app.Chat.Login(friend);
             app.LoginAs(me);
             Nav("DashboardNavContacts");
-            ChatFromContacts();
+            ChatFromContacts("乙");
             return other;
-        }
-
-        private static void ChatFromContacts()
-        {
-            Assert.True(AndroidHost.LongPress(Item("乙")));
-            Assert.True(AndroidHost.Popups.Last().PerformItemClick(AndroidHost.IdOf("ContactActionChat")));
-            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
         }
 
         private static void Reopen()
         {
             AndroidHost.Back();
             Wait(() => AndroidHost.CurrentActivity as Dashboard);
-            ChatFromContacts();
+            ChatFromContacts("乙");
         }
 
         private static void Post(ViewModelClient from, object content, CompositedMessageType type) =>
@@ -94,12 +87,6 @@ namespace Bellanex.Tests.App
 
         private static Task<object> Next(ViewModelClient client, CompositedMessageType type) =>
             ChatFixture.Next(client, ViewModelEventType.SessionMessageReceived, x => ((List<SQLiteChatMessage>)x).Single().CompositedContent == (byte)type);
-
-        private static SQLiteChatMessage Received(Task<object> next)
-        {
-            Until(() => next.IsCompleted);
-            return ((List<SQLiteChatMessage>)next.Result).Single();
-        }
 
         private static string TempFile(string name, byte[] data)
         {
@@ -171,6 +158,25 @@ namespace Bellanex.Tests.App
             finally
             {
                 AndroidHost.CameraPicture = AndroidHost.CameraVideo = null;
+            }
+        }
+
+        [Fact]
+        public void CameraPhotoIsSent()
+        {
+            var other = OpenChat();
+            var received = Next(other, CompositedMessageType.Images);
+            AndroidHost.CameraPicture = TempFile("camera.jpg", Jpeg);
+            try
+            {
+                Attach("AttachmentCamera");
+                Tap("Shoot");
+                Tap("MessageButton");
+                Received(received);
+            }
+            finally
+            {
+                AndroidHost.CameraPicture = null;
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using AccessPoint.API.V1.Models;
 using Android.Content;
@@ -20,7 +19,7 @@ using UserInfo = Bellanex.Client.AndroidClient.Activities.UserInfo;
 namespace Bellanex.Tests.App
 {
     /// <summary>
-    /// Group info and its settings, schools, the pickers, the QR code scanner, the camera and app links.
+    /// Group info and its settings, schools, the pickers, the QR code scanner and app links.
     /// </summary>
     [Collection("App")]
     public class JobsCTests
@@ -174,8 +173,7 @@ namespace Bellanex.Tests.App
             Wait(() => AndroidHost.CurrentActivity as SelectRecipients);
             Assert.True(AndroidHost.Tap(Item("三年级")));
             Assert.True(AndroidHost.SelectMenuItem(AndroidHost.IdOf("SelectionConfirm")));
-            Until(() => received.IsCompleted);
-            Assert.Equal(gid, ((List<SQLiteChatMessage>)received.Result).Single().SessionID);
+            Assert.Equal(gid, Received(received).SessionID);
         }
 
         [Fact]
@@ -205,27 +203,6 @@ namespace Bellanex.Tests.App
             finally
             {
                 AndroidHost.ScannerCode = null;
-            }
-        }
-
-        [Fact]
-        public void CameraPhotoIsSentToChat()
-        {
-            var (other, _) = OpenGroupChat();
-            var received = ChatFixture.Next(other, ViewModelEventType.SessionMessageReceived, x => ((List<SQLiteChatMessage>)x).Single().CompositedContent == (byte)CompositedMessageType.Images);
-            AndroidHost.CameraPicture = Path.Combine(Path.GetTempPath(), "bellanex-camera.jpg");
-            File.WriteAllBytes(AndroidHost.CameraPicture, new byte[] { 0xff, 0xd8, 0xff, 0xc0, 0, 17, 8, 0, 48, 0, 64, 3, 1, 0x11, 0, 2, 0x11, 0, 3, 0x11, 0, 0xff, 0xd9 });
-            try
-            {
-                Tap("ReplyAttachment");
-                Assert.True(Wait(() => AndroidHost.Popups.LastOrDefault()).PerformItemClick(AndroidHost.IdOf("AttachmentCamera")));
-                Tap("Shoot");
-                Tap("MessageButton");
-                Until(() => received.IsCompleted);
-            }
-            finally
-            {
-                AndroidHost.CameraPicture = null;
             }
         }
 

@@ -102,9 +102,7 @@ namespace Bellanex.Tests.App
             app.Chat.Server.MakeFriends(a, b);
             app.LoginAs(a);
             Nav("DashboardNavContacts");
-            Assert.True(AndroidHost.LongPress(Item("乙")));
-            Assert.True(AndroidHost.Popups.Last().PerformItemClick(AndroidHost.IdOf("ContactActionChat")));
-            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
+            ChatFromContacts("乙");
             Tap("ReplyPostAnnouncement");
             Wait(() => AndroidHost.CurrentActivity as CreateAnnouncement);
             Tap("SMSCheckbox");

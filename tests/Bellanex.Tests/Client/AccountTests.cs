@@ -67,7 +67,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task NicknameChangeReachesContacts()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var changed = ChatFixture.Next(a, ViewModelEventType.SelfChanged);
 
             Assert.Equal("新名字", a.ChangeAccountNickname("新名字").DisplayName);

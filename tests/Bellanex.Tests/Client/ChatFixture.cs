@@ -50,11 +50,11 @@ namespace Bellanex.Tests.Client
             return client;
         }
 
-        public (ViewModelClient, ViewModelClient, string, string) Friends()
+        public (ViewModelClient, ViewModelClient, string) Friends()
         {
             string a = Register("甲"), b = Register("乙");
             Server.MakeFriends(a, b);
-            return (Login(a), Login(b), a, b);
+            return (Login(a), Login(b), a);
         }
 
         public void Dispose() => Server.Stop();

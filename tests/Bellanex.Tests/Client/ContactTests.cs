@@ -17,7 +17,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task UnfriendingReachesBothSides()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             Assert.Equal(b.Uid, a.GetContactsList().Single().Uid);
 
             await a.DeleteContact(b.Uid);
@@ -29,7 +29,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task FriendRequestIsCounted()
         {
-            var (a, _, mobileA, _) = fixture.Friends();
+            var (a, _, mobileA) = fixture.Friends();
 
             fixture.Server.SendFriendRequest(fixture.Register(), mobileA, "我是王老师");
 
@@ -41,7 +41,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task ScannedUserLinkOpensTheUser()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var response = await a.AccessPointClient.User.GetQRCodeLink();
 
             var decoded = await b.DecodeLink(new Uri(response.Result.AppLink));

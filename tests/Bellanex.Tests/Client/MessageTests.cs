@@ -24,7 +24,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task TextReachesTheOtherUser()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var received = ChatFixture.Next(b, ViewModelEventType.SessionMessageReceived);
             var echo = ChatFixture.Next(a, ViewModelEventType.SessionMessageReceived);
 
@@ -56,7 +56,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task FileIsUploadedAndReceived()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             File.WriteAllText(path, "课程表");
             var bundle = new MessageFileBundle { Files = new List<UserFile> { new UserFile { Url = path, Name = "课程表", Ext = "txt" } } };
@@ -75,7 +75,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task PictureUploadTellsItsRemotePath()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
             File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
             var uploaded = ChatFixture.Next(a, ViewModelEventType.ImageUploaded);
@@ -108,7 +108,7 @@ namespace Bellanex.Tests.Client
         [Fact]
         public async Task RetractionReachesTheOtherSide()
         {
-            var (a, b, _, _) = fixture.Friends();
+            var (a, b, _) = fixture.Friends();
             var received = ChatFixture.Next(b, ViewModelEventType.SessionMessageReceived);
             await a.PostMessageAsync(a.PreparePostMessage("说错了", b.Uid, UidType.User, CompositedMessageType.PlainText), 0);
             var serverId = (await Received(received)).InstanceReceiveTime;

@@ -189,12 +189,6 @@ namespace Bellanex.Client.AndroidClient
 			// aapt resource value: 0x7f0f2021
 			public const int round_format_list_bulleted_grey600_24 = 2131697697;
 			
-			// aapt resource value: 0x7f0f2022
-			public const int round_help_grey600_24 = 2131697698;
-			
-			// aapt resource value: 0x7f0f2023
-			public const int round_web_grey600_24 = 2131697699;
-			
 			// aapt resource value: 0x7f0f2024
 			public const int schools_pen = 2131697700;
 			
