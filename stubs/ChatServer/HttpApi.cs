@@ -501,7 +501,8 @@ namespace ChatServer
 		}
 
 		/// <summary>
-		/// Members of a school may join its classes' chats, once they confirm.
+		/// Members of a school may join its classes' chats, once they confirm; anyone may join a plain
+		/// group the same way while a link of that group issued here is still valid.
 		/// </summary>
 		private object EnrollClass(User user, JObject body)
 		{
@@ -509,11 +510,12 @@ namespace ChatServer
 			List<long> members;
 			lock (store)
 			{
-				if (!store.Groups.TryGetValue(gid, out var group) || group.SchoolId == null)
+				var linked = store.Links.Values.Any(l => l.Type == UidType.GroupChat && l.Id == gid && l.Expires >= DateTime.UtcNow);
+				if (!store.Groups.TryGetValue(gid, out var group) || (group.SchoolId == null && !linked))
 				{
 					throw new ApiException(404, "InvalidRequest", "班级不存在。");
 				}
-				SchoolOf(user, group.SchoolId.Value);
+				if (group.SchoolId != null) SchoolOf(user, group.SchoolId.Value);
 				if (group.Members.ContainsKey(user.Uid))
 				{
 					return true;

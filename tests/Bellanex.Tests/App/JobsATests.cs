@@ -73,6 +73,20 @@ namespace Bellanex.Tests.App
         }
 
         [Fact]
+        public void ClearedSearchShowsAllContactsAgain()
+        {
+            LoginWithFriend("乙");
+            Nav("DashboardNavContacts");
+            Item("乙");
+            var search = (SearchView)AndroidHost.OptionsMenu().FindItem(AndroidHost.IdOf("SearchMenu")).ActionView;
+            search.SetQuery("zzz", true);
+            Until(() => AndroidHost.FindView("乙") == null);
+            search.SetQuery("", false);
+            Item("乙");
+            Assert.True(View("ReloadableRefresher").Enabled);
+        }
+
+        [Fact]
         public void SchoolsListsMySchool()
         {
             var mobile = app.Chat.Register();

@@ -4,13 +4,16 @@ using System.Linq;
 using AccessPoint.API.V1.Models;
 using Android.Content;
 using Android.Runtime;
+using Android.Support.V7.Widget;
 using Android.Widget;
 using Bellanex.ChatClient;
 using Bellanex.ChatClient.VM;
 using Bellanex.Client.AndroidClient;
 using Bellanex.Client.AndroidClient.Activities;
+using Bellanex.Client.AndroidClient.FlexibleAdapterItems;
 using Bellanex.Interfaces;
 using Bellanex.Tests.Client;
+using DavideSteduto.FlexibleAdapter;
 using Xunit;
 using static Bellanex.Tests.App.AppFixture;
 using ChatScreen = Bellanex.Client.AndroidClient.Activities.Chat;
@@ -177,28 +180,58 @@ namespace Bellanex.Tests.App
         }
 
         [Fact]
-        public void MentionPicksGroupMember()
+        public void MentionedMembersKeepTheirOrder()
         {
-            OpenGroupChat();
+            string a = app.Chat.Register("甲"), b = app.Chat.Register("乙"), c = app.Chat.Register("丙");
+            app.LoginAs(a);
+            app.Chat.Server.CreateGroup("三年级", a, b, c);
+            Assert.True(AndroidHost.Tap(Item("三年级")));
+            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
             Type("ReplyEditor", "@");
             Wait(() => AndroidHost.CurrentActivity as SelectGroupMember);
             Assert.True(AndroidHost.Tap(Item("乙")));
+            Assert.True(AndroidHost.Tap(Item("丙")));
             Assert.True(AndroidHost.SelectMenuItem(AndroidHost.IdOf("SelectionConfirm")));
-            Until(() => ((TextView)View("ReplyEditor")).Text.Contains("@乙"));
+            Until(() => ((TextView)View("ReplyEditor")).Text == "@乙 @丙 ");
+            // Leaving saves the mentions as a draft; reopening puts them back from their positions.
+            AndroidHost.Back();
+            Assert.True(AndroidHost.Tap(Item("三年级")));
+            Until(() => (View("ReplyEditor") as TextView)?.Text == "@乙 @丙 ");
         }
 
         [Fact]
-        public void ScannedGroupCodeShowsInvitation()
+        public void GroupChatShowsEachMessageOnce()
+        {
+            string a = app.Chat.Register("甲"), b = app.Chat.Register("乙");
+            app.LoginAs(a);
+            var gid = app.Chat.Server.CreateGroup("三年级", a, b);
+            var other = app.Chat.Login(b);
+            other.PostMessageAsync(other.PreparePostMessage("早上好", gid, UidType.GroupChat, CompositedMessageType.PlainText), 0).Wait();
+            Assert.True(AndroidHost.Tap(Item("早上好")));
+            Wait(() => AndroidHost.CurrentActivity as ChatScreen);
+            var list = (FlexibleAdapter)((RecyclerView)View("ReloadableTable")).GetAdapter();
+            Until(() => list.CurrentItems.OfType<AbstractMessageItem>().Any());
+            AndroidHost.Pump(500);
+            Assert.Single(list.CurrentItems.OfType<AbstractMessageItem>());
+        }
+
+        [Fact]
+        public void ScannedGroupCodeJoinsGroup()
         {
             string a = app.Chat.Register("甲"), b = app.Chat.Register("乙");
             var gid = app.Chat.Server.CreateGroup("三年级", b);
-            AndroidHost.ScannerCode = app.Chat.Login(b).AccessPointClient.ChatGroup.GetQRCodeLink(gid).Result.Result.AppLink;
+            var admin = app.Chat.Login(b);
+            AndroidHost.ScannerCode = admin.AccessPointClient.ChatGroup.GetQRCodeLink(gid).Result.Result.AppLink;
             try
             {
                 app.LoginAs(a);
                 Assert.True(AndroidHost.SelectMenuItem(AndroidHost.IdOf("DashboardOverflow")));
                 Wait(() => AndroidHost.CurrentActivity as GroupPreview);
                 Assert.Equal("三年级", ((TextView)View("GroupName")).Text);
+                Tap("JoinGroup");
+                Press(Resource.String.yes);
+                Wait(() => AndroidHost.CurrentActivity as ChatScreen);
+                Until(() => admin.GetGroupMembersInfo(gid).Count == 2);
             }
             finally
             {

@@ -573,6 +573,8 @@ namespace Bellanex.Client.AndroidClient.Activities
 								if (groupSession != null)
 								{
 									SupportActionBar.Title = groupSession.Name;
+									// Taken here, before the messages load, so the first OnResume sees no change.
+									ShowSender = groupSession.ShowName == 1;
 									if (groupSession.Status == ChatGroupStatus.Dispersed)
 										SupportActionBar.Title += GetString(Resource.String.group_dispersed);
 								}

@@ -13,6 +13,7 @@ using Android.Views;
 using Bellanex.ChatClient;
 using Bellanex.Client.AndroidClient.Fragments;
 using Bellanex.Client.AndroidClient.Implementations;
+using Bellanex.Client.AndroidClient.Utilities;
 using Bellanex.Interfaces;
 
 using ImageWatcher.Xamarin;
@@ -55,6 +56,7 @@ namespace Bellanex.Client.AndroidClient.Activities
             ImageViewer = ImageWatcherHelper.With(this, new ImageWatcherLoader());
 
             UploadPushToken();
+            UpdateHelpers.CheckForUpdate(this);
         }
 
         protected override void OnDestroy()

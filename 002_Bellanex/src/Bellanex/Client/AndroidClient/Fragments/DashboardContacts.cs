@@ -296,24 +296,20 @@ namespace Bellanex.Client.AndroidClient.Fragments
         }
 
         /// <summary>
-        /// An empty query returns early and leaves the current filter and refresher state
-        /// unchanged.
+        /// An empty query clears the filter, shows every contact again and turns pull-to-refresh
+        /// back on.
         /// </summary>
         public bool OnQueryTextChange(string newText)
         {
-            if (string.IsNullOrEmpty(newText))
-            {
-                return true;
-            }
             Java.Lang.String filter = new Java.Lang.String(newText);
             // Filtering only reruns when the text differs from the active filter. Pull-to-refresh
-            // is disabled while a new filter is applied.
+            // is disabled while a non-empty filter is applied.
             if (adapter.HasNewFilter(filter))
             {
                 adapter.SetFilter(filter);
                 // Filtering starts after a 300 ms delay.
                 adapter.FilterItems(300);
-                R.ReloadableRefresher.Enabled = false;
+                R.ReloadableRefresher.Enabled = string.IsNullOrEmpty(newText);
             }
             else
             {

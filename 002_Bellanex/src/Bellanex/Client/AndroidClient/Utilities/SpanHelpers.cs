@@ -55,8 +55,9 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 			count = 0;
 			var builder = new SpannableStringBuilder(message.PlainText);
 			// Inserting from the highest Position down keeps the lower offsets valid. Inserting at
-			// 3 before 0 leaves offset 0 unaffected.
-			foreach (var x in message.Uids.OrderByDescending(x => x.Position)) {
+			// 3 before 0 leaves offset 0 unaffected. Mentions that share a Position are inserted last
+			// first, so each lands before the later ones and they keep their order.
+			foreach (var x in Enumerable.Reverse(message.Uids).OrderByDescending(x => x.Position)) {
 				// The display name is always prefixed with '@'. count ends up equal to the number
 				// of mentions inserted.
 				var displayName = new SpannableString($"@{Main.Client.GetUserDisplayName(x.Uid, sessionId, false)}");
