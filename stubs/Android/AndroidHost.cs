@@ -201,7 +201,8 @@ namespace Android.Runtime
 
         static void Create(Type type, Intent intent, Activity caller, int requestCode, Android.Support.V4.App.Fragment fragment)
         {
-            if ((intent.Flags & ActivityFlags.ClearTask) != 0)
+            // CLEAR_TASK counts only together with NEW_TASK, as on Android.
+            if ((intent.Flags & (ActivityFlags.NewTask | ActivityFlags.ClearTask)) == (ActivityFlags.NewTask | ActivityFlags.ClearTask))
                 foreach (var old in stack.ToList()) Destroy(old);
             var launchMode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode ?? Android.Content.PM.LaunchMode.Multiple;
             var existing = stack.LastOrDefault(a => a.GetType() == type);
