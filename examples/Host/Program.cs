@@ -110,7 +110,9 @@ namespace Bellanex.Host
                     else throw new InputError(w[1] + " takes no text");
                     break;
                 case "tap":
-                    AndroidHost.Tap(Find(Arg(w, 1)));
+                    // A view's text may have spaces: the rest of the line names the view.
+                    Arg(w, 1);
+                    AndroidHost.Tap(Find(string.Join(" ", w.Skip(1))));
                     break;
                 case "long":
                     var pressed = w.Length > 2 ? Row(w[1], w[2]) : Find(Arg(w, 1));

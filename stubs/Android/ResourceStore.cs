@@ -135,6 +135,14 @@ namespace Android.Runtime
             return m.Success && Value(m.Groups[1].Value, m.Groups[2].Value) is XElement e ? e.Value.Trim() : value;
         }
 
+        // "@array/x" → the items of the string-array it names (none for another value).
+        public static string[] StringArray(string value)
+        {
+            var m = Regex.Match(value ?? "", @"^@array/(.+)$");
+            var e = m.Success ? Value("string-array", m.Groups[1].Value) : null;
+            return e == null ? new string[0] : e.Elements("item").Select(i => Text(i.Value)).ToArray();
+        }
+
         public static string Text(string value)
         {
             if (value == null) return null;

@@ -128,11 +128,16 @@ namespace Android.Support.V7.Preferences
             Title = attrs.Text("title");
             Summary = attrs.Text("summary");
             DefaultValue = attrs["defaultValue"];
+            Entries = ResourceStore.StringArray(attrs["entries"]);
+            EntryValues = ResourceStore.StringArray(attrs["entryValues"]);
             Children = xml.Elements().Select(e => new Preference(e)).ToList();
         }
 
         internal string Kind { get; }
         internal string DefaultValue { get; }
+        // A list's entries and the values saved for them.
+        internal string[] Entries { get; }
+        internal string[] EntryValues { get; }
         internal List<Preference> Children { get; }
         public string Key { get; }
         public string Title { get; }
@@ -143,7 +148,7 @@ namespace Android.Support.V7.Preferences
     }
 
     // Built from Resources/xml; shown as one text row per preference, switches and check boxes as switches
-    // bound to the default shared preferences.
+    // bound to the default shared preferences; a list's row shows its current entry and opens a dialog of its entries.
     public abstract partial class PreferenceFragmentCompat : Android.Support.V4.App.Fragment
     {
         Preference root;
@@ -181,9 +186,42 @@ namespace Android.Support.V7.Preferences
                     row.CheckedChange += (s, e) => prefs.Edit().PutBoolean(p.Key, e.IsChecked).Commit();
                     list.AddView(row);
                 }
+                else if (p.Kind.EndsWith("ListPreference"))
+                {
+                    var row = new TextView(Context) { Text = ListRow(p, prefs) };
+                    row.Click += (s, e) => ShowEntries(row, p, prefs);
+                    list.AddView(row);
+                }
                 else list.AddView(new TextView(Context) { Text = p.Summary == null ? p.Title : p.Title + " — " + p.Summary });
                 if (p.Children.Count > 0) AddRows(list, p.Children);
             }
+        }
+
+        static string ListRow(Preference p, ISharedPreferences prefs)
+        {
+            int index = Array.IndexOf(p.EntryValues, prefs.GetString(p.Key, p.DefaultValue));
+            return index < 0 ? p.Title : p.Title + " — " + p.Entries[index];
+        }
+
+        // One radio button per entry, the current one checked; a pick is saved under the key and closes the dialog.
+        void ShowEntries(TextView row, Preference p, ISharedPreferences prefs)
+        {
+            var entries = new LinearLayout(Context);
+            Android.Support.V7.App.AlertDialog dialog = null;
+            var current = prefs.GetString(p.Key, p.DefaultValue);
+            for (int i = 0; i < p.Entries.Length; i++)
+            {
+                var value = p.EntryValues[i];
+                var entry = new RadioButton(Context) { Text = p.Entries[i], Checked = value == current };
+                entry.Click += (s, e) =>
+                {
+                    prefs.Edit().PutString(p.Key, value).Commit();
+                    row.Text = ListRow(p, prefs);
+                    dialog.Dismiss();
+                };
+                entries.AddView(entry);
+            }
+            dialog = new Android.Support.V7.App.AlertDialog.Builder(Context).SetTitle(p.Title).SetView(entries).SetNegativeButton(Android.Resource.String.Cancel, null).Show();
         }
     }
 }

@@ -41,6 +41,26 @@ namespace Bellanex.Tests.App
         }
 
         [Fact]
+        public void SettingsKeepPushAndNotificationIcon()
+        {
+            app.LoginAs(app.Chat.Register());
+            Nav("DashboardNavMe");
+            AndroidHost.Tap(Item(Text(Resource.String.preferences)));
+            var first = Wait(() => AndroidHost.CurrentActivity as Settings);
+            Tap(Text(Resource.String.push_notification));
+            Tap(Text(Resource.String.notification_icon) + " — Default");
+            Tap("Material");
+            Assert.False(Main.Settings.GetBoolean("EnablePush", true));
+            Assert.Equal("2", Main.Settings.GetString("NotificationIcon", null));
+
+            AndroidHost.Back();
+            AndroidHost.Tap(Item(Text(Resource.String.preferences)));
+            Wait(() => AndroidHost.CurrentActivity is Settings again && again != first ? again : null);
+            Assert.False(((CompoundButton)View(Text(Resource.String.push_notification))).Checked);
+            View(Text(Resource.String.notification_icon) + " — Material");
+        }
+
+        [Fact]
         public void PushRegistrationStoresToken()
         {
             app.LoginAs(app.Chat.Register());

@@ -59,12 +59,12 @@ namespace Bellanex.Client.AndroidClient.Fragments {
             var view = inflater.Inflate(Resource.Layout.me, container, false);
             R = new Binding.me(view);
 
-            // Menu order is display order; EditAppSettingsCallback has a case in OnItemClick but
-            // no entry here, so that branch is reachable only if an item is added.
+            // Menu order is display order.
             var buttons = new List<IFlexible>() {
                 new ExtraItem(Resource.Drawable.user, Resource.Color.colorPrimary, GetString(Resource.String.edit_profile_picture), EditProfilePictureCallback),
                 new ExtraItem(Resource.Drawable.baseline_create_black_36, Resource.Color.colorPrimary, GetString(Resource.String.edit_profile_nickname), EditProfileNicknameCallback),
                 new ExtraItem(Resource.Drawable.@lock, Resource.Color.colorPrimary, GetString(Resource.String.edit_account_security), EditAccountSecurityCallback),
+                new ExtraItem(Resource.Drawable.preferences, Resource.Color.colorPrimary, GetString(Resource.String.preferences), EditAppSettingsCallback),
                 new ExtraItem(Resource.Drawable.info, Resource.Color.colorPrimary, GetString(Resource.String.show_about), ShowAboutCallback),
                 new ExtraItem(Resource.Drawable.logout, Resource.Color.colorPrimary, GetString(Resource.String.logout), LogoutCallback),
             };
