@@ -228,6 +228,7 @@ namespace Bellanex.Host
             Console.WriteLine("----");
             Console.Write(AndroidHost.Describe());
             AndroidHost.Toasts.Clear();
+            AndroidHost.Shared = null;
             if (AndroidHost.ShownDialogs.LastOrDefault() is Android.Support.V7.App.AlertDialog alert)
                 Console.WriteLine("[dialog buttons] " + string.Join(" ", new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }
                     .Where(b => alert.GetButton((int)b) != null).Select(b => b.ToString().ToLowerInvariant() + "=" + alert.GetButton((int)b).Text)));

@@ -67,6 +67,8 @@ namespace Android.Runtime
         public static List<Android.Support.V7.Widget.PopupMenu> Popups { get; } = new List<Android.Support.V7.Widget.PopupMenu>();
         public static Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification>();
         public static string Clipboard { get; set; }
+        // The intent of a share action just picked; no app here takes it (the host clears it once shown).
+        public static Intent Shared { get; set; }
 
         // Devices: the file the microphone, the camera (a JPEG) and the video camera give; null means no such hardware.
         public static string MicrophoneRecording { get; set; }
@@ -400,7 +402,7 @@ namespace Android.Runtime
 
         #region Screen
         // The current screen as text: activity and menu, each view with an id (or text), list items, dialogs, popups,
-        // snackbar, toasts (the host clears Toasts once shown), notifications and pinned shortcuts.
+        // snackbar, toasts (the host clears Toasts once shown), notifications, pinned shortcuts, the clipboard and a share.
         public static string Describe()
         {
             var sb = new StringBuilder();
@@ -430,6 +432,10 @@ namespace Android.Runtime
             if (Application != null)
                 foreach (var shortcut in PinnedShortcuts)
                     sb.AppendLine("[shortcut " + shortcut.Id + "] " + shortcut.ShortLabel);
+            if (Clipboard != null)
+                sb.AppendLine("[clipboard] " + Clipboard);
+            if (Shared != null)
+                sb.AppendLine("[share] " + Shared.Type + " " + Shared.GetStringExtra(Intent.ExtraText));
             return sb.ToString();
         }
 

@@ -379,11 +379,14 @@ namespace Android.Support.V7.Widget
         }
     }
 
+    // Picking its item offers the share intent to no app: it is only shown (AndroidHost.Shared).
     public partial class ShareActionProvider : Android.Support.V4.View.ActionProvider
     {
         public ShareActionProvider(Context context) : base(context) { }
 
-        public void SetShareIntent(Intent shareIntent) { }
+        internal Intent ShareIntent { get; private set; }
+
+        public void SetShareIntent(Intent shareIntent) { ShareIntent = shareIntent; }
     }
 
     // A popup of menu items, listed in AndroidHost.Popups while shown; the host picks an item by id.
@@ -415,6 +418,7 @@ namespace Android.Support.V7.Widget
             var item = menu.FindItem(itemId);
             if (item == null) return false;
             Dismiss();
+            if (((Android.Support.V7.View.Menu.MenuItemImpl)item).ActionProvider is ShareActionProvider share) AndroidHost.Shared = share.ShareIntent;
             var e = new MenuItemClickEventArgs(true, item);
             MenuItemClick?.Invoke(this, e);
             return e.Handled;
