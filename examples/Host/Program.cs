@@ -110,7 +110,9 @@ namespace Bellanex.Host
                     else throw new InputError(w[1] + " takes no text");
                     break;
                 case "tap":
-                    AndroidHost.Tap(Find(Arg(w, 1)));
+                    // A view's text may have spaces: the rest of the line names the view.
+                    Arg(w, 1);
+                    AndroidHost.Tap(Find(string.Join(" ", w.Skip(1))));
                     break;
                 case "long":
                     var pressed = w.Length > 2 ? Row(w[1], w[2]) : Find(Arg(w, 1));
@@ -226,6 +228,7 @@ namespace Bellanex.Host
             Console.WriteLine("----");
             Console.Write(AndroidHost.Describe());
             AndroidHost.Toasts.Clear();
+            AndroidHost.Shared = null;
             if (AndroidHost.ShownDialogs.LastOrDefault() is Android.Support.V7.App.AlertDialog alert)
                 Console.WriteLine("[dialog buttons] " + string.Join(" ", new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }
                     .Where(b => alert.GetButton((int)b) != null).Select(b => b.ToString().ToLowerInvariant() + "=" + alert.GetButton((int)b).Text)));
