@@ -189,6 +189,23 @@ namespace Bellanex.ChatClient
 
 		public int GetPendingFriendRequestsCount() => Locked(() => db.Table<AddFriendsRequest>().Count(x => x.Status == 0));
 
+		/// <summary>
+		/// The pending friend requests, newest first.
+		/// </summary>
+		public List<AddFriendsRequest> GetPendingFriendRequests()
+		{
+			return Locked(() => db.Table<AddFriendsRequest>().Where(x => x.Status == 0).OrderByDescending(x => x.RequestTime).ToList());
+		}
+
+		/// <summary>
+		/// The service makes the requester a contact and drops the request; the sync brings both here.
+		/// </summary>
+		public async Task AcceptFriendRequest(long uid)
+		{
+			await api.SendAsync<object>(HttpMethod.Post, "/api/Contacts/Accept", new { Uid = uid }).ConfigureAwait(false);
+			Sync();
+		}
+
 		public async Task DeleteContact(long uid)
 		{
 			await api.SendAsync<object>(HttpMethod.Post, "/api/Contacts/Delete", new { Uid = uid }).ConfigureAwait(false);

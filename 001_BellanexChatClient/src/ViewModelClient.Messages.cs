@@ -234,6 +234,11 @@ namespace Bellanex.ChatClient
 						return;
 					case SystemNotificationType.AddFriendsRequest:
 						db.InsertOrReplace(new AddFriendsRequest { Uid = message.SenderID, Introduce = notification.Prompt, RequestTime = message.TimeStamp, InstanceReceiveTime = message.InstanceReceiveTime });
+						// A requester the cache does not know yet is loaded, for the name on the request.
+						if (GetUserInfoFromLocalCache(message.SenderID) == null)
+						{
+							Sync();
+						}
 						Raise(ViewModelEventType.Contact);
 						return;
 					case SystemNotificationType.DeleteMessage:

@@ -128,6 +128,7 @@ namespace ChatServer
 					case "/api/User/DeviceToken": return DeviceToken(Auth(r), r.As<DevicePushInfo>());
 					case "/api/User/Logout": return Logout(Auth(r), r);
 					case "/api/Contacts/Delete": return DeleteContact(Auth(r), r.Json);
+					case "/api/Contacts/Accept": return AcceptFriendRequest(Auth(r), r.Json);
 					case "/api/Session/Mute": return Mute(Auth(r), r.Json);
 					case "/api/ChatGroup/Figure": return Figure(Auth(r), r.Json);
 					case "/api/ChatGroup/RemoveMembers": return RemoveMembers(Auth(r), r.Json);
@@ -298,11 +299,13 @@ namespace ChatServer
 			{
 				var groups = store.Groups.Values.Where(g => g.Members.ContainsKey(user.Uid)).ToList();
 				var notifications = store.Notifications.Values.Where(n => n.Responses.ContainsKey(user.Uid)).ToList();
+				var requests = store.FriendRequests.TryGetValue(user.Uid, out var pending) ? pending.ToList() : new List<APIFriendRequest>();
 				return new APISyncData
 				{
 					Me = user.ToApi(),
 					Contacts = user.Contacts.ToList(),
-					Users = Related(user).Where(x => x != user.Uid).Select(x => store.Users[x].ToApi()).ToList(),
+					// Requesters too, so the requests show their names.
+					Users = Related(user).Concat(requests.Select(x => x.Uid)).Distinct().Where(x => x != user.Uid).Select(x => store.Users[x].ToApi()).ToList(),
 					MutedUsers = user.MutedUsers.ToList(),
 					Groups = groups.Select(g =>
 					{
@@ -319,7 +322,7 @@ namespace ChatServer
 						.Select(s => new APISchool { SchoolID = s.Id, DisplayName = s.Name, Roles = s.Members[user.Uid] }).ToList(),
 					Notifications = notifications.Select(n => n.Info).ToList(),
 					Responses = notifications.Select(n => n.Responses[user.Uid]).ToList(),
-					FriendRequests = store.FriendRequests.TryGetValue(user.Uid, out var requests) ? requests.ToList() : new List<APIFriendRequest>()
+					FriendRequests = requests
 				};
 			}
 		}
@@ -396,6 +399,25 @@ namespace ChatServer
 				}
 			}
 			relay.Notify(new[] { other }, SystemNotificationType.StatusUpdated, SystemNotificationSubTypes.StatusUpdated.ContactUpdated);
+			return null;
+		}
+
+		/// <summary>
+		/// Makes the requester and the user contacts, as the back office does, which drops the request.
+		/// </summary>
+		private object AcceptFriendRequest(User user, JObject body)
+		{
+			var other = (long)body["Uid"];
+			string mobile;
+			lock (store)
+			{
+				if (!store.FriendRequests.TryGetValue(user.Uid, out var requests) || !requests.Any(x => x.Uid == other))
+				{
+					throw new ApiException(404, "InvalidRequest", "好友请求不存在。");
+				}
+				mobile = store.Users[other].Mobile;
+			}
+			MakeFriends(mobile, user.Mobile);
 			return null;
 		}
 

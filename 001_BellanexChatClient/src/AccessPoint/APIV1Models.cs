@@ -118,7 +118,7 @@ namespace AccessPoint.API.V1.Models
 		public APIUserInfo Me { get; set; }
 		public List<long> Contacts { get; set; }
 		/// <summary>
-		/// Contacts and the members of the user's groups.
+		/// Contacts, the members of the user's groups and the users asking to be contacts.
 		/// </summary>
 		public List<APIUserInfo> Users { get; set; }
 		public List<long> MutedUsers { get; set; }

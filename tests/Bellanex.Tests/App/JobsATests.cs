@@ -98,6 +98,27 @@ namespace Bellanex.Tests.App
         }
 
         [Fact]
+        public void AcceptedFriendRequestMakesContacts()
+        {
+            string me = app.Chat.Register("甲"), a = app.Chat.Register("乙"), c = app.Chat.Register("丙");
+            app.LoginAs(me);
+            app.Chat.Server.SendFriendRequest(a, me, "我是乙");
+            app.Chat.Server.SendFriendRequest(c, me, "我是丙");
+            Nav("DashboardNavContacts");
+            Assert.True(AndroidHost.Tap(Item(AndroidHost.Application.GetString(Resource.String.ContactsFriendRequestsPending, 2))));
+            Wait(() => AndroidHost.CurrentActivity as FriendRequests);
+            Assert.Equal("丙", ((TextView)Item("我是丙").FindViewById(AndroidHost.IdOf("RequestTitle"))).Text);
+            Assert.True(AndroidHost.Tap(Item("我是乙").FindViewById(AndroidHost.IdOf("AcceptButton"))));
+            Snackbar(Text(Resource.String.friend_request_accepted));
+            Assert.Equal(Text(Resource.String.accepted), ((TextView)Item("我是乙").FindViewById(AndroidHost.IdOf("AcceptButton"))).Text);
+            Assert.Same(Item("我是丙"), ((Android.Support.V7.Widget.RecyclerView)View("table_recycler")).FindViewHolderForAdapterPosition(0).ItemView);
+            AndroidHost.Back();
+            Item(AndroidHost.Application.GetString(Resource.String.ContactsFriendRequestsPending, 1));
+            Item("乙");
+            Assert.Equal("甲", app.Chat.Login(a).GetContactsList().Single().DisplayName);
+        }
+
+        [Fact]
         public void ContactCardShowsQrCode()
         {
             app.LoginAs(app.Chat.Register());
