@@ -61,11 +61,5 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             this.R = new item_friend_request(view);
             this.R.AcceptButton.SetOnClickListener(this);
         }
-
-        public FriendRequestViewHolder(View view, FlexibleAdapter adapter, bool stickyHeader) : base(view, adapter, stickyHeader)
-        {
-            this.R = new item_friend_request(view);
-            this.R.AcceptButton.SetOnClickListener(this);
-        }
     }
 }
