@@ -779,7 +779,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 			// video is sent right away on a worker thread.
 			if (MetadataHelpers.HasH265(path))
 			{
-				new Android.Support.V7.App.AlertDialog.Builder(this).SetCancelable(false)
+				RunOnUiThread(() => new Android.Support.V7.App.AlertDialog.Builder(this).SetCancelable(false)
 						.SetIcon(Resource.Mipmap.icon)
 						.SetTitle(Resource.String.video_transcode_title).SetMessage(Resource.String.video_transcode_intro)
 						.SetPositiveButton(Resource.String.video_transcode_option_1, (sender, args) =>
@@ -788,7 +788,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 						}).SetNeutralButton(Resource.String.video_transcode_option_2, (sender, args) =>
 						{
 							SendMessageWithVideo(path);
-						}).Show();
+						}).Show());
 			}
 			else
 			{
