@@ -84,32 +84,44 @@ namespace Bellanex.Client.AndroidClient.Activities
                         // The switch has already flipped when the click arrives, so Checked holds
                         // the requested new state.
                         if (view is SwitchCompat @switch)
+                        {
+                            var requested = @switch.Checked;
                             Task.Run(() =>
                             {
-                                if (!activity.ToggleDoNotDisturb(@switch.Checked))
+                                if (!activity.ToggleDoNotDisturb(requested))
                                 {
-                                    if (activity.optionsAdapter.GetItem(position) is PreferenceSwitch preference)
+                                    activity.RunOnUiThread(() =>
                                     {
-                                        preference.Status = !@switch.Checked;
-                                        activity.optionsAdapter.UpdateItem(position, preference, null);
-                                    }
+                                        if (activity.optionsAdapter.GetItem(position) is PreferenceSwitch preference)
+                                        {
+                                            preference.Status = !requested;
+                                            activity.optionsAdapter.UpdateItem(position, preference, null);
+                                        }
+                                    });
                                 }
                             });
+                        }
                         break;
 
                     case ShowSenderCallback:
                         if (view is SwitchCompat switchCompat)
+                        {
+                            var requested = switchCompat.Checked;
                             Task.Run(() =>
                             {
-                                if (!activity.ToggleSenderNames(switchCompat.Checked))
+                                if (!activity.ToggleSenderNames(requested))
                                 {
-                                    if (activity.optionsAdapter.GetItem(position) is PreferenceSwitch preference)
+                                    activity.RunOnUiThread(() =>
                                     {
-                                        preference.Status = !switchCompat.Checked;
-                                        activity.optionsAdapter.UpdateItem(position, preference, null);
-                                    }
+                                        if (activity.optionsAdapter.GetItem(position) is PreferenceSwitch preference)
+                                        {
+                                            preference.Status = !requested;
+                                            activity.optionsAdapter.UpdateItem(position, preference, null);
+                                        }
+                                    });
                                 }
                             });
+                        }
                         break;
                 }
 
