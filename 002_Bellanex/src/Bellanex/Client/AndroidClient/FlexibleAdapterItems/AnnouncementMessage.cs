@@ -54,9 +54,13 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             }
             if (string.IsNullOrEmpty(h.MessageBody.Text))
             {
-                // The body is never set back to visible here, so a recycled holder can keep a
-                // hidden body.
+                // The body is hidden when empty and shown otherwise, so a recycled holder
+                // does not keep a hidden body.
                 h.MessageBody.Visibility = ViewStates.Gone;
+            }
+            else
+            {
+                h.MessageBody.Visibility = ViewStates.Visible;
             }
         }
     }
