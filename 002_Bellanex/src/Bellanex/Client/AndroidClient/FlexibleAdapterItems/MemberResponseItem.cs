@@ -111,11 +111,15 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             h.Status.Text = StatusMessage;
             h.Timestamp.Text = Timestamp;
 
-            // The status is hidden only when both texts are empty. It is never made visible again
-            // here, so a recycled holder can stay hidden.
+            // The status is hidden only when both texts are empty. Otherwise it is made visible
+            // again, since the holder may be recycled.
             if (string.IsNullOrEmpty(h.Status.Text) && string.IsNullOrEmpty(h.Timestamp.Text))
             {
                 h.Status.Visibility = ViewStates.Gone;
+            }
+            else
+            {
+                h.Status.Visibility = ViewStates.Visible;
             }
         }
 
