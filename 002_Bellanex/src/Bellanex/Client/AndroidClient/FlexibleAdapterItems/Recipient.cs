@@ -139,8 +139,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         }
 
         /// <summary>
-        /// Mobile entries are identified by their Name string, which holds the display text built
-        /// from the number. All other entries send uid, type and voucher.
+        /// Mobile entries are identified by their mobile number, or by Name when no number is held.
+        /// All other entries send uid, type and voucher.
         /// </summary>
         public static APICreateGroupChatItem ToCreateGroupRequest(Recipient recipient)
         {
@@ -149,7 +149,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
                 {
                     IsAdmin = recipient.IsAdmin,
                     Relationship = APIRelationshipVia.Mobile,
-                    RelationshipViaStr = recipient.Name
+                    RelationshipViaStr = recipient.Mobile ?? recipient.Name
                 }
                 : new APICreateGroupChatItem
                 {
