@@ -19,6 +19,9 @@ namespace BumpTech.GlideLib
         public RequestBuilder Load(string model) => new RequestBuilder(model);
         public RequestBuilder Load(Android.Net.Uri model) => new RequestBuilder(model);
         public RequestBuilder Load(byte[] model) => new RequestBuilder(model);
+
+        // No load is ever pending, so there is nothing to cancel.
+        public void Clear(ImageView view) { }
     }
 
     public class RequestBuilder : Java.Lang.Object

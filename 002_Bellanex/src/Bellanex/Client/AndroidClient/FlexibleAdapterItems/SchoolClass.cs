@@ -61,6 +61,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             }
             else
             {
+                Glide.With(holder.Icon.Context).Clear(holder.Icon);
                 holder.Icon.SetImageDrawable(UIHelpers.TintVectorDrawable(holder.Icon.Context, Resource.Drawable.ic_mdi_account_multiple_24px, 2131624043));
             }
             holder.Name.Text = Name;
