@@ -69,6 +69,11 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
                     )
                     .Into(holder.Icon);
             }
+            else
+            {
+                Glide.With(holder.Icon.Context).Clear(holder.Icon);
+                holder.Icon.SetImageDrawable(UIHelpers.TintVectorDrawable(holder.Icon.Context, Resource.Drawable.renvilin_person, Resource.Color.colorPrimary));
+            }
             holder.Name.Text = Name;
             holder.Checkbox.Visibility = Selectable ? ViewStates.Visible : ViewStates.Gone;
             holder.Checkbox.Checked = IsSelected;
@@ -101,8 +106,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
             string str = cs.ToString();
             // The match is a case-insensitive substring test on the display name or the phonetic
-            // name. A null phonetic name counts as no match.
-            return Name.Contains(str, System.StringComparison.OrdinalIgnoreCase) ||
+            // name. A null name or phonetic name counts as no match.
+            return (Name?.Contains(str, System.StringComparison.OrdinalIgnoreCase)) == true ||
                    (PhoneticName?.Contains(str, System.StringComparison.OrdinalIgnoreCase)) == true;
         }
     }
