@@ -87,8 +87,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         {
             var websitePreview = JsonConvert.DeserializeObject<WebsitePreviewMessage>(message.Content);
             
-            // With content that deserializes to null, Website and Title stay null and binding will
-            // throw on Website.
+            // With content that deserializes to null, Website and Title stay null and binding shows
+            // no host.
             if (websitePreview == null)
                 return;
 
@@ -109,7 +109,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
                 return;
 
             holder.Title.Text = this.Title;
-            holder.Summary.Text = this.Website.Scheme + "://" + this.Website.Host;
+            holder.Summary.Text = this.Website == null ? null : this.Website.Scheme + "://" + this.Website.Host;
 
             // The gray globe icon is shown first and is also used as Glide's fallback when the
             // loaded image is null.
@@ -122,6 +122,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             // Because Icon is never set, the lookup runs on every bind of this item.
             if (string.IsNullOrEmpty(this.Icon))
             {
+                var boundPosition = holder.AdapterPosition;
                 // The lookup runs off the UI thread; only the Glide load is sent back to it.
                 Task.Run(async () =>
                 {
@@ -147,7 +148,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
                             CrossCurrentActivity.Current.Activity.RunOnUiThread(() =>
                             {
                                 // The holder may already show another message by now, since it is
-                                // captured when the bind began.
+                                // captured when the bind began; then the icon is dropped.
+                                if (holder.AdapterPosition != boundPosition)
+                                    return;
+
                                 Glide.With(holder.Favicon.Context)
                                     .Load(url)
                                     .Apply(new RequestOptions().Transform(new RoundedCorners(10)).Fallback(fallbackIcon))
