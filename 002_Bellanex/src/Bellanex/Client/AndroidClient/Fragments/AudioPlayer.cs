@@ -148,8 +148,8 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 player.Completion += OnPlaybackFinished;
                 try
                 {
-                    // Data source is AudioPath, not the cached filePath.
-                    player.SetDataSource(AudioPath);
+                    // Data source is the cached filePath.
+                    player.SetDataSource(filePath);
                     // Synchronous Prepare blocks the UI thread until the source is ready.
                     player.Prepare();
                 }
