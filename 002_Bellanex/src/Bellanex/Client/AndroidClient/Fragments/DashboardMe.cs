@@ -385,7 +385,7 @@ namespace Bellanex.Client.AndroidClient.Fragments {
                         if (resultCode == (int)Android.App.Result.Ok) {
                             // A null intent or missing extra means the picker was cancelled; only
                             // a single selected file goes on to the crop preview.
-                            var files = data?.GetParcelableArrayListExtra("MEDIA_FILES").Cast<JaiselRahman.FilePicker.Model.MediaFile>().ToList();
+                            var files = data?.GetParcelableArrayListExtra("MEDIA_FILES")?.Cast<JaiselRahman.FilePicker.Model.MediaFile>().ToList();
                             if (files == null) {
                                 // 截取操作已取消
                                 return;
