@@ -93,7 +93,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             R = new Binding.messages(view);
 
             // Create adapter
-            adapter = new FlexibleAdapter(null, this);
+            adapter = adapter ?? new FlexibleAdapter(null, this);
 
             // Create layout manager
             layoutManager = new SmoothScrollLinearLayoutManager(Context)
@@ -115,7 +115,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             // again.
             R.ScrollDownButton.Click += (sender, args) =>
             {
-                adapter.SmoothScrollToPosition(adapter.ItemCount);
+                adapter.SmoothScrollToPosition(0);
                 R.ScrollDownButton.Visibility = ViewStates.Gone;
             };
 
@@ -191,6 +191,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
             Main.Client.MessageDeleted -= OnMessageDeleted;
             Main.Client.NewEvent -= OnClientUpdated;
+            messages.CollectionChanged -= OnMessagesUpdated;
         }
 
         /// <summary>
@@ -294,7 +295,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                 if (layoutManager.FindFirstCompletelyVisibleItemPosition() == 0)
                                 {
                                     adapter.NotifyDataSetChanged();
-                                    adapter.SmoothScrollToPosition(adapter.ItemCount);
+                                    adapter.SmoothScrollToPosition(0);
                                 }
                                 else
                                     R.ScrollDownButton.Visibility = ViewStates.Visible;
@@ -706,8 +707,10 @@ namespace Bellanex.Client.AndroidClient.Fragments
             var serverQueried = Main.Client.GetSessionMessages(conversationId, conversationType);
             lock (messages)
             {
-                // AddTimestamps puts timestamp rows among the queried messages. They are added in
-                // that order behind any rows already present.
+                // AddTimestamps puts timestamp rows among the queried messages. The list and the
+                // adapter are emptied first, then the rows are added in that order.
+                messages.Clear();
+                Activity?.RunOnUiThread(() => adapter.UpdateDataSet(new List<AbstractFlexibleItem>(), false));
                 foreach (var message in serverQueried.AddTimestamps())
                     messages.Add(message);
             }
@@ -852,7 +855,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     .SetIcon(Resource.Drawable.Logo)
                     .SetTitle(Resource.String.download_image)
                     .SetMessage(Resource.String.download_image_warning)
-                    .SetPositiveButton(Resource.String.sign_in_confirm, (sender, e) => {
+                    .SetPositiveButton(Resource.String.sign_in_confirm, async (sender, e) => {
                         try
                         {
                             var folder = System.IO.Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath,
@@ -874,9 +877,12 @@ namespace Bellanex.Client.AndroidClient.Fragments
                             }
                             else
                             {
-                                var source = Activity?.ContentResolver.OpenInputStream(uri);
-                                var target = new FileStream(file, FileMode.CreateNew, FileAccess.Write, FileShare.Read);
-                                source?.CopyToAsync(target);
+                                using (var source = Activity?.ContentResolver.OpenInputStream(uri))
+                                using (var target = new FileStream(file, FileMode.CreateNew, FileAccess.Write, FileShare.Read))
+                                {
+                                    if (source != null)
+                                        await source.CopyToAsync(target);
+                                }
                             }
                         }
                         catch (Exception)
