@@ -80,13 +80,16 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         /// <summary>
         /// Runs off the UI thread, so every view or adapter change is posted with RunOnUiThread. It
-        /// does nothing while a search filter is active, so a pull or OnStart cannot replace the
-        /// filtered list.
+        /// only stops the spinner while a search filter is active, so a pull or OnStart cannot
+        /// replace the filtered list.
         /// </summary>
         async Task Refresh()
         {
             if (adapter.IsFiltering)
+            {
+                Activity.RunOnUiThread(() => { R.ReloadableRefresher.Refreshing = false; });
                 return;
+            }
 
             // Sets Refreshing only when it is not already on. A pull-to-refresh has already
             // switched the spinner on itself.
