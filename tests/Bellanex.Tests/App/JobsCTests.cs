@@ -17,6 +17,7 @@ using DavideSteduto.FlexibleAdapter;
 using Xunit;
 using static Bellanex.Tests.App.AppFixture;
 using ChatScreen = Bellanex.Client.AndroidClient.Activities.Chat;
+using SearchView = Android.Support.V7.Widget.SearchView;
 using UserInfo = Bellanex.Client.AndroidClient.Activities.UserInfo;
 
 namespace Bellanex.Tests.App
@@ -175,6 +176,9 @@ namespace Bellanex.Tests.App
             Assert.True(Wait(() => AndroidHost.Popups.LastOrDefault()).PerformItemClick(AndroidHost.IdOf("ActionForward")));
             Wait(() => AndroidHost.CurrentActivity as SelectRecipients);
             Assert.True(AndroidHost.Tap(Item("三年级")));
+            // A search that hides the picked conversation keeps it picked.
+            ((SearchView)AndroidHost.OptionsMenu().FindItem(AndroidHost.IdOf("SelectionSearch")).ActionView).SetQuery("zzz", true);
+            Until(() => AndroidHost.FindView("三年级") == null);
             Assert.True(AndroidHost.SelectMenuItem(AndroidHost.IdOf("SelectionConfirm")));
             Assert.Equal(gid, Received(received).SessionID);
         }

@@ -36,7 +36,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         /// <summary>
         /// Selected Items
         /// </summary>
-        public IEnumerable<Recipient> Recipients => this.adapter.CurrentItems.Cast<Conversation>()
+        public IEnumerable<Recipient> Recipients => this.data
             .Where((x, i) => x.IsSelected)
             .Select(x => new Recipient()
             {
@@ -99,7 +99,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             if (this.adapter.GetItem(position) is Conversation item)
             {
                 // Selection lives on the item itself, which is why Recipients can read IsSelected
-                // straight from CurrentItems.
+                // straight from the full data list.
                 item.IsSelected = !item.IsSelected;
                 // Rebinds only this row so its selected state is redrawn without refreshing the
                 // whole list.
