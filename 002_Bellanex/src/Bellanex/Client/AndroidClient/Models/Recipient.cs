@@ -48,12 +48,12 @@ namespace Bellanex.Client.AndroidClient.Models
         }
 
         /// <summary>
-        /// Equal by Id, or by Name plus Type when IDs differ, so ID-less recipients added by name
+        /// Equal by nonzero Id, or by Name plus Type otherwise, so ID-less recipients added by name
         /// can match.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return obj is Recipient recipient && (Id == recipient.Id
+            return obj is Recipient recipient && ((Id != 0 && Id == recipient.Id)
                 || (Name == recipient.Name && Type == recipient.Type));
         }
 
