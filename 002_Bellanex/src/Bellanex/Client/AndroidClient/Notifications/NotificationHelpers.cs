@@ -172,11 +172,12 @@ namespace Bellanex.Client.AndroidClient.Notifications
             }
             // The parent stack lets Back from the opened screen go through the app's normal
             // parents.
+            int notificationId = GenerateNotificationId();
             Android.App.TaskStackBuilder stack = Android.App.TaskStackBuilder.Create(context);
             if (intent != null)
                 stack = stack.AddNextIntentWithParentStack(intent);
-            if (stack != null)
-                builder.SetContentIntent(stack.GetPendingIntent(NotificationCallback,
+            if (intent != null)
+                builder.SetContentIntent(stack.GetPendingIntent(notificationId,
                         PendingIntentFlags.UpdateCurrent))
                     .SetAutoCancel(true);
             if (channelId != null && Build.VERSION.SdkInt >= BuildVersionCodes.O)
@@ -203,7 +204,6 @@ namespace Bellanex.Client.AndroidClient.Notifications
                 }
             }
             // The ID is saved before posting so a later cancel by message or session can find it.
-            int notificationId = GenerateNotificationId();
             try
             {
                 // MessageId holds the receive time; a database error is swallowed and the
