@@ -22,7 +22,7 @@ namespace Bellanex.Client.AndroidClient.Utilities
             {
                 var extension = Path.GetExtension(path);
                 if (extension != null && !string.IsNullOrEmpty(extension))
-                    return MimeTypeMap.Singleton.GetMimeTypeFromExtension(extension);
+                    return MimeTypeMap.Singleton.GetMimeTypeFromExtension(extension.Substring(1));
                 throw new InvalidOperationException();
             }
             catch
