@@ -71,9 +71,9 @@ namespace Bellanex.Client.AndroidClient.Utilities
                 backgroundOptions.InSampleSize = CalculateSampleSize(backgroundOptions, upperBound);
             }
             backgroundOptions.InJustDecodeBounds = false;
-            // Names resolve to the second, so a second call within the same second overwrites this
-            // file through File.Create.
-            var cache = System.IO.Path.Combine(FileHelpers.GetMediaCacheDir(context), $"{DateTime.Now:yyyyMMdd HHmmss}.jpg");
+            // Names resolve to the second and carry a unique suffix, so calls within the same
+            // second each get their own file.
+            var cache = System.IO.Path.Combine(FileHelpers.GetMediaCacheDir(context), $"{DateTime.Now:yyyyMMdd HHmmss} {Guid.NewGuid():N}.jpg");
             try
             {
                 using (var bitmap = await BitmapFactory.DecodeFileAsync(path, backgroundOptions))
