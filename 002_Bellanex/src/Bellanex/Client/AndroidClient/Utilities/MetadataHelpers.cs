@@ -41,10 +41,10 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 			mmr.SetDataSource(path);
 			// Grabs the frame at 1,000,000 µs, that is one second into the video.
 			var bitmap = mmr.GetFrameAtTime(1000000);
-			// Names are stamped to the second, so two thumbnails made in the same second share one
+			// Names are stamped to the second plus a unique suffix, so each thumbnail gets its own
 			// path.
-			var pictureFile = System.IO.Path.Combine(context.CacheDir.AbsolutePath, $"{DateTime.Now:yyyyMMdd HHmmss}.jpg");
-			using (FileStream fs = File.OpenWrite(pictureFile)) {
+			var pictureFile = System.IO.Path.Combine(context.CacheDir.AbsolutePath, $"{DateTime.Now:yyyyMMdd HHmmss} {Guid.NewGuid():N}.jpg");
+			using (FileStream fs = File.Create(pictureFile)) {
 				bitmap.Compress(Bitmap.CompressFormat.Jpeg, 55, fs);
 			}
 			width = bitmap.Width;
@@ -55,8 +55,8 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 		}
 		public static void ExtractImageMetadata(string path, out int width, out int height, out int rotation) {
 			var info = new ExifInterface(path);
-			width = info.GetAttributeInt(ExifInterface.TagImageLength, 0);
-			height = info.GetAttributeInt(ExifInterface.TagImageWidth, 0);
+			width = info.GetAttributeInt(ExifInterface.TagImageWidth, 0);
+			height = info.GetAttributeInt(ExifInterface.TagImageLength, 0);
 			// A missing tag gives 0 for every value, not an exception.
 			rotation = info.GetAttributeInt(ExifInterface.TagOrientation, 0);
 		}
