@@ -366,6 +366,9 @@ namespace Android.Content.PM
             return new PackageInfo { VersionName = AndroidHost.VersionName ?? (v == null ? "1.0" : v.Major + "." + v.Minor + "." + System.Math.Max(0, v.Build)) };
         }
 
+        // No other app is installed here, so no package has a launch intent.
+        public Intent GetLaunchIntentForPackage(string packageName) => null;
+
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) =>
             AndroidHost.ResolveActivity(intent) == null ? new List<ResolveInfo>() : new List<ResolveInfo> { new ResolveInfo() };
     }

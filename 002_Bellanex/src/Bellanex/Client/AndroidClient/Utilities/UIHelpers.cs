@@ -72,7 +72,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 				if (packageName == null) {
 					intent = new Intent(Intent.ActionMain).AddCategory(Intent.CategoryDefault).SetType("vnd.android-dir/mms-sms");
 				} else {
-					intent = new Intent(Intent.ActionMain).SetPackage(packageName);
+					intent = activity.PackageManager.GetLaunchIntentForPackage(packageName) ?? new Intent(Intent.ActionMain).SetPackage(packageName);
 				}
 			} else {
 				intent = new Intent(Intent.ActionMain).AddCategory(Intent.CategoryDefault).SetType("vnd.android-dir/mms-sms");
