@@ -123,9 +123,10 @@ namespace Bellanex.Client.AndroidClient.Fragments
         private void Refresh(bool fromServer = false)
         {
             // Replacing the data set while a filter is active would discard the filtered view.
-            // Refreshes are skipped until the search text is cleared.
+            // Refreshes only stop the spinner until the search text is cleared.
             if (adapter.IsFiltering)
             {
+                Activity.RunOnUiThread(() => { R.ReloadableRefresher.Refreshing = false; });
                 return; // Do not refresh unless user revokes the filter
             }
 
