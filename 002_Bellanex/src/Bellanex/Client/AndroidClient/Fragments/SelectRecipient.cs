@@ -21,6 +21,10 @@ namespace Bellanex.Client.AndroidClient.Fragments
         /// Created with a null item list; members are loaded in OnActivityCreated.
         /// </summary>
         private FlexibleAdapter _adapter;
+        /// <summary>
+        /// Every member, also those a search filter hides; loaded in OnActivityCreated.
+        /// </summary>
+        private List<FlexibleAdapterItems.Recipient> data;
 
         public FrameLayout LayoutRoot { get; private set; }
         public RecyclerView RecipientsRecycler { get; private set; }
@@ -28,7 +32,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         /// <summary>
         /// Selected Items
         /// </summary>
-        public List<Models.Recipient> Recipients => this._adapter.CurrentItems.Cast<FlexibleAdapterItems.Recipient>().Where((x, i) => x.IsSelected).Select(FlexibleAdapterItems.Recipient.ToModel).ToList();
+        public List<Models.Recipient> Recipients => this.data.Where((x, i) => x.IsSelected).Select(FlexibleAdapterItems.Recipient.ToModel).ToList();
 
         /// <summary>
         /// Sets up only the adapter; members are read later because they come from the host
@@ -56,7 +60,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             var members = JsonConvert.DeserializeObject<List<Models.Recipient>>(this.Activity.Intent.GetStringExtra("Members"));
             // Throws if the "Members" extra is missing or deserializes to null, since Select is
             // called on the result directly.
-            this._adapter.UpdateDataSet(members.Select(x => new FlexibleAdapterItems.Recipient(x, true)).ToList(), true);
+            this._adapter.UpdateDataSet(data = members.Select(x => new FlexibleAdapterItems.Recipient(x, true)).ToList(), true);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -88,7 +92,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             if (this._adapter.GetItem(position) is FlexibleAdapterItems.Recipient item)
             {
                 // Selection lives on the item itself, which is why Recipients can read IsSelected
-                // straight from CurrentItems.
+                // straight from the full data list.
                 item.IsSelected = !item.IsSelected;
                 // Rebinds only the clicked row so its selected state is redrawn.
                 this._adapter.NotifyItemChanged(position);
