@@ -156,6 +156,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 						}
 					} catch {
 						if (imageView != null) {
+							Glide.With(imageView.Context).Clear(imageView);
 							imageView.SetImageDrawable(TintVectorDrawable(imageView.Context, Resource.Drawable.round_account_circle_grey600_24, Resource.Color.md_grey_white_1000));
 						}
 					}
@@ -175,6 +176,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 						}
 					} catch {
 						if (imageView != null) {
+							Glide.With(imageView.Context).Clear(imageView);
 							imageView.SetImageDrawable(TintVectorDrawable(imageView.Context, Resource.Drawable.round_account_box_grey600_24, Resource.Color.md_grey_white_1000));
 						}
 					}
@@ -194,6 +196,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 						}
 					} catch {
 						if (imageView != null) {
+							Glide.With(imageView.Context).Clear(imageView);
 							imageView.SetImageDrawable(TintVectorDrawable(imageView.Context, Resource.Drawable.round_format_list_bulleted_grey600_24, Resource.Color.md_grey_white_1000));
 						}
 					}
