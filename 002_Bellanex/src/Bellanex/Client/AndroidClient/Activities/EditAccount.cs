@@ -21,9 +21,9 @@ namespace Bellanex.Client.AndroidClient.Activities
         {
             base.OnCreate(savedInstanceState);
 
-            SetContentView(2130968605);
+            SetContentView(Resource.Layout.account_edit);
 
-            UIHelpers.EnableNavigableActionBar(SupportActionBar, 2131428029);
+            UIHelpers.EnableNavigableActionBar(SupportActionBar, Resource.String.account_security);
 
             Sentry.SentrySdk.AddBreadcrumb("Edit Account Info activity created.");
 
@@ -71,21 +71,21 @@ namespace Bellanex.Client.AndroidClient.Activities
             if (string.IsNullOrEmpty(OriginalPassword.EditText.Text) || OriginalPassword.EditText.Text.Length < 6)
             {
                 OriginalPassword.ErrorEnabled = true;
-                OriginalPassword.Error = GetString(2131427925);
+                OriginalPassword.Error = GetString(Resource.String.error_short);
                 return;
             }
 
             if (string.IsNullOrEmpty(NewPassword.EditText.Text) || NewPassword.EditText.Text.Length < 6)
             {
                 NewPassword.ErrorEnabled = true;
-                NewPassword.Error = GetString(2131427925);
+                NewPassword.Error = GetString(Resource.String.error_short);
                 return;
             }
 
             if (string.IsNullOrEmpty(NewPasswordRepeat.EditText.Text) || NewPasswordRepeat.EditText.Text.Length < 6)
             {
                 NewPasswordRepeat.ErrorEnabled = true;
-                NewPasswordRepeat.Error = GetString(2131427925);
+                NewPasswordRepeat.Error = GetString(Resource.String.error_short);
                 return;
             }
 
@@ -94,7 +94,7 @@ namespace Bellanex.Client.AndroidClient.Activities
             if (NewPassword.EditText.Text != NewPasswordRepeat.EditText.Text)
             {
                 NewPasswordRepeat.ErrorEnabled = true;
-                NewPasswordRepeat.Error = GetString(2131428034);
+                NewPasswordRepeat.Error = GetString(Resource.String.error_password_mismatch);
                 return;
             }
 
@@ -132,10 +132,10 @@ namespace Bellanex.Client.AndroidClient.Activities
                     // closes only through its button.
                     RunOnUiThread(() => new Android.Support.V7.App.AlertDialog.Builder(this)
                         .SetCancelable(false)
-                        .SetIcon(2130903042)
-                        .SetTitle(2131427651)
-                        .SetMessage(2131427652)
-                        .SetPositiveButton(2131427405, (o, e) =>
+                        .SetIcon(Resource.Mipmap.launcher_round)
+                        .SetTitle(Resource.String.account_info_changed_title)
+                        .SetMessage(Resource.String.password_changed_message)
+                        .SetPositiveButton(Resource.String.ok, (o, e) =>
                         {
                             Finish();
                         })
@@ -147,10 +147,10 @@ namespace Bellanex.Client.AndroidClient.Activities
                     {
                         new Android.Support.V7.App.AlertDialog.Builder(this)
                             .SetCancelable(false)
-                            .SetIcon(2130903042)
-                            .SetTitle(2131427647)
-                            .SetMessage(2131427648)
-                            .SetPositiveButton(2131427405, (o, e) =>
+                            .SetIcon(Resource.Mipmap.launcher_round)
+                            .SetTitle(Resource.String.security_unchanged_title)
+                            .SetMessage(Resource.String.security_unchanged_message)
+                            .SetPositiveButton(Resource.String.ok, (o, e) =>
                             {
                             })
                             .Show();

@@ -50,9 +50,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             // With no avatar URL, a tinted group icon is set directly and Glide is skipped.
             if (!string.IsNullOrEmpty(Avatar))
             {
-                // The color argument is a raw resource id, not a named constant.
                 var PlaceholderDrawable = UIHelpers.TintVectorDrawable(holder.Icon.Context, Resource.Drawable.ic_mdi_account_multiple_24px,
-                    2131624043);
+                    Resource.Color.school_class_icon_tint);
                 Glide.With(holder.Icon.Context)
                      .Load(Avatar)
                      .Apply(new RequestOptions().Transform(new MultiTransformation(new ITransformation[] { new CenterCrop(), new RoundedCorners(10) })).Placeholder(PlaceholderDrawable))
@@ -62,7 +61,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             else
             {
                 Glide.With(holder.Icon.Context).Clear(holder.Icon);
-                holder.Icon.SetImageDrawable(UIHelpers.TintVectorDrawable(holder.Icon.Context, Resource.Drawable.ic_mdi_account_multiple_24px, 2131624043));
+                holder.Icon.SetImageDrawable(UIHelpers.TintVectorDrawable(holder.Icon.Context, Resource.Drawable.ic_mdi_account_multiple_24px, Resource.Color.school_class_icon_tint));
             }
             holder.Name.Text = Name;
             holder.Checkbox.Visibility = Selectable ? ViewStates.Visible : ViewStates.Gone;
