@@ -8,7 +8,7 @@ namespace Bellanex.Client.AndroidClient
 		public partial class Color
 		{
 			
-			// aapt resource value: 0x7f0c006b (used by its number in SchoolClass)
+			// aapt resource value: 0x7f0c006b
 			public const int school_class_icon_tint = 2131624043;
 			
 			// aapt resource value: 0x7f0f1000
