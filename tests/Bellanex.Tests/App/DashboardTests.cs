@@ -18,11 +18,11 @@ namespace Bellanex.Tests.App
     /// The start with a saved login, the contacts tab and the Me tab.
     /// </summary>
     [Collection("App")]
-    public class JobsATests
+    public class DashboardTests
     {
         private readonly AppFixture app;
 
-        public JobsATests(AppFixture app) => this.app = app;
+        public DashboardTests(AppFixture app) => this.app = app;
 
         private string LoginWithFriend(string friend)
         {

@@ -26,11 +26,11 @@ namespace Bellanex.Tests.App
     /// Group info and its settings, schools, the pickers, the QR code scanner and app links.
     /// </summary>
     [Collection("App")]
-    public class JobsCTests
+    public class GroupAndSchoolTests
     {
         private readonly AppFixture app;
 
-        public JobsCTests(AppFixture app) => this.app = app;
+        public GroupAndSchoolTests(AppFixture app) => this.app = app;
 
         /// <summary>
         /// The app signed in as 甲, admin of the new group 三年级 with 乙, whose chat it opens.

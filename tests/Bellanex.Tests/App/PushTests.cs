@@ -24,12 +24,12 @@ namespace Bellanex.Tests.App
     /// Push registration and messages (as the vendor's broadcasts), notifications, and the alert-time picker.
     /// </summary>
     [Collection("App")]
-    public class JobsDTests
+    public class PushTests
     {
         private const string JPushAction = "cn.jpush.android.intent.RECEIVE_MESSAGE";
         private readonly AppFixture app;
 
-        public JobsDTests(AppFixture app) => this.app = app;
+        public PushTests(AppFixture app) => this.app = app;
 
         /// <summary>
         /// A JPush pass-through message whose msg_info is the info, gzipped and in Base64; gives the notification's id.

@@ -29,13 +29,13 @@ namespace Bellanex.Tests.App
     /// The chat screen with a friend: attachments, drafts, the message rows and their menus, announcements.
     /// </summary>
     [Collection("App")]
-    public class JobsBTests
+    public class ChatScreenTests
     {
         private static readonly byte[] Jpeg = { 0xff, 0xd8, 0xff, 0xc0, 0, 17, 8, 0, 48, 0, 64, 3, 1, 0x11, 0, 2, 0x11, 0, 3, 0x11, 0, 0xff, 0xd9 };
         private readonly AppFixture app;
         private string me, friend;
 
-        public JobsBTests(AppFixture app) => this.app = app;
+        public ChatScreenTests(AppFixture app) => this.app = app;
 
         /// <summary>
         /// The app signed in as 甲 in its chat with 乙, a friend on a plain client.
@@ -90,7 +90,7 @@ namespace Bellanex.Tests.App
 
         private static string TempFile(string name, byte[] data)
         {
-            var path = Path.Combine(Directory.CreateTempSubdirectory("bellanex-jobsb").FullName, name);
+            var path = Path.Combine(Directory.CreateTempSubdirectory("bellanex-chat").FullName, name);
             File.WriteAllBytes(path, data);
             return path;
         }
