@@ -44,7 +44,7 @@ namespace Bellanex.ChatClient
 		private FileStream GetTempFile(string filename)
 		{
 			var tmpfilename = filename + ".tmp";
-			bool delete = false;
+			bool deleteFailed = false;
 			FileStream fs = null;
 			lock (this)
 			{
@@ -56,11 +56,11 @@ namespace Bellanex.ChatClient
 					}
 					catch (Exception)
 					{
-						delete = true;
+						deleteFailed = true;
 					}
 				}
 
-				if (!delete)
+				if (!deleteFailed)
 				{
 					fs = File.Open(tmpfilename, FileMode.CreateNew);
 				}
@@ -165,20 +165,20 @@ namespace Bellanex.ChatClient
 		/// The result is set on a pool thread so that the awaiting caller's continuation does not
 		/// run inline on the download worker.
 		/// </summary>
-		private void GetImageAsyncFinishCallBack(string res, object arg2)
+		private void GetImageAsyncFinishCallBack(string path, object tag)
 		{
-			var TaskSrc = (TaskCompletionSource<string>)arg2;
+			var completion = (TaskCompletionSource<string>)tag;
 			Task.Run(() =>
 			{
-				TaskSrc?.SetResult(res);
+				completion?.SetResult(path);
 			});
 		}
-		private void GetImageAsyncErrorCallBack(Exception obj, object arg2)
+		private void GetImageAsyncErrorCallBack(Exception error, object tag)
 		{
-			var TaskSrc = (TaskCompletionSource<string>)arg2;
+			var completion = (TaskCompletionSource<string>)tag;
 			Task.Run(() =>
 			{
-				TaskSrc?.SetException(obj);
+				completion?.SetException(error);
 			});
 		}
 
@@ -297,13 +297,13 @@ namespace Bellanex.ChatClient
 								var buffer = new byte[1024];
 								while (strm.CanRead)
 								{
-									int l = await strm.ReadAsync(buffer, 0, 1024);
-									if (l == 0)
+									int read = await strm.ReadAsync(buffer, 0, 1024);
+									if (read == 0)
 									{
 										//读完了
 										break;
 									}
-									await fileStream.WriteAsync(buffer, 0, l);
+									await fileStream.WriteAsync(buffer, 0, read);
 									try
 									{
 										// strm.Length throws on streams that cannot seek, and the
@@ -410,13 +410,13 @@ namespace Bellanex.ChatClient
 						var buffer = new byte[1024];
 						while (strm.CanRead)
 						{
-							int l = await strm.ReadAsync(buffer, 0, 1024);
-							if (l == 0)
+							int read = await strm.ReadAsync(buffer, 0, 1024);
+							if (read == 0)
 							{
 								//读完了
 								break;
 							}
-							await fileStream.WriteAsync(buffer, 0, l);
+							await fileStream.WriteAsync(buffer, 0, read);
 							try
 							{
 								ProgressAction?.Invoke(fileStream.Position, strm.Length);
