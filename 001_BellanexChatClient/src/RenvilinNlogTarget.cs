@@ -33,7 +33,7 @@ namespace Bellanex.ChatClient
         /// The int is only a wake-up. A call drains the whole buffer, so later signals find it
         /// empty and return. A failed post is swallowed and its logs are already cleared.
         /// </summary>
-        private static async Task SendLogToServer(int obj)
+        private static async Task SendLogToServer(int signal)
         {
             try
             {
@@ -59,9 +59,9 @@ namespace Bellanex.ChatClient
         /// <summary>
         /// ApiAddress is static, so the last target constructed decides where every batch goes.
         /// </summary>
-        public RenvilinNlogTarget(string hostname)
+        public RenvilinNlogTarget(string apiServer)
         {
-            ApiAddress = hostname + "/api/App/ErrorReport";
+            ApiAddress = apiServer + "/api/App/ErrorReport";
             Layout = "${longdate} [${level:uppercase=true}] ${logger}: \"${message}\"" + Environment.NewLine +
             "=> ${exception:format=Type,Message,StackTrace:separator=" + Environment.NewLine + ":innerExceptionSeparator=" + Environment.NewLine + "=> :maxInnerExceptionLevel=10}" + Environment.NewLine;
         }
