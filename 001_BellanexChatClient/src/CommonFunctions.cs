@@ -41,16 +41,16 @@ namespace Bellanex.ChatClient
 
         /// <summary>
         /// Validates and normalizes the sign-up fields in place. On success it returns an empty
-        /// string with i = 0. Otherwise it stops at the first failing field and returns its code (1
+        /// string with failedField = 0. Otherwise it stops at the first failing field and returns its code (1
         /// name, 2 mobile, 3 captcha, 4 password) and a message. A null field throws.
         /// </summary>
-        public static string CheckReg(ref string displayname, ref string mobilenum, ref string captcha, ref string etpwd, out int i)
+        public static string CheckReg(ref string displayname, ref string mobilenum, ref string captcha, ref string password, out int failedField)
         {
             var msg = "";
             displayname = displayname.Trim();
             if (string.IsNullOrWhiteSpace(displayname))
             {
-                i = 1;
+                failedField = 1;
                 msg = "请输入昵称";
                 return msg;
             }
@@ -62,35 +62,35 @@ namespace Bellanex.ChatClient
             mobilenum = mobilenum.Trim();
             if (string.IsNullOrWhiteSpace(mobilenum))
             {
-                i = 2;
+                failedField = 2;
                 msg = "请输入11位手机号";
                 return msg;
             }
             if (mobilenum.Length != 11)
             {
-                i = 2;
+                failedField = 2;
                 msg = "手机号不是11位";
                 return msg;
             }
             captcha = captcha.Trim();
             if (string.IsNullOrWhiteSpace(captcha))
             {
-                i = 3;
+                failedField = 3;
                 msg = "请输入验证码";
                 return msg;
             }
             // The password is not trimmed, so spaces count toward the 4..32 limits.
-            if (etpwd.Length < 4)
+            if (password.Length < 4)
             {
-                i = 4;
+                failedField = 4;
                 msg = "密码最少是4位";
                 return msg;
             }
-            if (etpwd.Length > 32)
+            if (password.Length > 32)
             {
-                etpwd = etpwd.Substring(0, 32);
+                password = password.Substring(0, 32);
             }
-            i = 0;
+            failedField = 0;
             return msg;
         }
 
@@ -126,9 +126,9 @@ namespace Bellanex.ChatClient
             }
             else
             {
-                var s = Guid.NewGuid().ToString("N", CultureInfo.InvariantCulture);
-                File.WriteAllText(path, s);
-                return s;
+                var appId = Guid.NewGuid().ToString("N", CultureInfo.InvariantCulture);
+                File.WriteAllText(path, appId);
+                return appId;
             }
         }
     }
