@@ -365,8 +365,8 @@ namespace Bellanex.ChatClient
 		/// </summary>
 		public string LoadDraft(long sessionId, UidType sessionType, ref CompositedMessageType type)
 		{
-			var t = (byte)sessionType;
-			var draft = db.Table<Draft>().FirstOrDefault(x => x.SessionId == sessionId && x.SessionType == t);
+			var rawSessionType = (byte)sessionType;
+			var draft = db.Table<Draft>().FirstOrDefault(x => x.SessionId == sessionId && x.SessionType == rawSessionType);
 			if (draft == null)
 			{
 				return string.Empty;
