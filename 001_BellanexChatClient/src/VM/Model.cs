@@ -411,18 +411,17 @@ namespace Bellanex.ChatClient.VM
 		}
 		public static ChatGroupInfo FromAppLink(Bellanex.AppLink.AppLink_ChatGroupInfo_V1 info)
 		{
-			var item = new ChatGroupInfo()
+			return new ChatGroupInfo()
 			{
 				GID = info.Chat_Group_ID,
 				OriginalName = info.Name,
 				Avatar = info.Avatar,
 				Status = ChatGroupStatus.Cached
 			};
-			return item;
 		}
 		public static ChatGroupInfo FromAppLink(Bellanex.AppLink.AppLink_ChatGroupInfo_V2 info)
 		{
-			var item = new ChatGroupInfo()
+			return new ChatGroupInfo()
 			{
 				GID = info.Chat_Group_ID,
 				OriginalName = info.Name,
@@ -430,7 +429,6 @@ namespace Bellanex.ChatClient.VM
 				School_ID = info.School_ID,
 				Status = ChatGroupStatus.Cached
 			};
-			return item;
 		}
 	}
 	[Table("GroupMembers")]
