@@ -258,7 +258,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
 			// Keeps the old value, so NamesVisibilityChanged fires only when the group's ShowName
 			// setting actually changed.
-			var visibilityUpdate = ShowSender;
+			var previousShowSender = ShowSender;
 			if (SessionType == UidType.GroupChat)
 			{
 				var group = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
@@ -281,7 +281,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 				}
 			}
 
-			if (visibilityUpdate != ShowSender) NamesVisibilityChanged?.Invoke(this, ShowSender);
+			if (previousShowSender != ShowSender) NamesVisibilityChanged?.Invoke(this, ShowSender);
 		}
 
 		protected override void OnPause()
@@ -446,7 +446,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 						StartActivityForResult(new Intent(this, typeof(ScratchPad)).PutExtra("Mode", ScratchPad.ShootMode), CameraCallback);
 						break;
 					case Resource.Id.AttachmentGallery:
-						if (OSHelpers.IsSystemVersionAtLeast(23) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
+						if (OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.M) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
 						{
 							UIHelpers.ShowStorageAccessWarning(this);
 						}
@@ -459,7 +459,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 						ShowAnnouncementEditor(this, EventArgs.Empty);
 						break;
 					case Resource.Id.AttachmentFiles:
-						if (OSHelpers.IsSystemVersionAtLeast(23) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
+						if (OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.M) && ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
 						{
 							UIHelpers.ShowStorageAccessWarning(this);
 						}
@@ -533,8 +533,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 			try
 			{
 				// -1 means no voucher was passed. Senders turn -1 into 0 when posting.
-				var voucher = Intent.GetLongExtra(ExtraVoucherId, -1);
-				SessionVoucher = voucher;
+				SessionVoucher = Intent.GetLongExtra(ExtraVoucherId, -1);
 
 				var id = Intent.GetLongExtra(ExtraSessionId, -1);
 				if (id > 0)
@@ -551,17 +550,17 @@ namespace Bellanex.Client.AndroidClient.Activities
 						switch (SessionType)
 						{
 							case UidType.User:
-								var session = Main.Client.GetUserInfoFromLocalCache(SessionId);
-								if (session != null)
+								var user = Main.Client.GetUserInfoFromLocalCache(SessionId);
+								if (user != null)
 								{
-									SupportActionBar.Title = session.DisplayName;
+									SupportActionBar.Title = user.DisplayName;
 									// A voucher given in the intent is applied only when the
 									// cached user has no route yet. Otherwise the cached RouteBy
 									// replaces the intent value.
-									if (SessionVoucher > 0 && session.RouteBy == 0)
-										Main.Client.AddRoutingOnTeacher(session, SessionVoucher);
+									if (SessionVoucher > 0 && user.RouteBy == 0)
+										Main.Client.AddRoutingOnTeacher(user, SessionVoucher);
 									else
-										SessionVoucher = session.RouteBy;
+										SessionVoucher = user.RouteBy;
 								}
 								else
 								{
@@ -711,8 +710,8 @@ namespace Bellanex.Client.AndroidClient.Activities
 			MenuInflater.Inflate(Resource.Menu.session, menu);
 			if (SessionType == UidType.GroupChat)
 			{
-				var mute = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
-				if (mute == null || mute.Status != ChatGroupStatus.Normal)
+				var group = Main.Client.GetChatGroupInfoFromLocalCache(SessionId);
+				if (group == null || group.Status != ChatGroupStatus.Normal)
 				{
 					menu.FindItem(Resource.Id.SessionInfo).SetVisible(false);
 					menu.FindItem(Resource.Id.SessionPin).SetVisible(false);
@@ -731,7 +730,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 			}
 			// Pinned shortcuts are only requested on API 26 and up, matching the check in
 			// OnOptionsItemSelected.
-			if (!OSHelpers.IsSystemVersionAtLeast(26)) menu.FindItem(Resource.Id.SessionPin).SetVisible(false);
+			if (!OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.O)) menu.FindItem(Resource.Id.SessionPin).SetVisible(false);
 			return true;
 		}
 
@@ -758,7 +757,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 					ToggleAnnouncementBoard(this, EventArgs.Empty);
 					return true;
 				case Resource.Id.SessionPin:
-					if (OSHelpers.IsSystemVersionAtLeast(26))
+					if (OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.O))
 					{
 						var manager = GetSystemService("shortcut") as ShortcutManager;
 						if (manager != null)
@@ -827,13 +826,13 @@ namespace Bellanex.Client.AndroidClient.Activities
 						if (title == null) break;
 						var content = data.GetStringExtra("Body");
 						if (content == null) break;
-						var uid = data.GetLongExtra(ExtraSessionId, -1);
+						var announcementId = data.GetLongExtra(ExtraSessionId, -1);
 						var groupId = data.GetLongExtra("GroupID", -1);
 						Task.Run(() =>
 						{
 							try
 							{
-								var announcement = new MessageZhihui { Title = title, Content = content, ZhihuiId = uid, GroupChatID = groupId };
+								var announcement = new MessageZhihui { Title = title, Content = content, ZhihuiId = announcementId, GroupChatID = groupId };
 								var message = Main.Client.PreparePostMessage(JsonConvert.SerializeObject(announcement), SessionId, SessionType, CompositedMessageType.Zhihui);
 								Main.Client.PostMessageAsync(message, SessionVoucher == -1 ? 0 : SessionVoucher);
 							}
@@ -1037,7 +1036,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
 					var media = new MessageImage
 					{
-						Type = 1,
+						Type = (int)MediaType.Image,
 						Width = bitmap.Width,
 						Height = bitmap.Height,
 						MediaUrl = path,
