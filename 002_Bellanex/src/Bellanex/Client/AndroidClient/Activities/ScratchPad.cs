@@ -77,7 +77,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
             // Runtime permissions exist only from Android 6.0 (M); older versions grant them at
             // install.
-            if (OSHelpers.IsSystemVersionAtLeast((int)BuildVersionCodes.M))
+            if (OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.M))
                 if (mode == ScanMode && link == null && ActivityCompat.CheckSelfPermission(this, Android.Manifest.Permission.Camera) != Permission.Granted
                   || ActivityCompat.CheckSelfPermission(this, Android.Manifest.Permission.Flashlight) != Permission.Granted)
             {
@@ -87,7 +87,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                 return;
             }
 
-            if (OSHelpers.IsSystemVersionAtLeast((int)BuildVersionCodes.M) && mode == ShootMode)
+            if (OSHelpers.IsSystemVersionAtLeast(BuildVersionCodes.M) && mode == ShootMode)
                 if (ActivityCompat.CheckSelfPermission(this, Android.Manifest.Permission.Camera) != Permission.Granted
                   || ActivityCompat.CheckSelfPermission(this, Android.Manifest.Permission.Flashlight) != Permission.Granted
                   || ActivityCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) != Permission.Granted)
