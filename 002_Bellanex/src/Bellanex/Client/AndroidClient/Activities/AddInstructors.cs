@@ -219,14 +219,14 @@ namespace Bellanex.Client.AndroidClient.Activities
                             // the user is told no contact was added.
                             if (recipients != null)
                             {
-                                foreach (Recipient r in recipients)
+                                foreach (Recipient recipient in recipients)
                                 {
-                                    FlexibleAdapterItems.Recipient i = new FlexibleAdapterItems.Recipient(r, false);
+                                    FlexibleAdapterItems.Recipient item = new FlexibleAdapterItems.Recipient(recipient, false);
                                     // Recipients already in the list are skipped, which depends on
                                     // the item's equality. Phone and typed numbers added below get
                                     // no such check and can repeat.
-                                    if (!invitesAdapter.Contains(i))
-                                        invitesAdapter.AddItem(i);
+                                    if (!invitesAdapter.Contains(item))
+                                        invitesAdapter.AddItem(item);
                                 }
                                 Refresh();
                             }
