@@ -58,11 +58,11 @@ namespace Bellanex.Client.AndroidClient.Activities
             /// <summary>
             /// Position of the do-not-disturb switch in the options list (third item, index 2).
             /// </summary>
-            private const int DoNotDisturbCallback = 2;
+            private const int DoNotDisturbPosition = 2;
             /// <summary>
             /// Position of the show-sender-name switch in the options list (fourth item, index 3).
             /// </summary>
-            private const int ShowSenderCallback = 3;
+            private const int ShowSenderPosition = 3;
 
             private readonly GroupInfo activity;
 
@@ -80,7 +80,7 @@ namespace Bellanex.Client.AndroidClient.Activities
 
                 switch (position)
                 {
-                    case DoNotDisturbCallback:
+                    case DoNotDisturbPosition:
                         // The switch has already flipped when the click arrives, so Checked holds
                         // the requested new state.
                         if (view is SwitchCompat @switch)
@@ -103,7 +103,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                         }
                         break;
 
-                    case ShowSenderCallback:
+                    case ShowSenderPosition:
                         if (view is SwitchCompat switchCompat)
                         {
                             var requested = switchCompat.Checked;
