@@ -68,7 +68,7 @@ namespace Bellanex.Client.AndroidClient.Activities
                 return;
             }
 
-            StartActivity(new Intent(this, typeof(ScratchPad)).PutExtra("Mode", 2).PutExtra("URL", Intent.DataString.Replace("telnetec://", "https://", StringComparison.OrdinalIgnoreCase)));
+            StartActivity(new Intent(this, typeof(ScratchPad)).PutExtra(ScratchPad.ExtraMode, ScratchPad.ScanMode).PutExtra("URL", Intent.DataString.Replace("telnetec://", "https://", StringComparison.OrdinalIgnoreCase)));
             Finish();
         }
 
