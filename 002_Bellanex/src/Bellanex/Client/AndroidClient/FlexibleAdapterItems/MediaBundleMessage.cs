@@ -95,7 +95,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// This is the last holder bound to this item, kept so upload progress can reach it after
         /// binding.
         /// </summary>
-        private MediaMessageHolder view;
+        private MediaMessageHolder lastHolder;
 
         public MediaBundleSent(SQLiteChatMessage message) : base(message, false)
         {
@@ -115,7 +115,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
                 return;
             }
 
-            view = h;
+            lastHolder = h;
 
             h.PlayButton.Visibility = (this.Type == MediaType.Video ? ViewStates.Visible : ViewStates.Gone);
             // Local files that are still uploading are shown directly. Server media gets the thumb
@@ -158,19 +158,19 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public void UpdateProgress(int percentage, Android.Support.V4.App.FragmentActivity activity)
         {
-            if (view == null)
+            if (lastHolder == null)
             {
                 return;
             }
             activity.RunOnUiThread(() =>
             {
-                view.Indicator.Indeterminate = false;
-                view.Indicator.Progress = percentage;
+                lastHolder.Indicator.Indeterminate = false;
+                lastHolder.Indicator.Progress = percentage;
                 // From 99% on, the bar switches back to indeterminate, so the final step of the
                 // upload shows as ongoing work rather than a stalled bar.
                 if (percentage >= 99)
                 {
-                    view.Indicator.Indeterminate = true;
+                    lastHolder.Indicator.Indeterminate = true;
                 }
             });
         }

@@ -126,7 +126,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
     {
         public override int LayoutRes => Resource.Layout.picture_received;
 
-        private MediaMessageHolder views;
+        private MediaMessageHolder lastHolder;
 
         public MediaMessageReceived(SQLiteChatMessage message, bool showSender)
             : base(message, showSender)
@@ -145,10 +145,10 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             }
             // Holds the last bound holder. The item keeps only one, so a recycled holder replaces
             // the previous one.
-            views = holder;
+            lastHolder = holder;
             // Media items show only the image, so the play button is always hidden here.
             holder.PlayButton.Visibility = ViewStates.Gone;
-            var SearchStorageTipDrawable = UIHelpers.TintVectorDrawable(views.MessageBubble.Context, Resource.Drawable.ic_asstudio_image_search_24, Resource.Color.text_color_primary);
+            var SearchStorageTipDrawable = UIHelpers.TintVectorDrawable(lastHolder.MessageBubble.Context, Resource.Drawable.ic_asstudio_image_search_24, Resource.Color.text_color_primary);
             // The embedded thumbnail shows while the full file loads. Both use the same rounded
             // corners, so the bubble shape does not jump when the full image arrives.
             Glide.With(holder.MessageBubble.Context)
@@ -191,7 +191,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
     {
         public override int LayoutRes => Resource.Layout.picture_sent;
 
-        private MediaMessageHolder views;
+        private MediaMessageHolder lastHolder;
 
         public MediaMessageSent(SQLiteChatMessage message)
             : base(message, false)
@@ -207,7 +207,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             {
                 return;
             }
-            views = holder;
+            lastHolder = holder;
             var set = new ConstraintSet();
             set.Clone(holder.LayoutRoot);
             set.SetDimensionRatio(Resource.Id.message_content, string.Format("{0:F2}:1", Ratio));
@@ -215,7 +215,7 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
             set.SetGuidelinePercent(Resource.Id.message_guideline, Ratio > 1 ? 0.3f : 0.5f);
             set.ApplyTo(holder.LayoutRoot);
             holder.PlayButton.Visibility = ViewStates.Gone;
-            var SearchStorageTipDrawable = UIHelpers.TintVectorDrawable(views.MessageBubble.Context, Resource.Drawable.ic_asstudio_image_search_24, Resource.Color.text_color_primary);
+            var SearchStorageTipDrawable = UIHelpers.TintVectorDrawable(lastHolder.MessageBubble.Context, Resource.Drawable.ic_asstudio_image_search_24, Resource.Color.text_color_primary);
             Glide.With(holder.MessageBubble.Context)
                 .Load(Path)
                 .Thumbnail(Glide.With(holder.MessageBubble.Context).Load(Thumbnail)
