@@ -33,15 +33,15 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
         public override void BindViewHolder(FlexibleAdapter adapter, Java.Lang.Object viewHolder, int position, IList<Java.Lang.Object> payloads)
         {
-            if (!(viewHolder is GenericItemHolder item))
+            if (!(viewHolder is GenericItemHolder holder))
             {
                 return;
             }
             // The avatar is looked up by school id with the School type.
-            UIHelpers.SetProfileInfo(Id, UidType.School, item.Icon, null);
-            item.Name.Text = Name;
+            UIHelpers.SetProfileInfo(Id, UidType.School, holder.Icon, null);
+            holder.Name.Text = Name;
             // The checkbox state is not bound here, only whether it is shown.
-            item.Checkbox.Visibility = Selectable ? ViewStates.Visible : ViewStates.Gone;
+            holder.Checkbox.Visibility = Selectable ? ViewStates.Visible : ViewStates.Gone;
         }
 
         public override Java.Lang.Object CreateViewHolder(View view, FlexibleAdapter adapter)
