@@ -95,8 +95,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public bool Filter(Java.Lang.Object constraint)
         {
-            return constraint is Java.Lang.String item && (Name.Contains(item.ToString(), StringComparison.OrdinalIgnoreCase) ||
-                PinyinConverter.ToStandardPinyin(Name, "").Contains(item.ToString(), StringComparison.OrdinalIgnoreCase));
+            return constraint is Java.Lang.String text && (Name.Contains(text.ToString(), StringComparison.OrdinalIgnoreCase) ||
+                PinyinConverter.ToStandardPinyin(Name, "").Contains(text.ToString(), StringComparison.OrdinalIgnoreCase));
         }
     }
 }

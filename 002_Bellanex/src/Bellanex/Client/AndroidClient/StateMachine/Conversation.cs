@@ -55,8 +55,8 @@ namespace Bellanex.Client.AndroidClient.StateMachine
         /// </summary>
         public bool Filter(Java.Lang.Object constraint)
         {
-            return constraint is Java.Lang.String item && !string.IsNullOrEmpty(Name) && (Name.Contains(item.ToString(), StringComparison.OrdinalIgnoreCase) ||
-                PinyinConverter.ToStandardPinyin(Name, "").Contains(item.ToString(), StringComparison.OrdinalIgnoreCase));
+            return constraint is Java.Lang.String text && !string.IsNullOrEmpty(Name) && (Name.Contains(text.ToString(), StringComparison.OrdinalIgnoreCase) ||
+                PinyinConverter.ToStandardPinyin(Name, "").Contains(text.ToString(), StringComparison.OrdinalIgnoreCase));
         }
     }
 }
