@@ -18,16 +18,16 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
 
         protected AnnouncementMessage(SQLiteChatMessage message, bool showSender) : base(message, showSender)
         {
-            var z = JsonConvert.DeserializeObject<MessageZhihui>(message.Content);
-            // z is not null-checked, so content that deserializes to null throws here.
-            var info = Main.Client.GetAnnouncementById(z.ZhihuiId);
+            var zhihui = JsonConvert.DeserializeObject<MessageZhihui>(message.Content);
+            // zhihui is not null-checked, so content that deserializes to null throws here.
+            var info = Main.Client.GetAnnouncementById(zhihui.ZhihuiId);
             if (info == null)
             {
                 info = new ZhihuiInfo();
-                info.Title =z.Title;
-                info.Content=z.Content;
-                info.ZhihuiID=z.ZhihuiId;
-                info.ChatId= z.GroupChatID;
+                info.Title =zhihui.Title;
+                info.Content=zhihui.Content;
+                info.ZhihuiID=zhihui.ZhihuiId;
+                info.ChatId= zhihui.GroupChatID;
                 info.Expand = 1;
             }
             Announcement = info;
