@@ -62,9 +62,9 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public override bool Equals(Java.Lang.Object obj)
         {
-            var e = obj as AbstractMessageItem;
-            return e != null && ClientId == e.ClientId && ServerId == e.ServerId &&
-                   Status == e.Status && Time == e.Time && ShowSender == e.ShowSender;
+            var other = obj as AbstractMessageItem;
+            return other != null && ClientId == other.ClientId && ServerId == other.ServerId &&
+                   Status == other.Status && Time == other.Time && ShowSender == other.ShowSender;
         }
 
         public override int GetHashCode()

@@ -134,8 +134,8 @@ namespace Bellanex.Client.AndroidClient.FlexibleAdapterItems
         /// </summary>
         public override bool Equals(Java.Lang.Object o)
         {
-            var e = o as MemberResponseItem;
-            return e != null && e.UserId == UserId;
+            var other = o as MemberResponseItem;
+            return other != null && other.UserId == UserId;
         }
     }
 }
