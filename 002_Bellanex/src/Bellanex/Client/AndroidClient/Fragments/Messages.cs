@@ -152,13 +152,13 @@ namespace Bellanex.Client.AndroidClient.Fragments
             // Watch for real-time message updates
             Main.Client.NewEvent += OnClientUpdated;
             Main.Client.MessageDeleted += OnMessageDeleted;
-            // This is subscribed before the load starts, so the rows that RefreshAsync adds reach
+            // This is subscribed before the load starts, so the rows that Refresh adds reach
             // the adapter through OnMessagesUpdated.
             messages.CollectionChanged += OnMessagesUpdated;
 
-            // Loading runs off the UI thread. RefreshAsync switches back to the UI thread itself
+            // Loading runs off the UI thread. Refresh switches back to the UI thread itself
             // for the refresher and button changes.
-            Task.Run(RefreshAsync);
+            Task.Run(Refresh);
         }
 
         /// <summary>
@@ -214,13 +214,13 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     SQLiteChatMessage last = messages[0];
                     if (last != null)
                     {
-                        DateTime beforeAdd = DateTime.FromFileTimeUtc(args.TimeStamp).ToLocalTime();
-                        DateTime after = DateTime.FromFileTimeUtc(last.TimeStamp).ToLocalTime();
+                        DateTime addedTime = DateTime.FromFileTimeUtc(args.TimeStamp).ToLocalTime();
+                        DateTime newestTime = DateTime.FromFileTimeUtc(last.TimeStamp).ToLocalTime();
                         // If the new message is 6 minutes or more after the newest one, a
                         // timestamp row goes in first. The message is then inserted in front of
                         // it, so the timestamp shows just above the message. For example, 10:00
                         // then 10:07 gives a timestamp; 10:00 then 10:05 does not.
-                        if ((beforeAdd - after) >= TimeSpan.FromMinutes(6))
+                        if ((addedTime - newestTime) >= TimeSpan.FromMinutes(6))
                             messages.Insert(0, ViewModelClient.GenerateTimestampMessage(args.TimeStamp));
                     }
                 }
@@ -372,13 +372,13 @@ namespace Bellanex.Client.AndroidClient.Fragments
                 // being sent, or new rows that go in by receive time.
                 case ViewModelEventType.SessionMessageReceived:
                 {
-                    var args = arg as List<SQLiteChatMessage>;
-                    if (args == null)
+                    var received = arg as List<SQLiteChatMessage>;
+                    if (received == null)
                         return;
 
                     lock (messages)
                     {
-                        foreach (var message in args)
+                        foreach (var message in received)
                         {
                             if (message.SessionID == conversationId && message.SessionType == (int)conversationType)
                             {
@@ -698,20 +698,20 @@ namespace Bellanex.Client.AndroidClient.Fragments
         /// This loads the stored messages for the conversation and fills the list. Each added row
         /// goes to the adapter through OnMessagesUpdated.
         /// </summary>
-        private void RefreshAsync()
+        private void Refresh()
         {
             // Tell the user about the refresh
             Activity?.RunOnUiThread(() => { R.ReloadableRefresher.Refreshing = true; });
 
             // Pull data and append timestamps
-            var serverQueried = Main.Client.GetSessionMessages(conversationId, conversationType);
+            var stored = Main.Client.GetSessionMessages(conversationId, conversationType);
             lock (messages)
             {
                 // AddTimestamps puts timestamp rows among the queried messages. The list and the
                 // adapter are emptied first, then the rows are added in that order.
                 messages.Clear();
                 Activity?.RunOnUiThread(() => adapter.UpdateDataSet(new List<AbstractFlexibleItem>(), false));
-                foreach (var message in serverQueried.AddTimestamps())
+                foreach (var message in stored.AddTimestamps())
                     messages.Add(message);
             }
 
@@ -905,8 +905,8 @@ namespace Bellanex.Client.AndroidClient.Fragments
         {
             try
             {
-                var removed = ChatClient.WebApis.DeleteMessage(message.ServerId, Main.Client.Uid, Main.Client.SessionKey);
-                if (removed == 0)
+                var result = ChatClient.WebApis.DeleteMessage(message.ServerId, Main.Client.Uid, Main.Client.SessionKey);
+                if (result == 0)
                     Activity?.RunOnUiThread(() =>
                     {
                         Snackbar.Make(R.ReloadableTable, Resource.String.delete_message, (int)ToastLength.Short)
@@ -937,7 +937,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         private void OnMessageLongClicked(object sender, MessageLongClickEventArgs args)
         {
             var view = sender as View;
-            var dialog = new PopupMenu(Context, view);
+            var popup = new PopupMenu(Context, view);
 
             switch (args.Message)
             {
@@ -945,21 +945,21 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     if (plain.Status == Interfaces.MessageStatus.Sending || plain.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.text_actions, dialog.Menu);
+                    popup.MenuInflater.Inflate(Resource.Menu.text_actions, popup.Menu);
 
                     // Retract is offered only to the sender or a conversation admin, and only for
                     // 3 days after the message time.
                     if ((plain.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - plain.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
+                        popup.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
-                    ((ShareActionProvider)Android.Support.V4.View.MenuItemCompat.GetActionProvider(dialog.Menu.FindItem(Resource.Id.ActionShare)))
+                    ((ShareActionProvider)Android.Support.V4.View.MenuItemCompat.GetActionProvider(popup.Menu.FindItem(Resource.Id.ActionShare)))
                         .SetShareIntent(ShareCompat.IntentBuilder.From(Activity)
                             .SetType("text/plain")
                             .SetText(plain.Body)
                             .Intent);
                     // Copy and forward use the text of the message body, not its spans.
-                    dialog.MenuItemClick += (o, e) =>
+                    popup.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
@@ -985,15 +985,15 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     if (media.Status == Interfaces.MessageStatus.Sending || media.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
+                    popup.MenuInflater.Inflate(Resource.Menu.media_actions, popup.Menu);
 
                     if ((media.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - media.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
+                        popup.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Media has no share action, and copy puts the media path on the clipboard.
-                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
-                    dialog.MenuItemClick += (o, e) =>
+                    popup.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
+                    popup.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
@@ -1074,14 +1074,14 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     if (bundle.Status == Interfaces.MessageStatus.Sending || bundle.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
+                    popup.MenuInflater.Inflate(Resource.Menu.media_actions, popup.Menu);
 
                     if ((bundle.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - bundle.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
+                        popup.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
-                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
-                    dialog.MenuItemClick += (o, e) =>
+                    popup.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
+                    popup.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
@@ -1162,17 +1162,17 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     if (file.Status == Interfaces.MessageStatus.Sending || file.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
+                    popup.MenuInflater.Inflate(Resource.Menu.media_actions, popup.Menu);
 
                     if ((file.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - file.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
+                        popup.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Files offer neither copy nor share. Only forward and, if allowed, retract
                     // remain.
-                    dialog.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
-                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
-                    dialog.MenuItemClick += (o, e) =>
+                    popup.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
+                    popup.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
+                    popup.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
@@ -1243,16 +1243,16 @@ namespace Bellanex.Client.AndroidClient.Fragments
                     if (voice.Status == Interfaces.MessageStatus.Sending || voice.Status == Interfaces.MessageStatus.Failed)
                         return;
 
-                    dialog.MenuInflater.Inflate(Resource.Menu.media_actions, dialog.Menu);
+                    popup.MenuInflater.Inflate(Resource.Menu.media_actions, popup.Menu);
 
                     if ((voice.SenderId != Main.Client.Uid && !Main.Client.IsUserAdmin(conversationId, Main.Client.Uid)) ||
                         DateTime.Now - voice.Time > TimeSpan.FromDays(3))
-                        dialog.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
+                        popup.Menu.FindItem(Resource.Id.ActionUndo).SetVisible(false);
 
                     // Voice notes offer neither copy nor share.
-                    dialog.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
-                    dialog.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
-                    dialog.MenuItemClick += (o, e) =>
+                    popup.Menu.FindItem(Resource.Id.ActionCopy).SetVisible(false);
+                    popup.Menu.FindItem(Resource.Id.ActionShare).SetVisible(false);
+                    popup.MenuItemClick += (o, e) =>
                     {
                         switch (e.Item.ItemId)
                         {
@@ -1317,9 +1317,9 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
             // Types with no case above leave the menu empty, so no popup appears. The helper is
             // used to force menu icons to show.
-            if (dialog.Menu.Size() != 0)
+            if (popup.Menu.Size() != 0)
             {
-                var helper = new MenuPopupHelper(Context, (MenuBuilder)dialog.Menu, view);
+                var helper = new MenuPopupHelper(Context, (MenuBuilder)popup.Menu, view);
                 helper.SetForceShowIcon(true);
                 helper.Show();
             }
