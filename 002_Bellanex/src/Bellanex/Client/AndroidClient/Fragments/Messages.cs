@@ -1028,7 +1028,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                             Width = (int)(media.Ratio * 100),
                                             Height = 100,
                                             Thumbnail = media.Thumbnail,
-                                            Type = 1
+                                            Type = (int)MediaType.Image
                                         });
 
                                         Activity?.RunOnUiThread(() =>
