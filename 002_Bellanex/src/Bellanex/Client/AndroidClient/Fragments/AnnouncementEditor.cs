@@ -108,11 +108,11 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         private void UpdateSMSTime()
         {
-            var span = SpanHelpers.CreateAlertPickerSpan(Context, smsTime, out var span2);
+            var span = SpanHelpers.CreateAlertPickerSpan(Context, smsTime, out var clickable);
             R.SMSReviewNote.SetText(span, TextView.BufferType.Spannable);
             // The span is rebuilt on each update, so the click handler is attached to the new span
             // every time.
-            span2.Click += OnSMSTimeClicked;
+            clickable.Click += OnSMSTimeClicked;
         }
 
         private void OnSMSTimeClicked(object sender, EventArgs args)
@@ -130,9 +130,9 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         private void UpdateVoiceTime()
         {
-            var span = SpanHelpers.CreateAlertPickerSpan(Context, voiceTime, out var span2);
+            var span = SpanHelpers.CreateAlertPickerSpan(Context, voiceTime, out var clickable);
             R.VoiceReviewNote.SetText(span, TextView.BufferType.Spannable);
-            span2.Click += OnVoiceTimeClicked;
+            clickable.Click += OnVoiceTimeClicked;
         }
 
         private void OnVoiceTimeClicked(object sender, EventArgs args)
