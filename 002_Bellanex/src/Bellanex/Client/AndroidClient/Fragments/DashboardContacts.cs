@@ -182,9 +182,9 @@ namespace Bellanex.Client.AndroidClient.Fragments
 
         public bool OnItemClick(View view, int position)
         {
-            if (adapter.GetItem(position) is User i)
+            if (adapter.GetItem(position) is User user)
             {
-                StartActivity(new Intent(Activity, typeof(Activities.UserInfo)).PutExtra("ID", i.Id).PutExtra("VoucherType", (int)VoucherType.None));
+                StartActivity(new Intent(Activity, typeof(Activities.UserInfo)).PutExtra("ID", user.Id).PutExtra("VoucherType", (int)VoucherType.None));
                 // Returning false means a tap does not activate or select the row in the adapter.
                 return false;
             }
