@@ -134,10 +134,10 @@ namespace Bellanex.Client.AndroidClient.Fragments
             {
                 // The item's Type is passed as an int extra, so Chat can tell which kind of
                 // conversation to open.
-                Intent intent = new Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", item.Id).PutExtra("Type", (int)item.Type);
+                Intent intent = new Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", item.Id).PutExtra("Type", item.Type);
                 StartActivity(intent);
             }
-            else if(adapter.GetItem(position) is HomeFolder folder && (int)folder.Type == (int)HomePageItem.ItemType.System)
+            else if(adapter.GetItem(position) is HomeFolder folder && folder.Type == (int)HomePageItem.ItemType.System)
             {
                 StartActivity(new Intent(Activity, typeof(Announcements)));
             }
@@ -170,7 +170,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                         Task.Run(Refresh);
                         break;
                     case Resource.Id.ConvoClearHistory:
-                        Main.Client.MyHomePage.DeleteHomePageItem(item.Id, (int)item.Type);
+                        Main.Client.MyHomePage.DeleteHomePageItem(item.Id, item.Type);
                         Task.Run(Refresh);
                         break;
                 }
