@@ -18,8 +18,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            var view = inflater.Inflate(Resource.Layout.announcement_collapsed, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.announcement_collapsed, container, false);
         }
     }
 }
