@@ -176,9 +176,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                                 {
                                     loading.Dismiss();
 
-                                    // "Type" 1 is the value used for both group-chat launches in
-                                    // this file.
-                                    Activity.StartActivity(new Android.Content.Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", groupId).PutExtra("Type", 1));
+                                    Activity.StartActivity(new Android.Content.Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", groupId).PutExtra("Type", (int)Interfaces.UidType.GroupChat));
                                 });
                             }
                             catch (ChatClientException exception)
@@ -210,7 +208,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
                         {
                             loading.Dismiss();
 
-                            Activity.StartActivity(new Android.Content.Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", groupId).PutExtra("Type", 1));
+                            Activity.StartActivity(new Android.Content.Intent(Activity, typeof(Activities.Chat)).PutExtra("ID", groupId).PutExtra("Type", (int)Interfaces.UidType.GroupChat));
                         });
                 }
                 catch (ChatClientException exception)
