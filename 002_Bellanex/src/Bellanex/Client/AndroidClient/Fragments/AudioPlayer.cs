@@ -59,7 +59,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
         public override void OnActivityCreated(Bundle savedInstanceState)
         {
             base.OnActivityCreated(savedInstanceState);
-            if ((int) Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 // The proximity wake lock blanks the screen when held to the ear; it stays null
                 // where unsupported or below API 21.
