@@ -211,12 +211,12 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 					view.Text = info?.DisplayName ?? view.Context.GetString(Resource.String.Anonymous);
 					break;
 				case UidType.GroupChat:
-					var info2 = Main.Client.GetChatGroupInfoFromLocalCache(id);
-					view.Text = info2?.Name ?? view.Context.GetString(Resource.String.GroupChat);
+					var groupInfo = Main.Client.GetChatGroupInfoFromLocalCache(id);
+					view.Text = groupInfo?.Name ?? view.Context.GetString(Resource.String.GroupChat);
 					break;
 				case UidType.Zhihui:
-					var info4 = Main.Client.GetAnnouncementByChatId(id);
-					view.Text = info4?.Title ?? view.Context.GetString(Resource.String.Announcement);
+					var announcement = Main.Client.GetAnnouncementByChatId(id);
+					view.Text = announcement?.Title ?? view.Context.GetString(Resource.String.Announcement);
 					break;
 			}
 		}
