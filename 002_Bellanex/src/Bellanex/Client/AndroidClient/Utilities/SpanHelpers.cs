@@ -70,35 +70,35 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 		}
 
 		public static Java.Lang.ICharSequence CreateAlertPickerSpan(Context context, DateTime dateTime, out ClickableDateTimeSpan clickable) {
-			var sc = new SpannableStringBuilder();
-			sc.Append(context.GetString(Resource.String.AlertWhen));
+			var builder = new SpannableStringBuilder();
+			builder.Append(context.GetString(Resource.String.AlertWhen));
 			// The invariant culture fixes the output to a form like "03/07 14:05" whatever the
 			// device locale.
-			var dt = new SpannableString(dateTime.ToString("MM'/'dd HH':'mm", CultureInfo.InvariantCulture));
+			var dateText = new SpannableString(dateTime.ToString("MM'/'dd HH':'mm", CultureInfo.InvariantCulture));
 			clickable = new ClickableDateTimeSpan();
-			dt.SetSpan(clickable, 0, dt.Length(), SpanTypes.ExclusiveExclusive);
-			sc.Append(dt);
-			sc.Append(context.GetString(Resource.String.AlertWhen2));
-			return sc;
+			dateText.SetSpan(clickable, 0, dateText.Length(), SpanTypes.ExclusiveExclusive);
+			builder.Append(dateText);
+			builder.Append(context.GetString(Resource.String.AlertWhen2));
+			return builder;
 		}
 
 		public static Java.Lang.ICharSequence CreateMutePickerSpan(Context context, TimeSpan start, TimeSpan end, out ClickableDateTimeSpan clickableStart, out ClickableDateTimeSpan clickableEnd) {
-			var sc = new SpannableStringBuilder();
-			sc.Append(context.GetString(Resource.String.Mute));
+			var builder = new SpannableStringBuilder();
+			builder.Append(context.GetString(Resource.String.Mute));
 			// The separator is a full-width ideographic space, not an ASCII one.
-			sc.Append("　");
-			var ddl = new SpannableString(start.ToString("hh':'mm", CultureInfo.InvariantCulture));
+			builder.Append("　");
+			var startText = new SpannableString(start.ToString("hh':'mm", CultureInfo.InvariantCulture));
 			clickableStart = new ClickableDateTimeSpan();
-			ddl.SetSpan(clickableStart, 0, ddl.Length(), SpanTypes.ExclusiveExclusive);
-			sc.Append(ddl);
-			sc.Append(context.GetString(Resource.String.MuteMay));
+			startText.SetSpan(clickableStart, 0, startText.Length(), SpanTypes.ExclusiveExclusive);
+			builder.Append(startText);
+			builder.Append(context.GetString(Resource.String.MuteMay));
 			// Both 0 and one full day mean end of day. TimeSpan "hh" prints only the hours
 			// component, so one day would otherwise show as "00:00".
-			var ddl2 = new SpannableString((end == TimeSpan.Zero || end == TimeSpan.FromDays(1)) ? "24:00" : end.ToString("hh':'mm", CultureInfo.InvariantCulture));
+			var endText = new SpannableString((end == TimeSpan.Zero || end == TimeSpan.FromDays(1)) ? "24:00" : end.ToString("hh':'mm", CultureInfo.InvariantCulture));
 			clickableEnd = new ClickableDateTimeSpan();
-			ddl2.SetSpan(clickableEnd, 0, ddl2.Length(), SpanTypes.ExclusiveExclusive);
-			sc.Append(ddl2);
-			return sc;
+			endText.SetSpan(clickableEnd, 0, endText.Length(), SpanTypes.ExclusiveExclusive);
+			builder.Append(endText);
+			return builder;
 		}
 	}
 }
