@@ -18,11 +18,11 @@ namespace Bellanex.Client.AndroidClient.Utilities
         public static async Task<int> AddInstructors(this ViewModelClient client, long schoolId, params Invitation[] invitees)
         {
             var count = 0;
-            foreach (var o in invitees)
+            foreach (var invitee in invitees)
             {
                 try
                 {
-                    await client.AccessPointClient.School.AddTeacherAsync(Invitation.ToAddInstructorRequest(o, schoolId))
+                    await client.AccessPointClient.School.AddTeacherAsync(Invitation.ToAddInstructorRequest(invitee, schoolId))
                         .ConfigureAwait(false);
                     ++count;
                 }
