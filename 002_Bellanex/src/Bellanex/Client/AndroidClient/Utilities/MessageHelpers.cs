@@ -42,7 +42,7 @@ namespace Bellanex.Client.AndroidClient.Utilities
         {
             // Times are FILETIME ticks of 100 ns. InstanceReceiveTime is one tick earlier than
             // TimeStamp.
-            var nanoTime = timestamp.ToFileTimeUtc();
+            var fileTime = timestamp.ToFileTimeUtc();
             var text = CommonFunctions.GetHomePageShortTimeString(timestamp);
             return new SQLiteChatMessage
             {
@@ -52,7 +52,7 @@ namespace Bellanex.Client.AndroidClient.Utilities
                     Prompt = text
                 }),
                 TimeStamp = timestamp.ToFileTimeUtc(),
-                InstanceReceiveTime = nanoTime - 1
+                InstanceReceiveTime = fileTime - 1
             };
         }
 
