@@ -38,16 +38,16 @@ namespace Bellanex.Client.AndroidClient.Utilities
         }
 
         /// <summary>
-        /// longestEdge is used as the minimum size of the shorter side. Returns null if the file
+        /// shortestEdge is used as the minimum size of the shorter side. Returns null if the file
         /// cannot be decoded.
         /// </summary>
-        public static Bitmap DownsampleBitmap(string path, int longestEdge)
+        public static Bitmap DownsampleBitmap(string path, int shortestEdge)
         {
             // The first pass with InJustDecodeBounds reads only the dimensions and allocates no
             // pixels.
             var options = new BitmapFactory.Options { InJustDecodeBounds = true };
             BitmapFactory.DecodeFile(path, options);
-            options.InSampleSize = CalculateSampleSize(options, longestEdge);
+            options.InSampleSize = CalculateSampleSize(options, shortestEdge);
             // Must be reset, or the second decode would again return no bitmap.
             options.InJustDecodeBounds = false;
             return BitmapFactory.DecodeFile(path, options);
