@@ -26,9 +26,9 @@ namespace Bellanex.Client.AndroidClient.Implementations
                 {
                     // Chinese characters become pinyin, so a name starting with a Chinese
                     // character sorts under a Latin letter; other text passes through.
-                    string str = PinyinConverter.ToStandardPinyin(user.Name, string.Empty);
+                    string pinyin = PinyinConverter.ToStandardPinyin(user.Name, string.Empty);
                     // An empty conversion gives "-" instead of throwing on Substring.
-                    return str.Length > 0 ? str.Substring(0, 1) : "-";
+                    return pinyin.Length > 0 ? pinyin.Substring(0, 1) : "-";
                 }
             }
             else if (item is ExtraItem) return "-";
