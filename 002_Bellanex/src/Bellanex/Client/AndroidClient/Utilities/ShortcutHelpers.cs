@@ -31,8 +31,8 @@ namespace Bellanex.Client.AndroidClient.Utilities
                 .PutExtra("Type", (int) sessionType);
             // Builds the parent back stack so that pressing Back from the chat leads to its
             // declared parent activity rather than leaving the app.
-            var parent = Create(context).AddNextIntentWithParentStack(intent);
-            var intents = parent.GetIntents();
+            var stack = Create(context).AddNextIntentWithParentStack(intent);
+            var intents = stack.GetIntents();
             return new ShortcutInfo.Builder(context, sessionId.ToString())
                 .SetIntents(intents)
                 .SetShortLabel(name)
