@@ -43,12 +43,10 @@ namespace ZXing
         /// </summary>
         protected override LuminanceSource CreateLuminanceSource(byte[] newLuminances, int width, int height)
         {
-            var source = new BitmapLuminanceSource(width, height)
+            return new BitmapLuminanceSource(width, height)
             {
                 luminances = newLuminances,
             };
-
-            return source;
         }
     }
 }
