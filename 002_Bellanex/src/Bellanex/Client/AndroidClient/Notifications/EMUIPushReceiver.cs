@@ -35,7 +35,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
             // Provider 1 marks HMS; the other receivers write 0 for JPush and 2 for MI under the
             // same keys, so the newest token wins.
             Main.Settings.Edit()
-                .PutInt("PushProvider", 1)
+                .PutInt("PushProvider", (int)PushProvider.HuaWei)
                 .PutString("PushToken", token)
                 .Commit();
             // Registration failures are reported as warnings only, so a token callback never

@@ -36,7 +36,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
                 return;
             // Provider 0 marks JPush; the token is kept even when nobody is logged in.
             Main.Settings.Edit()
-                .PutInt("PushProvider", 0)
+                .PutInt("PushProvider", (int)PushProvider.JiGuang)
                 .PutString("PushToken", token)
                 .Commit();
             try

@@ -53,7 +53,7 @@ namespace Bellanex.Client.AndroidClient.Notifications
                     if (string.IsNullOrEmpty(token)) return;
                     // Provider 2 marks MI push and overwrites any token saved by another provider.
                     Main.Settings.Edit()
-                        .PutInt("PushProvider", 2)
+                        .PutInt("PushProvider", (int)PushProvider.XiaoMi)
                         .PutString("PushToken", token)
                         .Commit();
                     // Sends the token only if a user is logged in; otherwise it stays in settings.
