@@ -44,7 +44,7 @@ namespace Bellanex.Client.AndroidClient
             // The same defaults are written again after a logout (DashboardMe.LogoutNow).
             if (!Settings.Contains("EnablePush"))
             {
-                Settings.Edit().PutBoolean("EnablePush", true).PutString("NotificationIcon", "0").Commit();
+                Settings.Edit().PutBoolean("EnablePush", true).PutString("NotificationIcon", NotificationHelpers.IconDefault).Commit();
             }
 
             RegisterActivityLifecycleCallbacks(new ActivityLifecycleCallbacks());

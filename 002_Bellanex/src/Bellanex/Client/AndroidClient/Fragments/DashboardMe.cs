@@ -361,7 +361,7 @@ namespace Bellanex.Client.AndroidClient.Fragments {
                     Main.Settings = Android.Support.V7.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context.ApplicationContext);
 
                     if (!Main.Settings.Contains("EnablePush")) {
-                        Main.Settings.Edit().PutBoolean("EnablePush", true).PutString("NotificationIcon", "0").Commit();
+                        Main.Settings.Edit().PutBoolean("EnablePush", true).PutString("NotificationIcon", Notifications.NotificationHelpers.IconDefault).Commit();
                     }
                 }
                 catch {
