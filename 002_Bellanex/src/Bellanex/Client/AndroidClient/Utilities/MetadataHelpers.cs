@@ -10,7 +10,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 	public static class MetadataHelpers {
 		public static bool HasH265(string path) {
 			// Below API 21 this always reports false without opening the file.
-			if ((int)Android.OS.Build.VERSION.SdkInt < 21) {
+			if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Lollipop) {
 				return false;
 			}
 			var extractor = new MediaExtractor();
@@ -18,7 +18,7 @@ namespace Bellanex.Client.AndroidClient.Utilities {
 			return HasH265(extractor);
 		}
 		public static bool HasH265(Java.IO.FileDescriptor fd) {
-			if ((int)Android.OS.Build.VERSION.SdkInt < 21) {
+			if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Lollipop) {
 				return false;
 			}
 			var extractor = new MediaExtractor();
