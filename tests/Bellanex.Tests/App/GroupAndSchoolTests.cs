@@ -253,5 +253,14 @@ namespace Bellanex.Tests.App
             Wait(() => AndroidHost.CurrentActivity as UserInfo);
             Assert.Equal(b, ((TextView)View("ProfileUsername")).Text);
         }
+
+        [Fact]
+        public void UnknownLinkClosesItsDialog()
+        {
+            app.LoginAs(app.Chat.Register("甲"));
+            AndroidHost.Application.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://bellanex.com/user/abc")).AddFlags(ActivityFlags.NewTask));
+            AndroidHost.Pump();
+            Wait(() => AndroidHost.CurrentActivity as Dashboard);
+        }
     }
 }

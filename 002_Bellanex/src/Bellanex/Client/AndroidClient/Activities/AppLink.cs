@@ -45,8 +45,9 @@ namespace Bellanex.Client.AndroidClient.Activities
                             AppLinkNotes.SetText(Resource.String.open_link_user);
                             break;
 
-                        // An unknown first segment returns without opening anything.
+                        // An unknown first segment closes the dialog without opening anything.
                         default:
+                            Finish();
                             return;
                     }
                 }
