@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Http;
 using Android.Graphics;
 using Android.Runtime;
+using Android.Support.V4.Widget;
 using Android.Widget;
 using Bellanex.Client.AndroidClient;
 using Bellanex.Client.AndroidClient.Activities;
@@ -84,6 +85,22 @@ namespace Bellanex.Tests.App
             search.SetQuery("", false);
             Item("乙");
             Assert.True(View("ReloadableRefresher").Enabled);
+        }
+
+        [Fact]
+        public void FailedPullStopsSpinner()
+        {
+            app.LoginAs(app.Chat.Register());
+            Nav("DashboardNavContacts");
+            Item(Text(Resource.String.ContactsSchools));
+            // The session ends on the service, so the pull's sync is refused.
+            var logout = new HttpRequestMessage(HttpMethod.Post, app.Chat.Server.BaseUrl + "/api/User/Logout") { Content = new StringContent("{}") };
+            logout.Headers.Add("Uid", Main.Client.Uid.ToString());
+            logout.Headers.Add("SessionKey", Main.Client.SessionKey);
+            using (var http = new HttpClient()) http.Send(logout).EnsureSuccessStatusCode();
+            var refresher = (SwipeRefreshLayout)View("ReloadableRefresher");
+            refresher.PullToRefresh();
+            Until(() => !refresher.Refreshing);
         }
 
         [Fact]

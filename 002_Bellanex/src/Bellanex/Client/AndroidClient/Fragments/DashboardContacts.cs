@@ -177,6 +177,7 @@ namespace Bellanex.Client.AndroidClient.Fragments
             catch (Exception e)
             {
                 SentrySdk.CaptureException(e);
+                Activity.RunOnUiThread(() => { R.ReloadableRefresher.Refreshing = false; });
             }
         }
 
