@@ -97,12 +97,12 @@ namespace Bellanex.ChatClient
 			}
 		}
 		/// <summary>
-		/// The existence check uses the name without ext while the move target adds ext. With a
-		/// non-empty ext, force only deletes the extensionless file.
+		/// A file already cached under the url and ext is replaced when force is set, otherwise it
+		/// is kept and the file is not moved.
 		/// </summary>
 		public void MoveToCache(string url, string file, bool force = true, string ext = null)
 		{
-			var filename = Path.Combine(_CacheFolder, CalculateMD5Hash(url));
+			var filename = Path.Combine(_CacheFolder, CalculateMD5Hash(url)) + ext;
 			lock (this)
 			{
 				if (File.Exists(filename))
@@ -116,7 +116,7 @@ namespace Bellanex.ChatClient
 						return;
 					}
 				}
-				File.Move(file, filename + ext);
+				File.Move(file, filename);
 			}
 		}
 		/// <summary>
@@ -241,14 +241,15 @@ namespace Bellanex.ChatClient
 				var tmpfilename = filename + ".tmp";
 				bool retry = false;
 				FileStream fileStream = null;
-				// A leftover .tmp is first renamed to a unique name and then deleted, so a failure
-				// shows the file is still held open elsewhere and the request is retried.
+				// A leftover .tmp is first opened alone, then renamed to a unique name and deleted,
+				// so a failure shows the file is still held open elsewhere and the request is retried.
 				lock (this)
 				{
 					if (File.Exists(tmpfilename))
 					{
 						try
 						{
+							File.Open(tmpfilename, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 							var tmpfilenameb = filename + Guid.NewGuid().ToString("N");
 							File.Move(tmpfilename, tmpfilenameb);
 							File.Delete(tmpfilenameb);
@@ -367,15 +368,23 @@ namespace Bellanex.ChatClient
 							return;
 						}
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						exception = ex;
 						await Task.Delay(300);
 					}
 				}
-				// FAILD
+				throw exception;
 			}
 			catch (Exception ex)
 			{
+				try
+				{
+					req.ErrorCallBack?.Invoke(ex, req.Tag);
+				}
+				catch
+				{
+				}
 			}
 		}
 		/// <summary>
