@@ -259,7 +259,6 @@ namespace Bellanex.Tests.App
         {
             app.LoginAs(app.Chat.Register("甲"));
             AndroidHost.Application.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://bellanex.com/user/abc")).AddFlags(ActivityFlags.NewTask));
-            AndroidHost.Pump();
             Wait(() => AndroidHost.CurrentActivity as Dashboard);
         }
     }
